@@ -1,0 +1,7 @@
+namespace ValvoTo.Forms.Cash
+{
+    /// <summary>
+    /// No arguments; subscribers decide what resetting involves.
+    /// </summary>
+    public delegate void ResetApplicationEventHandler();
+}

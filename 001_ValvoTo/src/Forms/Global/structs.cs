@@ -1,0 +1,5 @@
+#region namespace ValvoTo.Forms.Global
+namespace ValvoTo.Forms.Global
+{
+}
+#endregion
