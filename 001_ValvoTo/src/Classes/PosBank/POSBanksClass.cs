@@ -12,7 +12,6 @@ using SSP1126.PcPos;
 using Intek.PcPosLibrary;
 using SSP1126.PcPos.Infrastructure;
 using SSP1126.PcPos.BaseClasses;
-using SSP1126.PersianDate;
 using System.Linq;
 using ValvoTo.Classes.Global;
 

@@ -14,11 +14,9 @@ using ValvoTo.UserControls.Engin;
 using ValvoTo.UserControls.Global;
 using System.Media;
 using ValvoTo.Classes.CommercialRooms;
-using KICCCPCPOSDLL;
 using System.Drawing.Printing;
 using System.Xml.Linq;
 using System.Linq;
-using RV2.Classes.ShopClasses;
 using System.Net.Http;
 
 namespace ValvoTo.UserControls.Sale
