@@ -38,8 +38,6 @@ using ValvoTo.Properties;
 using ValvoTo.UserControls.Engin;
 using ValvoTo.UserControls.Global;
 using CyveVel;
-using Arvin.Net.Model;
-using Arvin.Net.Model.Request;
 using ValvoTo.Forms.Global;
 using ValvoTo.Forms.NewGoodsDeclaration.Helpers;
 using ValvoTo.Forms.Report.BillOfExchange;

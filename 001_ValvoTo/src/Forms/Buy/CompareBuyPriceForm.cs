@@ -10,7 +10,6 @@ using ValvoTo.Classes.Global;
 using ValvoTo.UserControls.Engin;
 using ExtendedGridEX;
 using CheckBox = Janus.Windows.EditControls.CheckBox;
-using Message = ExceptionEndToEnd.Message;
 using ComboBox = System.Windows.Forms.ComboBox;
 using System.Data.SqlClient;
 using ValvoTo.Classes.Goods;

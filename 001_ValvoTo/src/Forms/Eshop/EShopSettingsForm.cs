@@ -1,11 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DataAccess;
-using ePart.Classes.ECommerce;
-using ePart.Classes.General;
 using System.IO;
-using Arvin.Net.VebService.ECommerce;
 using EShopApp.Services;
 using Janus.Windows.EditControls;
 

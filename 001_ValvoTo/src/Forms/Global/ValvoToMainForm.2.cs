@@ -34,15 +34,12 @@ using ValvoTo.Forms.Users;
 using ValvoTo.Properties;
 using ValvoTo.UserControls.Global;
 using ValvoTo.UserControls.Sale;
-using GlobalFunctions;
 using Janus.Windows.Common;
 using Janus.Windows.UI.Dock;
 using MyMessageBoxNamespace;
-using UserControlsClasses;
 using SelectForms = ValvoTo.Forms.HelpForms.SelectForms;
 using SaleOrderDocClass = ValvoTo.Classes.Sale.SaleOrderDocClass;
 using ShowSaleForm = ValvoTo.Forms.Sale.ShowSaleForm;
-using UserControlsClasses = GlobalFunctions.UserControlsClasses;
 using System.Net.Http;
 
 namespace ValvoTo.Forms.Global

@@ -32,10 +32,7 @@ using Janus.Windows.Ribbon;
 using Janus.Windows.UI.Dock;
 using MyMessageBoxNamespace;
 using RV2;
-using RV2.Classes;
-using Arvin.Database.Classes;
 using ValvoTo.Classes.Moein;
-using ValvoTo.Classes.Global.RV2.Classes;
 
 namespace ValvoTo.Forms.Global
 {

@@ -9,7 +9,6 @@ using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using ValvoTo.Forms.Global;
 using ExtendedGridEX;
-using UI.Culture.Extensions;
 using ValvoTo.UserControls.Global;
 using ValvoTo.Properties;
 using MyMessageBoxNamespace;

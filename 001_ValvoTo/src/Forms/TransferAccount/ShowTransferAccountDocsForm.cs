@@ -5,9 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 
-using ClassGalririx;
-using ClassGalririx.Global;
-using ClassGalririx.TransferAccount;
 
 namespace ValvoTo.Forms.TransferAccount
 {

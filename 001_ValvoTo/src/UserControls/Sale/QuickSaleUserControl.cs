@@ -21,7 +21,6 @@ using ValvoTo.Forms.Sale;
 using ValvoTo.Forms.Sale.Print;
 using ValvoTo.Classes.Global;
 using ValvoTo.UserControls.Global;
-using Arvin.GoodSerialLibrary;
 
 namespace ValvoTo.UserControls.Sale
 {

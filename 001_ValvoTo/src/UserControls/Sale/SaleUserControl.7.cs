@@ -17,7 +17,6 @@ using ValvoTo.UserControls.Engin;
 using ValvoTo.UserControls.Global;
 using Janus.Windows.GridEX;
 using MyMessageBoxNamespace;
-using RV2.Classes.Providers;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -22,7 +22,6 @@ using ValvoTo.Reports.Sale;
 using ValvoTo.Properties;
 using Janus.Windows.UI.Dock;
 using Invoice = ValvoTo.Forms.Dialogs.Invoice;
-using RV2.PCPOSOnlinePaymentSystem.Models;
 using ValvoTo.Classes.CashDesk;
 using ValvoTo.BalanceForms;
 using ValvoTo.Forms.General;
