@@ -766,7 +766,7 @@ namespace Dibal.S500
                     // Each pass blocks in the native read for up to TIMEOUT. A return of 1 means
                     // the buffer holds one record. Any other value counts as "nothing read", and
                     // only that path can end the loop.
-                    nBytes = ReadRegister(ref serverHandle, register, ((DibalScale)scale).IpAddress, ((DibalScale)scale).TxPort, ((DibalScale)scale).PcIpAddrress, ((DibalScale)scale).TxPort, TIMEOUT, string.Empty);
+                    nBytes = ReadRegister(ref serverHandle, register, ((DibalScale)scale).IpAddress, ((DibalScale)scale).TxPort, ((DibalScale)scale).PcIpAddrress, ((DibalScale)scale).RxPort, TIMEOUT, string.Empty);
 
                     if (nBytes == 1)
                     {
