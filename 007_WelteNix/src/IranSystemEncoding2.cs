@@ -39,7 +39,7 @@ namespace WelteNix
             StringBuilder sb = new StringBuilder();
             foreach (byte c in bytes)
             {
-                sb.Append(ISTO1256(c));
+                sb.Append(Encoding.GetEncoding(1256).GetString(new[] { (byte)ISTO1256(c) }));
             }
             return sb.ToString();
         }

@@ -1616,7 +1616,7 @@ namespace CyveVel
         /// Sends products together with their hot-key assignments, then calls SendHotKey with the
         /// key map built from each item's HotKey number.
         /// </summary>
-        public int SendKeys(List<KeyItem> keys, HotKeyType type)
+        public int SendKeys(List<KeyItem> keys, HotKeyType type = HotKeyType.WithPole)
         {
             if (!TransactionDone)
                 return 4;
@@ -2535,9 +2535,8 @@ namespace CyveVel
                         PLUDATA = PLUDATA.Substring(PLUDATA.IndexOf("\t") + 1, PLUDATA.Length - PLUDATA.IndexOf("\t") - 1);
                         PLUDATA = PLUDATA.Substring(PLUDATA.IndexOf("\t") + 1, PLUDATA.Length - PLUDATA.IndexOf("\t") - 1);
                         tmp.ShelfDate = Convert.ToInt32(PLUDATA.Substring(0, PLUDATA.IndexOf("\t")));
-                        // Skips the 26 fields between the shelf date and the tax prefix. The tax
-                        // value is read where SendPLU writes the prefix, and any non-integer value
-                        // throws.
+                        // Skips the shelf date, the 24 fillers and the tax prefix. The tax value is
+                        // read where SendPLU writes it, and any non-integer value throws.
                         for (int i = 0; i < 26; i++)
                         {
                             PLUDATA = PLUDATA.Substring(PLUDATA.IndexOf("\t") + 1, PLUDATA.Length - PLUDATA.IndexOf("\t") - 1);
@@ -2545,7 +2544,7 @@ namespace CyveVel
                         tmp.TaxRate = Convert.ToInt32(PLUDATA.Substring(0, PLUDATA.IndexOf("\t")));
                         // Skips the rest of the record so the next search starts at the following
                         // line.
-                        for (int i = 0; i < 10; i++)
+                        for (int i = 0; i < 9; i++)
                         {
                             PLUDATA = PLUDATA.Substring(PLUDATA.IndexOf("\t") + 1, PLUDATA.Length - PLUDATA.IndexOf("\t") - 1);
                         }
