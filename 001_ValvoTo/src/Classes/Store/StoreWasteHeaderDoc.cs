@@ -1,21 +1,16 @@
 using System;
 using System.Linq;
-using ValvoTo.Classes.Error;
 using System.Data.SqlClient;
 using System.Data;
 using ValvoTo.Classes.Global;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using ValvoTo.Classes.Suppliers;
 using ValvoTo.Classes.Users;
 using ValvoTo.Classes.CS;
 using System.Data.Common;
-using Janus.Windows.CalendarCombo;
 using ValvoTo.Classes.Goods;
 using ExtendedGridEX;
-using ValvoTo.Classes.Printing;
 using ValvoTo.Classes.OtherTables;
-using ValvoTo.Classes.Accounting;
 
 namespace ValvoTo.Classes.Store
 {

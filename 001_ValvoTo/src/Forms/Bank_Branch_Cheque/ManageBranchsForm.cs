@@ -308,7 +308,7 @@ namespace ValvoTo.Forms.Bank_Branch_Cheque
                         if (item.Type == typeof(long) || item.Type == typeof(int))
                         {
                             item.FormatMode = FormatMode.UseStringFormat;
-                            item.TextAlignment = TextAlignment.Far;
+                            item.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                             // For example, 1234567 shows as "1,234,567". With the "#,#" pattern a
                             // zero value shows as an empty cell, not "0".
                             item.FormatString = "{0:#,#}";
@@ -334,7 +334,7 @@ namespace ValvoTo.Forms.Bank_Branch_Cheque
                             if (item.Type == typeof(long) || item.Type == typeof(int))
                             {
                                 item.FormatMode = FormatMode.UseStringFormat;
-                                item.TextAlignment = TextAlignment.Far;
+                                item.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                                 item.FormatString = "{0:#,#}";
                             }
 

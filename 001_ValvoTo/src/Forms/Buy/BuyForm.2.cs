@@ -15,7 +15,6 @@ using ValvoTo.Classes.Store;
 using ValvoTo.Classes.Sale;
 using ExtendedGridEX;
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.Docking;
 using ShortCuts;
 using ValvoTo.Forms.Global;
 using ValvoTo.UserControls.Engin.PersianCalenderCombo;

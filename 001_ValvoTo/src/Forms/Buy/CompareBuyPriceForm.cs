@@ -9,7 +9,6 @@ using MyMessageBoxNamespace;
 using ValvoTo.Classes.Global;
 using ValvoTo.UserControls.Engin;
 using ExtendedGridEX;
-using CheckBox = Janus.Windows.EditControls.CheckBox;
 using ComboBox = System.Windows.Forms.ComboBox;
 using System.Data.SqlClient;
 using ValvoTo.Classes.Goods;
@@ -141,7 +140,7 @@ namespace ValvoTo.Forms.Buy
                     // rounded away.
                     if (((GridEXColumn)gridExColumn).Type == typeof(long) || ((GridEXColumn)gridExColumn).Type == typeof(int) || ((GridEXColumn)gridExColumn).Key == "Discount")
                     {
-                        ((GridEXColumn)gridExColumn).TextAlignment = TextAlignment.Far;
+                        ((GridEXColumn)gridExColumn).TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                         // Document numbers are right-aligned but get no thousands separators.
                         if (((GridEXColumn)gridExColumn).Key != "SequenceDocNumber")
                         {

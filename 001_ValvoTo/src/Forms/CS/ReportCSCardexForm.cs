@@ -215,7 +215,7 @@ namespace ValvoTo.Forms.CS
                             {
                                 if (col.Type == typeof(long) || col.Type == typeof(int))
                                 {
-                                    col.TextAlignment = TextAlignment.Center;
+                                    col.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
                                     // DocNumber keeps its plain digits. Other integer columns get
                                     // "#,#", which shows 1234567 as 1,234,567 and shows 0 as an
                                     // empty cell.
@@ -292,7 +292,7 @@ namespace ValvoTo.Forms.CS
                             {
                                 if (col.Type == typeof(long) || col.Type == typeof(int))
                                 {
-                                    col.TextAlignment = TextAlignment.Center;
+                                    col.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
                                     col.FormatMode = FormatMode.UseStringFormat;
                                     col.FormatString = "{0:#,#}";
                                 }

@@ -135,7 +135,7 @@ namespace ValvoTo.Forms.DiscountTables
                         if (c.Type == typeof(long) || c.Type == typeof(int))
                         {
                             c.FormatMode = FormatMode.Always;
-                            c.TextAlignment = TextAlignment.Far;
+                            c.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                             c.FormatString = "{0:#,#}";
                         }
                     }

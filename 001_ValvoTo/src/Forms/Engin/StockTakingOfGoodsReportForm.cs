@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.StatusBar;
 using ValvoTo.Forms.Global;
 using ValvoTo.Properties;
 using ValvoTo.Classes.CPanel;

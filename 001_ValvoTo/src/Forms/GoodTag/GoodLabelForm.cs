@@ -142,7 +142,7 @@ namespace ValvoTo.Forms.GoodTag
                         column.Selectable = false;
                         if (column.Type == typeof(long) || column.Type == typeof(int))
                         {
-                            column.TextAlignment = TextAlignment.Far;
+                            column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                             column.FormatMode = FormatMode.UseStringFormat;
                             // Thousands grouping, so 1234 shows as "1,234"; a zero shows as an
                             // empty cell.

@@ -160,7 +160,7 @@ namespace ValvoTo.Forms.GoodTag
                     {
                         if (column.Type == typeof(long) || column.Type == typeof(int))
                         {
-                            column.TextAlignment = TextAlignment.Far;
+                            column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
 
                             column.FormatMode = FormatMode.UseStringFormat;
                             column.FormatString = "{0:#,#}";

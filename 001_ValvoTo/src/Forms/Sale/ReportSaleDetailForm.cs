@@ -441,7 +441,7 @@ namespace ValvoTo.Forms.Sale
                         if (column.Type == typeof(long) || column.Type == typeof(int)  || column.Key == "SaleCount" || column.Key == "GoodCount" || column.Key == "TotalAmount")
                         {
                             column.FormatMode = FormatMode.UseStringFormat;
-                            column.TextAlignment = TextAlignment.Far;
+                            column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                             if (column.Key != "SaleCount" && column.Key != "GoodCount" && column.Key != "CSCode" && column.Key!= "SequenceDocNumber")
                                 column.FormatString = "{0:#,#}";
                         }
