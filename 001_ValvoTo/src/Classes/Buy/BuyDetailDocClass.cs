@@ -1,5 +1,4 @@
 using ValvoTo.Classes.Global;
-using ValvoTo.Classes.Stores;
 using System;
 using System.Data;
 using System.Data.SqlClient;

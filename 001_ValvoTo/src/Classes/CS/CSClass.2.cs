@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using MyMessageBoxNamespace;
 using ValvoTo.Classes.Global;
-using ValvoTo.CRUD;
 using ValvoTo.Forms.CS;
 using System.Windows.Forms;
 

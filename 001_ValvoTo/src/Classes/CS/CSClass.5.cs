@@ -11,11 +11,6 @@ namespace ValvoTo.Classes.CS
     public partial class CSClass
     {
         /// <summary>
-        /// Tag passed to LogExceptions so logged errors from this class are grouped under one name.
-        /// </summary>
-        const string _className = "CS";
-
-        /// <summary>
         /// Searches tblCS for people whose name, surname, full name or any phone contains the given
         /// text, or whose code equals it. Returns null on any failure, so callers must tell null
         /// (error) apart from an empty table (no matches).

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using ValvoTo.Classes.ConstCodes;
 using ValvoTo.Classes.Global;
 using RV2;
 

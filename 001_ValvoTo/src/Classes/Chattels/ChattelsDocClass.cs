@@ -57,7 +57,7 @@ namespace ValvoTo.Classes.Chattels
         }
         
         //===============================================================
-        private static readonly String _className = ValvoTo.Classes.Global.ClassesNameEnum.ChattelsDoc.ToString();
+        private static readonly String _className = ClassesNameEnum.ChattelsDoc.ToString();
         private const string _sectionName = "سند اموال";
 
         //---------------[ Insert ]------------------
@@ -400,7 +400,7 @@ namespace ValvoTo.Classes.Chattels
 
                 if (PayByCash > 0)
                 {
-                    MethodReturn mr = new MethodReturn();
+                    mr = new MethodReturn();
                     String PayDocNumber = String.Empty;
                     //صندوق
                     mr = PayMoneyClass.Insert(csID, Guid.Empty, Guid.Empty, PayByCash, CashClass.SelectedCash, DateTime.Now, moeinDescription, false,
@@ -421,7 +421,7 @@ namespace ValvoTo.Classes.Chattels
 
                 if (PayByBranch > 0)
                 {
-                    MethodReturn mr = new MethodReturn();
+                    mr = new MethodReturn();
                     String PayDocNumber = String.Empty;
 
                     //حواله ی نقدی

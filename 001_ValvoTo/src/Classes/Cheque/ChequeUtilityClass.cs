@@ -9,6 +9,9 @@ public class ChequeUtilityClass
 {
     public enum OperationFields { ID = 1, OperationName }
 
+    // The document code a cheque gives a Moein entry (as DocTypes holds it).
+    public enum ChequeType { PayCheque = (int)DocTypes.PayChequeDocID, GetCheque = (int)DocTypes.GetChequeDocID }
+
     public enum StateFields { StateID = 1, StateName }
 
     /// <summary>

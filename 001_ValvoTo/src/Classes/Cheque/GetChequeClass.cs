@@ -324,7 +324,7 @@ namespace ValvoTo.Classes.Cheque
                     return result;
                 }
 
-                if (lastOperation == ChequeUtilityClass.ChequeOperation.None)
+                if (lastOperation == ChequeUtilityClass.ChequeOperation.All)
                     lastOperation = ChequeUtilityClass.ChequeOperation.DaryafteCheck;
 
                 SqlConnection cn = new SqlConnection(DataBaseClass.ConnectionString);

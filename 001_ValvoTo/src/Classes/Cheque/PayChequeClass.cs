@@ -101,7 +101,7 @@ namespace ValvoTo.Classes.Cheque
                     return res;
                 }
 
-                if (lastOperation == ChequeUtilityClass.ChequeOperation.Undefined)
+                if (lastOperation == ChequeUtilityClass.ChequeOperation.All)
                     lastOperation = ChequeUtilityClass.ChequeOperation.PardakhteCheck;
 
                 SqlConnection cn = new SqlConnection(DataBaseClass.ConnectionString);

@@ -74,7 +74,7 @@ namespace ValvoTo.Classes.Courier
             var methodReturn = new Global.MethodReturn();
             try
             {
-                if (!Global.CheckUserPermission.CheckPermission(ClassesNameEnum.PayToCourier, Global.ClassPermission.UserAllowsEnum.AllowInsert, _sectionName))
+                if (!Global.CheckUserPermission.CheckPermission(ClassesNameEnum.PayToCourier, UserAllowsEnum.AllowInsert, _sectionName))
                 {
                     methodReturn.WorkProperly = false;
                     return methodReturn;
@@ -408,7 +408,7 @@ namespace ValvoTo.Classes.Courier
         {
             try
             {
-                if (!Global.CheckUserPermission.CheckPermission(ClassesNameEnum.PayToCourier, Global.ClassPermission.UserAllowsEnum.AllowSelect, _sectionName))
+                if (!Global.CheckUserPermission.CheckPermission(ClassesNameEnum.PayToCourier, UserAllowsEnum.AllowSelect, _sectionName))
                     return null;
 
                 // Set after the permission check and cleared in finally. SetPayMethodText also
@@ -454,7 +454,7 @@ namespace ValvoTo.Classes.Courier
         {
             try
             {
-                if (!Global.CheckUserPermission.CheckPermission(ClassesNameEnum.PayToCourier, Global.ClassPermission.UserAllowsEnum.AllowSelect, _sectionName))
+                if (!Global.CheckUserPermission.CheckPermission(ClassesNameEnum.PayToCourier, UserAllowsEnum.AllowSelect, _sectionName))
                     return null;
 
                 Global.CheckUserPermission.FromApplication = true;

@@ -1,5 +1,4 @@
 using ValvoTo.Classes.Global;
-using ValvoTo.Classes.Outlays;
 using ValvoTo.UserControls.DebtorCreditorNotic;
 using ExtendedGridEX;
 using Janus.Windows.GridEX;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using ValvoTo.Classes.CS;
-using ValvoTo.Classes.FinancialTransactions;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.OtherTables;
 using ValvoTo.Classes.Users;

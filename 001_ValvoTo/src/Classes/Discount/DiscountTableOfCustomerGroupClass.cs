@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Data;
 using ValvoTo.Classes.Global;
 using ValvoTo.UserControls.Engin.PersianCalenderCombo;
+using PersianCalenderCombo = ValvoTo.UserControls.Engin.PersianCalenderCombo;
 
 namespace ValvoTo.Classes.Discount
 {

@@ -1,13 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using ValvoTo.Classes.Generate;
 using ValvoTo.Classes.Global;
-using ValvoTo.Classes.SaleGood;
 using ValvoTo.Classes.Enums;
-using ValvoTo.Forms.Trade.Sale;
-using ValvoTo.Forms.Trade.EnterGood;
-using ValvoTo.Classes.Messages;
 using MyMessageBoxNamespace;
 
 namespace ValvoTo.Classes.EnterGood

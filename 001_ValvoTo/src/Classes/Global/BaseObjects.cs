@@ -5,6 +5,9 @@ namespace ValvoTo.Classes.Global
 {
     public class BaseObjects
     {
+        // Names the supplier and marketer tables carry in the data sets that relate them.
+        public enum TableName { Supplier, Marketer }
+
         public static Guid AdminUserID => new Guid("9f7ec9c2-b9a9-4a6d-b661-c28a52ba7416");
         public static Guid CustomerAdminUserID => new Guid("b469b1b5-d25b-4d1c-a078-081ba7e2cb6b");
 

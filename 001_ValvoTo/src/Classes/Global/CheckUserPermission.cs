@@ -45,18 +45,18 @@ namespace ValvoTo.Classes.Global
                 }
             }
         }
-        public static Boolean CheckPermission(Classes.ClassesNameEnum classesName, UserAllowsEnum userAllows)
+        public static Boolean CheckPermission(ClassesNameEnum classesName, UserAllowsEnum userAllows)
         {
             // This overload never shows a message, so it suits silent checks such as hiding
             // buttons.
             return CheckPermission(classesName, userAllows, string.Empty, false);
         }
-        public static Boolean CheckPermission(Classes.ClassesNameEnum classesName, UserAllowsEnum userAllows, string sectionName)
+        public static Boolean CheckPermission(ClassesNameEnum classesName, UserAllowsEnum userAllows, string sectionName)
         {
             // Passing a section name implies the user should be told when the action is refused.
             return CheckPermission(classesName, userAllows, sectionName, true);
         }
-        public static Boolean CheckPermission(Classes.ClassesNameEnum classesName, UserAllowsEnum userAllows, string sectionName, Boolean showMessage)
+        public static Boolean CheckPermission(ClassesNameEnum classesName, UserAllowsEnum userAllows, string sectionName, Boolean showMessage)
         {
             UserAllows useAllows = CheckPermission(classesName);
             switch (userAllows)
@@ -84,7 +84,7 @@ namespace ValvoTo.Classes.Global
 
             }
         }
-        public static UserAllows CheckPermission(Classes.ClassesNameEnum classesName)
+        public static UserAllows CheckPermission(ClassesNameEnum classesName)
         {
             try
             {

@@ -1204,7 +1204,7 @@ namespace ValvoTo.Classes.Global
                 return false;
             return CheckConnectionToCenterServer(GlobalSettingsClass.CenterServerAddress, GlobalSettingsClass.CenterServerPass, showMessage);
         }
-        public static bool CheckConnectionToCenterServer(string address, string pass, bool showMessage)
+        public static bool CheckConnectionToCenterServer(string address, string pass, bool showMessage = false)
         {
             try
             {

@@ -45,7 +45,7 @@ namespace ValvoTo.Classes.Global
             KioskServer
         }
         private const string _sectionName = "تنظیمات کلی";
-        private static readonly string _className = ValvoTo.Classes.ClassesNameEnum.GlobalSettings.ToString();
+        private static readonly string _className = ClassesNameEnum.GlobalSettings.ToString();
         private static Guid? _storeID = null;
         private static string _centerServerAddress = null;
         private static string _centerServerPass = null;

@@ -9,7 +9,7 @@ namespace ValvoTo.Classes.Global
         /// Optionally shows the error, then writes it to tblLogExceptions. Every exception inside
         /// is swallowed, so logging never throws back into the caller, even for a null ex.
         /// </summary>
-        public static void LogThis(string formName, string methodeName, Exception ex, bool showMessage)
+        public static void LogThis(string formName, string methodeName, Exception ex, bool showMessage = true)
         {
             try
             {

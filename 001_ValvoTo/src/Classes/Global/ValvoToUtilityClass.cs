@@ -15,28 +15,18 @@ using Ionic.Zip;
 using System.Data;
 using System.Data.SqlClient;
 using MyMessageBoxNamespace;
-using ValvoTo.Classes.Permission.Users;
 using ValvoTo.Classes.Sale;
 using ValvoTo.Classes.Cash;
 using ValvoTo.Classes.Moein;
 using ValvoTo.Classes.Global;
 using System.Threading;
 using DateConvertor;
-using ValvoTo.Classes.Goods.Bom;
-using ValvoTo.Classes.NewCash;
-using ValvoTo.Classes.Distribution;
 using System.ServiceProcess;
 using Janus.Windows.GridEX;
 using System.Security.Cryptography.X509Certificates;
 using ValvoTo.Classes.CS;
 using ValvoTo.Classes.Courier;
 using ValvoTo.Classes.Personnel;
-using ValvoTo.Classes.Dashboard;
-using ValvoTo.Classes.OnlineShop;
-using ValvoTo.Classes.EShopCenterServer;
-using ValvoTo.Classes.ShortCuts;
-using ValvoTo.Classes.Sale.GiftSale;
-using ValvoTo.Classes.Sale.PriceList;
 
 namespace ValvoTo.Classes.Global
 {

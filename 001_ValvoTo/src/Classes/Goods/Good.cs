@@ -204,7 +204,7 @@ public class Good {
     /// The three flags are fixed at construction. GetGood and ImportExcel start from (true, false,
     /// false) and then overwrite them from the row.
     /// </summary>
-    public Good(bool isGood, bool isBOM, bool isChattel)
+    public Good(bool isGood, bool isBOM = false, bool isChattel = false)
     {
         IsGood = isGood;
         IsBOM = isBOM;
@@ -1366,7 +1366,7 @@ public class Good {
     /// still return Guid.Empty, so callers must check the flag to tell that apart from no match.
     /// Chattel goods are never searched.
     /// </summary>
-    public static Guid GetGoodsByCode(string code, ref bool foundMoreThanOne, bool showMessage)
+    public static Guid GetGoodsByCode(string code, ref bool foundMoreThanOne, bool showMessage = false)
     {
         try
         {

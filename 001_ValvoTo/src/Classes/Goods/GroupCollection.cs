@@ -2,7 +2,6 @@ using System.Collections;
 using System;
 using System.Data.SqlClient;
 using ValvoTo.Classes.Global;
-using ValvoTo.Classes.Settings.GoodsStructure;
 
 namespace ValvoTo.Classes.Goods
 {

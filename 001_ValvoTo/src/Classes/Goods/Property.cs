@@ -867,7 +867,7 @@ namespace ValvoTo.Classes.Goods
             return properties;
         }
 
-        public MethodReturn Save(bool saveValue)
+        public MethodReturn Save(bool saveValue = true)
         {
             MethodReturn result = new MethodReturn();
             // An empty GroupID sets a failure here, but the insert or update still runs and its
@@ -915,7 +915,7 @@ namespace ValvoTo.Classes.Goods
         {
             return PropertyName;
         }
-        public MethodReturn SaveValue(bool force)
+        public MethodReturn SaveValue(bool force = false)
         {
             MethodReturn result = new MethodReturn();
             try

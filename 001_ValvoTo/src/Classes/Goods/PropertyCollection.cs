@@ -6,6 +6,13 @@ namespace ValvoTo.Classes.Goods
 
     public class PropertyCollection : ArrayList
     {
+        // Lets foreach over the collection see each item as a Property.
+        public new System.Collections.Generic.IEnumerator<Property> GetEnumerator()
+        {
+            foreach (Property p in (ArrayList)this)
+                yield return p;
+        }
+
         public Property this[int index]
         {
             get

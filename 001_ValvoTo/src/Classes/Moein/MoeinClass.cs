@@ -14,7 +14,6 @@ using ValvoTo.Classes.Cash;
 using ValvoTo.Classes.OtherTables;
 using ValvoTo.Classes.Sale;
 using ValvoTo.Classes.CS;
-using ValvoTo.Classes.BankChequeDoc;
 using ValvoTo.Classes.Bank_Branch_Cheque;
 
 namespace ValvoTo.Classes.Moein
@@ -32,6 +31,11 @@ namespace ValvoTo.Classes.Moein
         /// ToString(). Renaming a member changes the SQL.
         /// </summary>
         public enum Fields { MoeinID, Description, Creditor, Debtor, UserID, AccountYearID, DBTable, TableID, Doc1Type, Doc1ID, Doc2Type, Doc2ID, MoeinDocNumber, Date, ManualDescription };
+        // Insert's table (AccountsEnum, DocType) and document (OperationEnum, OperationObjectEnum) codes under the names its callers give them.
+        public enum DocType { CS = (int)ValvoTo.DBTables.CS, Bank = (int)ValvoTo.DBTables.BankBranch }
+        public enum AccountsEnum { پیک = (int)ValvoTo.DBTables.Courier, بستانکاران_پرداخت = (int)ValvoTo.DBTables.GetDoc, بدهکاران_دریافت = (int)ValvoTo.DBTables.PayDoc }
+        public enum OperationEnum { پرداخت_حقوق = (int)ValvoTo.DocTypes.PayToCourierDocID }
+        public enum OperationObjectEnum { PayCheque = (int)ValvoTo.DocTypes.PayChequeDocID, GetCheque = (int)ValvoTo.DocTypes.GetChequeDocID, PayOrder = (int)ValvoTo.DocTypes.PayOrderDocID, Pay = (int)ValvoTo.DocTypes.PayMoneyDocID }
         #endregion []<- Fileds ->[]
 
         #region []<- Section Fileds ->[]
@@ -44,13 +48,13 @@ namespace ValvoTo.Classes.Moein
         #endregion []<- Events ->[]
 
         #region []<- Insert ->[]
-        public static MethodReturn Insert(string description, long creditor, long debtor, int dbTable, Guid tableID, int doc1Type, Guid doc1ID, int doc2Type, Guid doc2ID, Guid branchID, bool innerInsert)
+        public static MethodReturn Insert(string description, long creditor, long debtor, int dbTable, Guid tableID, int doc1Type, Guid doc1ID, int doc2Type = 0, Guid doc2ID = default, Guid branchID = default, bool innerInsert = false)
         {
             // This overload stamps the entry with the server's time rather than the local clock.
             return Insert(ValvoToUtilityClass.GetServerDateTime(), description, creditor, debtor, dbTable, tableID, doc1Type, doc1ID, doc2Type, doc2ID, branchID, innerInsert);
         }
 
-        public static MethodReturn Insert(DateTime date, string description, long creditor, long debtor, int dbTable, Guid tableID, int doc1Type, Guid doc1ID, int doc2Type, Guid doc2ID, Guid branchID, bool innerInsert)
+        public static MethodReturn Insert(DateTime date, string description, long creditor, long debtor, int dbTable, Guid tableID, int doc1Type, Guid doc1ID, int doc2Type = 0, Guid doc2ID = default, Guid branchID = default, bool innerInsert = false)
         {
             MethodReturn result = new MethodReturn();
             #region AccountYear Check
@@ -491,13 +495,13 @@ namespace ValvoTo.Classes.Moein
         #endregion []<- Get ->[]
 
         #region []<- Reminder ->[]
-        public static void GetReminderAccount(DBTables dbTables, Guid id, ref long reminder, ref string state, bool useABS)
+        public static void GetReminderAccount(DBTables dbTables, Guid id, ref long reminder, ref string state, bool useABS = false)
         {
             // withDate is false, so the two dates are ignored. The permission check is skipped.
             GetReminderAccountByDate(dbTables, id, DateTime.Now, DateTime.Now, false, ref reminder, ref state, useABS, false);
         }
 
-        public static void GetReminderAccountByDate(DBTables dbTables, Guid id, DateTime from, DateTime to, bool withDate, ref long reminder, ref string state, bool useABS,bool checkPermission)
+        public static void GetReminderAccountByDate(DBTables dbTables, Guid id, DateTime from, DateTime to, bool withDate, ref long reminder, ref string state, bool useABS = false, bool checkPermission = false)
         {
             try
             {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using ValvoTo.Classes.Global;
-using ValvoTo.Classes.Global.Classes;
 using ValvoTo.Classes.CS;
 
 namespace ValvoTo.Classes.Money

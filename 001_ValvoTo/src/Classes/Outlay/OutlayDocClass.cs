@@ -23,6 +23,15 @@ namespace ValvoTo.Classes.Outlay
         #endregion
 
         #region Enums
+        // This class names its Moein codes GlobalEnum.DocType (the account table, as DBTables holds it) and
+        // GlobalEnum.TableType (the document, as DocTypes holds it), beside the procedure parameter names.
+        private static class GlobalEnum
+        {
+            public const ValvoTo.GlobalEnum Error = ValvoTo.GlobalEnum.Error, SPReturnValue = ValvoTo.GlobalEnum.SPReturnValue;
+            public enum DocType { CSBestankar = (int)DBTables.CS, FinancilDoc = (int)DBTables.Outlay, CSBedehkar = (int)DBTables.GetDoc, PayDocCheque = (int)DBTables.PayDoc }
+            public enum TableType { BuyDocByCheque = (int)DocTypes.BuyDocID, FinancilDoc = (int)DocTypes.OutlayDocID, PayCheque = (int)DocTypes.PayChequeDocID, GetCheque = (int)DocTypes.GetChequeDocID, PayOrder = (int)DocTypes.PayOrderDocID, PayMoney = (int)DocTypes.PayMoneyDocID }
+        }
+
         /// <summary>
         /// نام سوتون های جدول
         /// باید به ترتیب جدول و ایندکس های درست باشد

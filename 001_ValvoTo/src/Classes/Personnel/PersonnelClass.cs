@@ -1,5 +1,4 @@
 using ValvoTo.Classes.Global;
-using ValvoTo.Classes.PersonalConfirmation;
 using ValvoTo.Properties;
 using ValvoTo.UserControls.Engin.PersianCalenderCombo;
 using ExtendedGridEX;

@@ -27,6 +27,8 @@ namespace ValvoTo.Classes.PosBank
         public enum Fields : int
         {
             ID = 0, CashID, BranchID, IP, DeviceID, Port, serialNo, terminalId, acceptorId,
+            // The same three columns as the settings grid spells them; column and parameter names match in either case.
+            SerialNo = serialNo, TerminalId = terminalId, AcceptorId = acceptorId
         }
 
         /// <summary>

@@ -3,9 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using ValvoTo.Classes.Global;
-using ValvoTo.Classes.Global.Categories;
-using ValvoTo.Classes.Global.Channels;
-using ValvoTo.Classes.Factor.Categories;
 
 namespace ValvoTo.Classes.Remembers
 {

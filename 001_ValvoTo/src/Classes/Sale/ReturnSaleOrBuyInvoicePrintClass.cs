@@ -12,7 +12,6 @@ using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Moein;
 using ValvoTo.Forms.Global;
 using ValvoTo.Classes.OtherTables;
-using ValvoTo.Classes.SaleInvoice;
 using static ValvoTo.Classes.CS.CSClass;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Linq;

@@ -5,10 +5,8 @@ using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Cash;
 using ValvoTo.UserControls.Sale;
-using ValvoTo.Classes.Other;
 using ValvoTo.Classes.Store;
 using ValvoTo.Classes.OtherTables;
-using static ValvoTo.Classes.ClassesName.ClassesName;
 
 namespace ValvoTo.Classes.Sale
 {

@@ -3,16 +3,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using ValvoTo.Classes.Sale;
-using ValvoTo.Classes.Good;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Goods;
-using ValvoTo.Classes.Other;
-using ValvoTo.Classes.Classes;
-using ValvoTo.Classes.Classes.ControlHelpers;
+using PropertyCollection = ValvoTo.Classes.Goods.PropertyCollection;
 using ValvoTo.Classes.OtherTables;
-using ValvoTo.Classes.Response;
-using ValvoTo.Classes.Ticket;
-using ValvoTo.Classes.ReportClasses;
 
 namespace ValvoTo.Classes.Sale
 {

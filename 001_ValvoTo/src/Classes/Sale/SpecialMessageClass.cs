@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using ValvoTo.Classes.Global;
-using ValvoTo.Classes.Global.Categories;
-using ValvoTo.Classes.Global.Channels;
-using ValvoTo.Classes.Factor.Categories;
 
 namespace ValvoTo.Classes.Sale
 {

@@ -127,10 +127,10 @@ namespace ValvoTo.Classes.TransferMoneyDoc
                                 to = DBTables.BankBranch;
                             }
 
-                            Moein.MoeinClass.Insert(message, amount, 0, (int)from, fromGuid, (int)DBTables.TransferMoneyDoc,
+                            Moein.MoeinClass.Insert(message, amount, 0, (int)from, fromGuid, (int)DocTypes.TransferMoneyDocID,
                                     methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty , false);
 
-                            Moein.MoeinClass.Insert(message, 0, amount, (int)to, toGuid, (int)DBTables.TransferMoneyDoc,
+                            Moein.MoeinClass.Insert(message, 0, amount, (int)to, toGuid, (int)DocTypes.TransferMoneyDocID,
                                     methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty , false);
                             if (fromCash != Guid.Empty || toCash != Guid.Empty)
                             {

@@ -6,7 +6,6 @@ using System.Net.Http;
 using System.Net;
 using ValvoTo.Classes.EshopService;
 using MyMessageBoxNamespace;
-using Dibal.S500.Model;
 using Microsoft.Win32;
 using ValvoTo.Classes.Global;
 
