@@ -294,7 +294,7 @@ namespace ShortCuts
             if (btn != null)
             {
                 var txt = btn.Tag as TextBox;
-                if (txt != null) txt.Text = string.Empty;
+                if (txt != null) { txt.Text = string.Empty; _bSave = false; }
             }
         }
 

@@ -17,8 +17,33 @@ namespace Janus.Windows.EditControls
     public enum ComboStyle { DropDown, DropDownList }
 
     /// <summary>A button whose image is scaled to ImageSize and placed by the two alignments.</summary>
-    public class UIButton : Button
+    public class UIButton : ButtonBase, IButtonControl
     {
+        public DialogResult DialogResult { get; set; }
+
+        public void NotifyDefault(bool value)
+        {
+            IsDefault = value;
+        }
+
+        public void PerformClick()
+        {
+            if (CanSelect)
+            {
+                OnClick(EventArgs.Empty);
+            }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = FindForm();
+            if (form != null && DialogResult != DialogResult.None)
+            {
+                form.DialogResult = DialogResult;
+            }
+            base.OnClick(e);
+        }
+
         private Janus.Windows.UI.Appearance appearance;
         private Image image;
         private Size imageSize;

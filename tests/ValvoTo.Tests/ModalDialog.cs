@@ -18,7 +18,9 @@ namespace ValvoTo.Tests
             timer.Tick += delegate
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                Button button = dialog?.Controls.Cast<Control>().SelectMany(All).OfType<Button>().FirstOrDefault(b => b.DialogResult == result);
+                Button[] buttons = dialog?.Controls.Cast<Control>().SelectMany(All).OfType<Button>().ToArray() ?? new Button[0];
+                // Mono's MessageBox is answered by the button's text: its OK has no DialogResult and its No gives Cancel.
+                Button button = buttons.FirstOrDefault(b => b.Text == result.ToString()) ?? buttons.FirstOrDefault(b => b.DialogResult == result);
                 if (button != null || ++ticks > 100)
                 {
                     timer.Dispose();
