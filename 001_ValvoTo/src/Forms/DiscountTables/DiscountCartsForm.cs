@@ -260,7 +260,7 @@ namespace ValvoTo.Forms.DiscountTables
         /// reverse. New, Saved, Delete and Cancel also clear the name and code and set the
         /// percentage to 1. Other modes only change the toolbar mode.
         /// </summary>
-        private void SetMode(ToolbarMode mode)
+        private void SetMode(ValvoTo.ToolbarMode mode)
         {
             bool isNew = false;
             toolbarUserControl1.Mode = mode;

@@ -28,7 +28,7 @@ using System.Windows.Forms;
 
 namespace ValvoTo.UserControls.Global
 {
-    public class AlarmsUserControl : ForInheritUserControl
+    public partial class AlarmsUserControl : ForInheritUserControl
     {
         #region Fields
 

@@ -568,13 +568,4 @@ namespace ValvoTo.UserControls.Global
         }
     }
 
-    /// <summary>
-    /// Get offers the prices as radio buttons to pick one at checkout; Set shows editable amounts
-    /// for the good.
-    /// </summary>
-    public enum GoodPricesUserControlMode
-    {
-        Get,
-        Set
-    }
 }

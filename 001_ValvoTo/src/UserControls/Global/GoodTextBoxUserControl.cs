@@ -855,12 +855,4 @@ namespace ValvoTo.UserControls.Global
         }
     }
 
-    public delegate void GoodSelectedEventHandler(Good good);
-    public delegate void GoodsSelectedEventHandler(DataTable dt);
-    public delegate void LSGGoodsSelectedEventHandler(DataTable goods, int no, int terziun);
-    public delegate void LSGOnlineGoodsSelectedEventHandler(DataTable goods, int no, int terziun);
-    public delegate void DibalOnlineGoodsSelectedEventHandler(DataTable goods, int no, int terziun);
-    public delegate void RadinOnlineGoodsSelectedEventHandler(DataTable goods, int no, int terziun);
-    public delegate void VistaOnlineGoodsSelectedEventHandler(DataTable goods);
-    public delegate void PosScaleGoodsSelectedEventHandler(DataTable goods);
 }

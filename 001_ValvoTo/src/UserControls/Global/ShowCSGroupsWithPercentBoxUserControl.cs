@@ -288,8 +288,6 @@ namespace ValvoTo.UserControls.Global
         }
     }
 
-    public delegate void CustomerGroupPercentChangeEventHandler(object sender, CustomerGroupPercentChange e);
-
     public class CustomerGroupPercentChange
     {
         public int Percent { get; set; }

@@ -259,9 +259,9 @@ namespace ValvoTo.UserControls.Global
 
         #region Public Enums
 
-        private ToolbarMode _mode;
+        private ValvoTo.ToolbarMode _mode;
 
-        public ToolbarMode Mode
+        public ValvoTo.ToolbarMode Mode
         {
             get { return _mode; }
             set
@@ -752,7 +752,7 @@ namespace ValvoTo.UserControls.Global
 
 		private System.Windows.Forms.ToolTip _toolTip;
 		private System.Windows.Forms.ToolTip _printToolTip;
-		public void ShowMessage(ToolbarMode toolbarMode)
+		public void ShowMessage(ValvoTo.ToolbarMode toolbarMode)
 		{
 			_toolTip = new System.Windows.Forms.ToolTip();
 			_toolTip.IsBalloon = true;

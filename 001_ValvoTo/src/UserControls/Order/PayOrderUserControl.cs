@@ -18,7 +18,6 @@ using ValvoTo.Classes.SMS;
 using ValvoTo.Classes.OtherTables;
 using ValvoTo.Forms.Help;
 using ValvoTo.Forms.Global;
-using ValvoTo.UserControls.Report;
 using ValvoTo.UserControls.Global;
 using ValvoTo.UserControls.Engin;
 using ValvoTo.UserControls.Engin.PersianCalenderCombo;

@@ -30,7 +30,6 @@ using ValvoTo.Forms.Sale;
 using ValvoTo.Properties;
 using ValvoTo.ReportForms.InvoiceReports.Sale;
 using ValvoTo.UserControls.Global;
-using ValvoTo.UserControls.Goods.GoodGroups;
 using Janus.Windows.GridEX;
 using MyMessageBoxNamespace;
 using Newtonsoft.Json;

@@ -24,22 +24,6 @@ namespace ValvoTo.UserControls.Sale
     public partial class QuickSaleUserControl :ForInheritUserControl
     {
         #region Column
-        private enum GridColumnsName
-        {
-            Row,
-            GoodName,
-            GoodCode,
-            UnitPrice,
-            Count,
-            Unit,
-            ManualDiscount,
-            AutoDiscount,
-            TaxAndToll,
-            TotalPrice,
-            RowDescription,
-            ShowPrice,
-            GoodSerial
-        }
         /// <summary>
         /// Applies saved visibility per column from the first row of the settings table. Row
         /// defaults to visible when its setting is absent or unparsable; every other column

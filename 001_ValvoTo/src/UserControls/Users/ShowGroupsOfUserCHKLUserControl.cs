@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using ValvoTo.UserControls.BaseInformation.Store;
 using System.Drawing;
 
 namespace ValvoTo.UserControls.Users
