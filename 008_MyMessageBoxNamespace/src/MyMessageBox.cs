@@ -10,7 +10,7 @@ namespace MyMessageBoxNamespace
         /// Only an icon is given, so the form's constructor decides the buttons and the default
         /// button.
         /// </summary>
-        public static System.Windows.Forms.DialogResult Show(string text, string caption, MyMessageBoxIcon myMessageBoxIcon)
+        public static System.Windows.Forms.DialogResult Show(string text, string caption, MyMessageBoxIcon myMessageBoxIcon = MyMessageBoxIcon.Information)
         {
             MyMessageBoxForm myMessageBoxForm = null;
 

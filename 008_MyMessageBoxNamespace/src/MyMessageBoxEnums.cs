@@ -1,5 +1,9 @@
 namespace MyMessageBoxNamespace
 {
+    public delegate void MyMessageBoxOpenEventHandler();
+
+    public delegate void MyMessageBoxClosedEventHandler();
+
     public enum MyMessageBoxIcon
     {
         None,
@@ -29,6 +33,7 @@ namespace MyMessageBoxNamespace
         OKCancel,
         Yes,
         YesNo,
+        Yes_No = YesNo,
         YesNoCancel,
         NoCancelYes,
         AutoClose

@@ -15,6 +15,10 @@ namespace MyMessageBoxNamespace
         private readonly FlowLayoutPanel buttonsPanel = new FlowLayoutPanel();
         private readonly Timer autoCloseTimer = new Timer();
 
+        /// <summary>Raised when any message box opens and when it closes (the main form hides its progress form meanwhile).</summary>
+        public static event MyMessageBoxOpenEventHandler MyMessageBoxOpen_MainForm;
+        public static event MyMessageBoxClosedEventHandler MyMessageBoxClosed_MainForm;
+
         public MyMessageBoxForm(string text, string caption, MyMessageBoxIcon myMessageBoxIcon)
             : this(text, caption, MyMessageBoxButton.OK, MyMessageBoxDefaultButton.Button1, myMessageBoxIcon, false)
         {
@@ -148,6 +152,18 @@ namespace MyMessageBoxNamespace
                 default:
                     return SystemIcons.Information;
             }
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            MyMessageBoxOpen_MainForm?.Invoke();
+            base.OnShown(e);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            MyMessageBoxClosed_MainForm?.Invoke();
         }
 
         protected override void Dispose(bool disposing)

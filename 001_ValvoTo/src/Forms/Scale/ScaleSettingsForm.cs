@@ -297,7 +297,7 @@ namespace ValvoTo.Forms.Scale
             }
             catch (Exception exception)
             {
-                MyMessageBoxNamespace.MyMessageBox.Show(text: exception.Message, Title: "Pos Scale", icon: MyMessageBoxNamespace.MyMessageBoxIcon.Error);
+                MyMessageBoxNamespace.MyMessageBox.Show(text: exception.Message, caption: "Pos Scale", myMessageBoxIcon: MyMessageBoxNamespace.MyMessageBoxIcon.Error);
             }
         }
 
@@ -315,20 +315,20 @@ namespace ValvoTo.Forms.Scale
             }
             catch (Exception exception)
             {
-                MyMessageBoxNamespace.MyMessageBox.Show(text: exception.Message, Title: "Pos Scale", icon: MyMessageBoxNamespace.MyMessageBoxIcon.Error);
+                MyMessageBoxNamespace.MyMessageBox.Show(text: exception.Message, caption: "Pos Scale", myMessageBoxIcon: MyMessageBoxNamespace.MyMessageBoxIcon.Error);
             }
         }
 
         private void MainForm_DeviceConnected(object sender, EventArgs e)
         {
             //Device connected
-            MyMessageBoxNamespace.MyMessageBox.Show("ارتباط با ترازو برقرار شد", Title: "Pos Scale", icon: MyMessageBoxNamespace.MyMessageBoxIcon.Success);
+            MyMessageBoxNamespace.MyMessageBox.Show("ارتباط با ترازو برقرار شد", caption: "Pos Scale", myMessageBoxIcon: MyMessageBoxNamespace.MyMessageBoxIcon.Success);
         }
 
         private void MainForm_DeviceDisconnect(object sender, EventArgs e)
         {
             //Device disconnected
-            MyMessageBoxNamespace.MyMessageBox.Show("ارتباط با ترازو برقرار نشد", Title: "Pos Scale", icon: MyMessageBoxNamespace.MyMessageBoxIcon.Warning);
+            MyMessageBoxNamespace.MyMessageBox.Show("ارتباط با ترازو برقرار نشد", caption: "Pos Scale", myMessageBoxIcon: MyMessageBoxNamespace.MyMessageBoxIcon.Warning);
         }
 
         private void PosScale_WeightEvent(object sender, WeightEventArgs e)
@@ -340,7 +340,7 @@ namespace ValvoTo.Forms.Scale
             }
             catch (Exception exception)
             {
-                MyMessageBoxNamespace.MyMessageBox.Show(text: exception.Message, Title: "Pos Scale", icon: MyMessageBoxNamespace.MyMessageBoxIcon.Error);
+                MyMessageBoxNamespace.MyMessageBox.Show(text: exception.Message, caption: "Pos Scale", myMessageBoxIcon: MyMessageBoxNamespace.MyMessageBoxIcon.Error);
             }
         }
 
