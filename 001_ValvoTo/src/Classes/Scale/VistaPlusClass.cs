@@ -50,6 +50,44 @@ namespace ValvoTo.Classes.Scale
         }
 
         /// <summary>
+        /// The selected till's Vista Plus scale addresses (tblCashVistaPlusIPs), with the remove
+        /// caption for the grid.
+        /// </summary>
+        public static DataTable GetCashIps()
+        {
+            SqlDataAdapter adp = new SqlDataAdapter("SELECT *, N'حذف' AS Remove FROM tblCashVistaPlusIPs WHERE CashID = @CashID", DataBaseClass.ConnectionString);
+            adp.SelectCommand.Parameters.AddWithValue("@CashID", Cash.CashClass.SelectedCash);
+            DataTable dt = new DataTable();
+            adp.Fill(dt);
+            return dt;
+        }
+
+        public static bool Insert(string scaleIP) => Execute("INSERT INTO tblCashVistaPlusIPs ([CashID], [ScaleIP]) VALUES (@CashID, @Value)", scaleIP, "Insert");
+
+        public static void Delete(string id) => Execute("DELETE tblCashVistaPlusIPs WHERE ID = @Value AND CashID = @CashID", id, "Delete");
+
+        private static bool Execute(string sql, string value, string method)
+        {
+            try
+            {
+                using (SqlConnection con = new SqlConnection(DataBaseClass.ConnectionString))
+                {
+                    SqlCommand cmd = new SqlCommand(sql, con);
+                    cmd.Parameters.AddWithValue("@CashID", Cash.CashClass.SelectedCash);
+                    cmd.Parameters.AddWithValue("@Value", value ?? string.Empty);
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogExceptions.LogThis(_className, method, ex, true);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Drops the tickets whose lines the invoice took.
         /// </summary>
         public static void DeleteFID(DataTable goods)

@@ -507,7 +507,7 @@ namespace ValvoTo.Forms.CS
                                 namePhone1,
                                 namePhone2, nameCellPhone, nameFax, nameEmail, nameBirthDate, nameSex, nameSocialCode,
                                 nameAddress, nameRegDate, nameExplain, nameCredit, nameRemindAccount, nameState,
-                                nameIsSystem, nameIsDeleted, nameYear, nameNumber, nameBarcode, nameStuffType,
+                                nameIsSystem, nameIsDeleted, true, nameYear, nameNumber, nameStuffType,
                                 nameStuffTypeFloat, nameDiscountFormula, nameSalesPrice, nameBuyPrice, nameStocks,
                                 nameStoreID, nameWorksheetIsOpen, nameCommit,
                                 nameCanCredit, cswSupport, nameCSMaxCredit, string.Empty, string.Empty, string.Empty);

@@ -7,15 +7,12 @@ using ValvoTo.Classes;
 using ValvoTo.Classes.CS;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Moein;
-using ValvoTo.Classes.Sh;
 using ValvoTo.Forms.Global;
 using ValvoTo.Forms.SMS;
-using ValvoTo.Forms.Reports.CS;
 using ValvoTo.UserControls.Engin;
 using ValvoTo.UserControls.Global;
 using Janus.Windows.GridEX;
 using MyMessageBoxNamespace;
-using ValvoTo.Forms.Reports.Moein;
 
 namespace ValvoTo.Forms.CS
 {

@@ -784,9 +784,9 @@ namespace ValvoTo.Forms.CS
 		    toolbar1.TabIndex = 1;
 		    toolbar1.NewButtonClick += new NewEventHandler(toolbar1_NewButtonClick);
 		    toolbar1.SaveButtonClick += new SaveEventHandler(toolbarUserControl1_SaveButtonClick);
-		    toolbar1.RefreshButtonClick += new RefreshEventHandler(toolbarUserControl1_RefreshButtonClick);
+		    toolbar1.RefreshButtonClick += new UserControls.Global.RefreshEventHandler(toolbarUserControl1_RefreshButtonClick);
 		    toolbar1.ExitButtonClick += new ExitEventHandler(toolbarUserControl1_ExitButtonClick);
-		    toolbar1.HelpButtonClick += new HelpEventHandler(toolbarUserControl1_HelpButtonClick);
+		    toolbar1.HelpButtonClick += new UserControls.Global.HelpEventHandler(toolbarUserControl1_HelpButtonClick);
 		    //
 		    // goodTextBoxUserControl1
 		    //

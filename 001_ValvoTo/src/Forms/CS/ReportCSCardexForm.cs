@@ -12,7 +12,6 @@ using ValvoTo.Forms.Global;
 using ValvoTo.Forms.Moein;
 using ValvoTo.Properties;
 using ValvoTo.UserControls.Engin;
-using ValvoTo.UserControls.Engin.MyClasses;
 using ValvoTo.UserControls.Engin.PersianCalenderCombo;
 using ValvoTo.UserControls.Global;
 using ExtendedGridEX;

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ValvoTo.Classes.CS;
-using ValvoTo.Classes.Engine;
-using ValvoTo.Classes.CompanySetting;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.SMS;
 using System.Data;

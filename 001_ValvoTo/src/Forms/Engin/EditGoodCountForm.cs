@@ -406,7 +406,7 @@ namespace ValvoTo.Forms.Engin
             this.toolbar1.Size = new System.Drawing.Size(593, 37);
             this.toolbar1.TabIndex = 9;
             this.toolbar1.ExitButtonClick += new ExitEventHandler(this.toolbar1_ExitButtonClick);
-            this.toolbar1.HelpButtonClick += new HelpEventHandler(this.toolbar1_HelpButtonClick);
+            this.toolbar1.HelpButtonClick += new UserControls.Global.HelpEventHandler(this.toolbar1_HelpButtonClick);
             // 
             // goodTextBoxUserControl1
             // 

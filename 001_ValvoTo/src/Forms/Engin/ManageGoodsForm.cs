@@ -1293,7 +1293,7 @@ namespace ValvoTo.Forms.Engin
                 // finally block turns the events back on even if the reload fails.
                 this._bRaiseEvent = false;
                 this._showSelectGroupMessage = false;
-                this.exgrxWithNavigationUserControl1.RefreshGrid(Classes.Global.ClassesNameEnum.Good, showGoodGroups.SelectedGroups, true);
+                this.exgrxWithNavigationUserControl1.RefreshGrid(ClassesNameEnum.Good, showGoodGroups.SelectedGroups, true);
                 this._showSelectGroupMessage = true;
                 this.pcbImage.Image = Resources.CubeButton;
             }

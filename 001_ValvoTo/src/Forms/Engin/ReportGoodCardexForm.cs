@@ -1,4 +1,3 @@
-using ValvoTo.Classes.Accesses;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Goods;
 using MyMessageBoxNamespace;

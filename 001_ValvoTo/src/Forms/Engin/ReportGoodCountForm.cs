@@ -348,7 +348,7 @@ namespace ValvoTo.Forms.Engin
                 {
                     // Any failure while loading or showing the item is swallowed, so the
                     // double-click then does nothing.
-                    Goods.UpdateGoodForm updateGoodForm = new Goods.UpdateGoodForm(Classes.Goods.Good.Load((Guid)extendedGridEXView1.CurrentRow.Cells["GoodID"].Value), false);
+                    UpdateGoodForm updateGoodForm = new UpdateGoodForm(Classes.Goods.Good.Load((Guid)extendedGridEXView1.CurrentRow.Cells["GoodID"].Value), false);
                     updateGoodForm.ShowDialog();
                     updateGoodForm.Dispose();
                 }

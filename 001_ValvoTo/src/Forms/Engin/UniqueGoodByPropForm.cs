@@ -7,8 +7,6 @@ using ValvoTo.Properties;
 using ValvoTo.Classes.Global;
 using MyMessageBoxNamespace;
 using System.Linq.Expressions;
-using ValvoTo.UserControls.CPanel;
-using ValvoTo.Classes.CPanel.Appearance;
 
 namespace ValvoTo.Forms.Engin
 {

@@ -1,7 +1,6 @@
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Labeling;
-using ValvoTo.Classes.Reports;
 using ValvoTo.Forms.Global;
 using ValvoTo.UserControls.Global;
 using Janus.Windows.EditControls;
@@ -20,7 +19,7 @@ namespace ValvoTo.Forms.GoodTag
 
         private GoodCollection _gc;
         private DataTable _dt;
-        private PropertyCollection _pc;
+        private Classes.Goods.PropertyCollection _pc;
 
         #endregion Fields
 

@@ -19,7 +19,7 @@ namespace ValvoTo.Forms.GoodTag
     {
         private GoodCollection _gc;
         private DataTable _dt;
-        private PropertyCollection _pc;
+        private Classes.Goods.PropertyCollection _pc;
 
         public GoodTagForm(GoodCollection gc)
         {

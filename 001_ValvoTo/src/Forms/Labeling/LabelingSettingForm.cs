@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Labeling;
-using ValvoTo.UserControls.Gat;
 using Janus.Windows.GridEX;
 using MyMessageBoxNamespace;
 using ValvoTo.Classes;

@@ -149,7 +149,7 @@ namespace ValvoTo.Forms.Scale
 
             ScaleSettingsClass.CashHaseRelationWithBalance = chkCashHaseRelationWithBalance.Checked;
 
-            MyMessageBoxNamespace.MyMessageBox.Show(MyStrings.Default.SaveSuccessFull, "تنظیمات ترازو", Buttons: MyMessageBoxNamespace.MyMessageBoxButton.OK, icon: MyMessageBoxNamespace.MyMessageBoxIcon.Success);
+            MyMessageBoxNamespace.MyMessageBox.Show(MyStrings.Default.SaveSuccessFull, "تنظیمات ترازو", myMessageBoxButton: MyMessageBoxNamespace.MyMessageBoxButton.OK, myMessageBoxIcon: MyMessageBoxNamespace.MyMessageBoxIcon.Success);
 
             Close();
         }
@@ -201,7 +201,7 @@ namespace ValvoTo.Forms.Scale
         {
             if (grpLSGOnline.Enabled && !CheckUserPermission.CheckPermission(ClassesNameEnum.GlobalSettings, UserAllowsEnum.AllowUpdate, "تنظیمات کلی", false))
             {
-                MyMessageBoxNamespace.MyMessageBox.Show("شما اجازه ویرایش در تنظیمات کلی را ندارید", "ویرایش تنظیمات", Buttons: MyMessageBoxNamespace.MyMessageBoxButton.OK, icon: MyMessageBoxNamespace.MyMessageBoxIcon.Warning);
+                MyMessageBoxNamespace.MyMessageBox.Show("شما اجازه ویرایش در تنظیمات کلی را ندارید", "ویرایش تنظیمات", myMessageBoxButton: MyMessageBoxNamespace.MyMessageBoxButton.OK, myMessageBoxIcon: MyMessageBoxNamespace.MyMessageBoxIcon.Warning);
                 grpLSGOnline.Enabled = false;
             }
         }

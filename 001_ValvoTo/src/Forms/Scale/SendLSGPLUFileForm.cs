@@ -16,8 +16,6 @@ using ValvoTo.UserControls.Engin;
 using MyMessageBoxNamespace;
 using ValvoTo.Classes.Scale;
 using ValvoTo.Classes.Goods;
-using ValvoTo.Classes.Comparison;
-using ValvoTo.Classes.Media;
 using ValvoTo.Classes.Sale;
 
 namespace ValvoTo.Forms.Scale
