@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Sale;
-using ValvoTo.Enums;
 using ValvoTo.Forms.Engin;
 using ValvoTo.Forms.Global;
 using ValvoTo.Properties;

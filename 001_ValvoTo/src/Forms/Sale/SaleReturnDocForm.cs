@@ -16,7 +16,6 @@ using Janus.Windows.GridEX;
 using ValvoTo.Classes.CS;
 using ValvoTo.Classes.Cash;
 using ValvoTo.Classes.Money;
-using ValvoTo.Classes.Interface;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Order;
 using ValvoTo.Classes.Store;
@@ -655,8 +654,8 @@ namespace ValvoTo.Forms.Sale
 
                             // The returned discount is posted to the default coding against the
                             // customer, tied to the new return document.
-                            MoeinClass.Insert("بابت (سند مرجوعی از فروش) به شماره سند " + docNumber, 0L, totalDiscount, (int) DBTables.DefaultCoding, this._customerID,
-                                              (int) DBTables.Sale, save_return.InsertedRowID);
+                            MoeinClass.Insert("بابت (سند مرجوعی از فروش) به شماره سند " + docNumber, 0L, totalDiscount, (int) DBTables.CSDiscount, this._customerID,
+                                              (int) DocTypes.SaleReturnDocID, save_return.InsertedRowID);
                         }
                     }
                     //we should return discount to customer account
@@ -1258,7 +1257,7 @@ namespace ValvoTo.Forms.Sale
                 // below then records its own part against the same account.
                 if (payble > 0L)
                 {
-                    MoeinClass.Insert(moeinComment, payble, 0L, (int) moeinTable, customerID, (int) DBTables.Sale, saleReturnHeaderDoc);
+                    MoeinClass.Insert(moeinComment, payble, 0L, (int) moeinTable, customerID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
                 }
 
                 // Cheques are handled only for named customers. Regular and kiosk customers can be
@@ -1313,13 +1312,13 @@ namespace ValvoTo.Forms.Sale
 
                                 Guid newStatus = ChequeUtilityClass.GetStateOfOperation(ChequeUtilityClass.ChequeOperation.PardakhteCheckeMoshtari);
 
-                                MoeinClass.Insert(commentDhequeRialy, 0L, Amount, (int) moeinTable, customerID, (int) DBTables.GetChequeTable, getChequeID, (int) DBTables.Sale,
+                                MoeinClass.Insert(commentDhequeRialy, 0L, Amount, (int) moeinTable, customerID, (int) DocTypes.GetChequeDocID, getChequeID, (int) DocTypes.SaleReturnDocID,
                                                   saleReturnHeaderDoc);
                                 // The payment form's table must hold a row for every cheque ID
                                 // with its BestankarDoc. The first matching row is used.
                                 DataRow[] bestankarPayOrGetChequeDocRow = bestankarPayOrGetDoc.Select("ChequeID = '" + getChequeID.ToString() + "'");
-                                MoeinClass.Insert(moeinComment, Amount, 0L, (int) DBTables.Accounting, (Guid) bestankarPayOrGetChequeDocRow[0]["BestankarDoc"], (int) DBTables.GetChequeTable, getChequeID,
-                                                  (int) DBTables.Sale, saleReturnHeaderDoc);
+                                MoeinClass.Insert(moeinComment, Amount, 0L, (int) DBTables.GetDoc, (Guid) bestankarPayOrGetChequeDocRow[0]["BestankarDoc"], (int) DocTypes.GetChequeDocID, getChequeID,
+                                                  (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
 
                                 string comment = "پرداخت چک به طرف حساب (" + CSClass.GetCSName(customerID) + ")";
                                 ChequeUtilityClass.InsertChequeHistory(getChequeID, newStatus, ChequeUtilityClass.ChequeOperation.PardakhteCheckeMoshtari, comment);
@@ -1340,10 +1339,10 @@ namespace ValvoTo.Forms.Sale
                                 PayChequeClass.Update(payChequeID, PayChequeClass.Fields.CSID, customerID);
                                 PayChequeClass.Update(payChequeID, PayChequeClass.Fields.CourierID, null);
 
-                                MoeinClass.Insert(commentDhequeRial, 0L, Amount, (int) moeinTable, customerID, (int) DBTables.PayChequeTable, payChequeID, (int) DBTables.Sale, saleReturnHeaderDoc);
+                                MoeinClass.Insert(commentDhequeRial, 0L, Amount, (int) moeinTable, customerID, (int) DocTypes.PayChequeDocID, payChequeID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
                                 DataRow[] bestankarPayOrGetChequeDocRow = bestankarPayOrGetDoc.Select("ChequeID = '" + payChequeID.ToString() + "'");
-                                MoeinClass.Insert(commentDhequeRial, Amount, 0L, (int) DBTables.AccountingHeader, (Guid) bestankarPayOrGetChequeDocRow[0]["BestankarDoc"], (int) DBTables.PayChequeTable,
-                                                  payChequeID, (int) DBTables.Sale, saleReturnHeaderDoc);
+                                MoeinClass.Insert(commentDhequeRial, Amount, 0L, (int) DBTables.PayDoc, (Guid) bestankarPayOrGetChequeDocRow[0]["BestankarDoc"], (int) DocTypes.PayChequeDocID,
+                                                  payChequeID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
 
                                 string comment = "پرداخت دوباره چک پس از استرداد به طرف حساب (" + CSClass.GetCSName(customerID) + ")";
                                 Guid newStatus = ChequeUtilityClass.GetStateOfOperation(ChequeUtilityClass.ChequeOperation.PardakhteCheckhayeEsterdadShodeKhodeman);
@@ -1371,8 +1370,8 @@ namespace ValvoTo.Forms.Sale
 
                                 ChequeUtilityClass.InsertChequeHistory(payResult.InsertedRowID, ChequeUtilityClass.GetStateOfOperation(ChequeUtilityClass.ChequeOperation.PardakhteCheck), ChequeUtilityClass.ChequeOperation.PardakhteCheck, "پرداخت چک " + moeinComment);
                                 string commentDhequeRial = " پرداخت چک به شماره چک " + ChequeNumber + "، شماره ثبت " + ChequeDocNumber + "، " + moeinComment;
-                                MoeinClass.Insert(commentDhequeRial, 0L, Amount, (int) moeinTable, customerID, (int) DBTables.PayChequeTable, payResult.InsertedRowID, (int) DBTables.Sale, saleReturnHeaderDoc);
-                                MoeinClass.Insert(commentDhequeRial, Amount, 0L, (int) DBTables.AccountingHeader, BaseObjects.PayDocCheque, (int) DBTables.PayChequeTable, payResult.InsertedRowID, (int) DBTables.Sale, saleReturnHeaderDoc);
+                                MoeinClass.Insert(commentDhequeRial, 0L, Amount, (int) moeinTable, customerID, (int) DocTypes.PayChequeDocID, payResult.InsertedRowID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
+                                MoeinClass.Insert(commentDhequeRial, Amount, 0L, (int) DBTables.PayDoc, BaseObjects.PayDocCheque, (int) DocTypes.PayChequeDocID, payResult.InsertedRowID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
                                 SaleReturnHeaderClass.InsertConChequeAndSaleReturnDoc(saleReturnHeaderDoc, payResult.InsertedRowID, Guid.Empty);
                             }
                             else
@@ -1395,7 +1394,7 @@ namespace ValvoTo.Forms.Sale
                     if (payByCash_return.WorkProperly)
                     {
                         //Save into moein
-                        MoeinClass.Insert("پرداخت نقدی " + moeinComment, 0L, PayByCash, (int) moeinTable, customerID, (int) DBTables.Sale, saleReturnHeaderDoc, (int) DBTables.PayMoneyTable,
+                        MoeinClass.Insert("پرداخت نقدی " + moeinComment, 0L, PayByCash, (int) moeinTable, customerID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, (int) DocTypes.PayMoneyDocID,
                                           payByCash_return.InsertedRowID, Guid.Empty, true);
                         //Save into moein
                     }
@@ -1414,8 +1413,8 @@ namespace ValvoTo.Forms.Sale
                     if (payByBranch_return.WorkProperly)
                     {
                         //Save into moein
-                        MoeinClass.Insert("پرداخت حواله " + moeinComment, 0L, PayByBranch, (int) moeinTable, customerID, (int) DBTables.Sale, saleReturnHeaderDoc,
-                                          (int) DBTables.PayOrderTable, payByBranch_return.InsertedRowID, fromBranch, true);
+                        MoeinClass.Insert("پرداخت حواله " + moeinComment, 0L, PayByBranch, (int) moeinTable, customerID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc,
+                                          (int) DocTypes.PayOrderDocID, payByBranch_return.InsertedRowID, fromBranch, true);
                         //Save into moein
                     }
                     else
@@ -1427,8 +1426,8 @@ namespace ValvoTo.Forms.Sale
                 if (payByDiscount > 0L)
                 {
                     //بعد از آنکه پرداخت های مشتری ثبت شد این مورد ثبت می شود
-                    MoeinClass.Insert(moeinComment, payByDiscount, 0L, (int) DBTables.DefaultCoding, this._customerID, (int) DBTables.Sale, saleReturnHeaderDoc);
-                    MoeinClass.Insert("انتقال به حساب تخفیفات " + moeinComment, 0L, payByDiscount, (int) moeinTable, this._customerID, (int) DBTables.Sale, saleReturnHeaderDoc);
+                    MoeinClass.Insert(moeinComment, payByDiscount, 0L, (int) DBTables.CSDiscount, this._customerID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
+                    MoeinClass.Insert("انتقال به حساب تخفیفات " + moeinComment, 0L, payByDiscount, (int) moeinTable, this._customerID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
                 }
 
                 if (payByCredit > 0L)

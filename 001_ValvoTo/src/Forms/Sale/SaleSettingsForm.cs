@@ -12,6 +12,7 @@ using ValvoTo.UserControls.Engin;
 using MyMessageBoxNamespace;
 using Janus.Windows.EditControls;
 using System.Windows.Forms;
+using PropertyCollection = ValvoTo.Classes.Goods.PropertyCollection;
 
 namespace ValvoTo.Forms.Sale
 {

@@ -6,6 +6,7 @@ using ValvoTo.Classes.Sale;
 using ValvoTo.Forms.Global;
 using ValvoTo.Properties;
 using GridColumnsName = ValvoTo.UserControls.Sale.SaleUserControl.GridColumnsName;
+using PropertyCollection = ValvoTo.Classes.Goods.PropertyCollection;
 
 namespace ValvoTo.Forms.Sale
 {

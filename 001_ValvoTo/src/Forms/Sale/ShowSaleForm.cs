@@ -7,7 +7,6 @@ using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Labeling;
 using ValvoTo.Classes.Money;
 using ValvoTo.Classes.Moein;
-using ValvoTo.Classes.Reports;
 using ValvoTo.Classes.Sale;
 using ValvoTo.Forms.Engin;
 using ValvoTo.Forms.Global;
@@ -254,7 +253,7 @@ namespace ValvoTo.Forms.Sale
 			// is loaded.
 			if (CheckUserPermission.CheckPermission(ClassesNameEnum.SelectCashInSaleReports, UserAllowsEnum.AllowSelect, "انتخاب صندوق", showMessage: false))
 			{
-				this.cmbCash.DataSource = CashClass.GetAllCash(groupedCash: false, showMessage: false);
+				this.cmbCash.DataSource = CashClass.GetAllCash(false, false);
 				this.cmbCash.DisplayMember = CashClass.Fields.CashName.ToString();
 				this.cmbCash.ValueMember = CashClass.Fields.CashID.ToString();
 			}
@@ -308,7 +307,7 @@ namespace ValvoTo.Forms.Sale
 				{
 					// The times 0:00 and 23:59 widen the date pair to whole days. Profit is
 					// computed only for invoices, never for orders.
-					this.nebProfitAndLossess.Value = (decimal)SaleHeaderDocClass.MainSaleReportJustProfit(this.pccFrom.CurrentDate, 0, 0, this.pccTo.CurrentDate, 23, 59, this.chkDate.Checked, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, string.Empty, string.Empty, (long)this.nebDocNumber.Value, this.rdoLastBuyPrice.Checked, showMessage: false);
+					this.nebProfitAndLossess.Value = (decimal)SaleHeaderDocClass.MainSaleReportJustProfit(this.pccFrom.CurrentDate, 0, 0, this.pccTo.CurrentDate, 23, 59, this.chkDate.Checked, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, string.Empty, string.Empty, (long)this.nebDocNumber.Value, this.rdoLastBuyPrice.Checked, false);
 				}
 			}
 			else
@@ -325,14 +324,14 @@ namespace ValvoTo.Forms.Sale
 				{
 					goodID = this._goodID;
 				}
-				dataSet = SaleHeaderDocClass.GetDocWithDetailsByCustomerAndGood(this.pccFrom.CurrentDate, this.pccTo.CurrentDate, this.chkDate.Checked, this._isOrder, csID, goodID, onLyHeadersAreSelected: false, cashID);
+				dataSet = SaleHeaderDocClass.GetDocWithDetailsByCustomerAndGood(this.pccFrom.CurrentDate, this.pccTo.CurrentDate, this.chkDate.Checked, this._isOrder, csID, goodID, false, cashID);
 				if (this.chkProfit.Checked)
 				{
 					if (CheckUserPermission.CheckPermission(ClassesNameEnum.ProfitAndLoss, UserAllowsEnum.AllowSelect, "سودو زیان", showMessage: false))
 					{
 						if (!this._isOrder && dataSet != null)
 						{
-							this.nebProfitAndLossess.Value = (decimal)SaleHeaderDocClass.MainSaleReportJustProfit(this.pccFrom.CurrentDate, 0, 0, this.pccTo.CurrentDate, 23, 59, this.chkDate.Checked, cashID, Guid.Empty, csID, Guid.Empty, goodID, string.Empty, string.Empty, 0L, this.rdoLastBuyPrice.Checked, showMessage: false);
+							this.nebProfitAndLossess.Value = (decimal)SaleHeaderDocClass.MainSaleReportJustProfit(this.pccFrom.CurrentDate, 0, 0, this.pccTo.CurrentDate, 23, 59, this.chkDate.Checked, cashID, Guid.Empty, csID, Guid.Empty, goodID, string.Empty, string.Empty, 0L, this.rdoLastBuyPrice.Checked, false);
 						}
 					}
 					else
@@ -343,7 +342,7 @@ namespace ValvoTo.Forms.Sale
 					}
 				}
 			}
-			SaleHeaderDocClass.SetGrid(this.extendedGridEXView1, this.lblNotPermissionForUsers, dataSet, !this._isOrder, showTotalRow: true, this._showCheckBoxes, showLinkColumn: true);
+			SaleHeaderDocClass.SetGrid(this.extendedGridEXView1, this.lblNotPermissionForUsers, dataSet, !this._isOrder, true, this._showCheckBoxes, true);
 			// Tables[2] carries the sale total in its first cell. If that cell does not parse as a
 			// long, the total stays 0.
 			if (dataSet != null && dataSet.Tables.Count > 2 && dataSet.Tables[2].Rows.Count > 0)
@@ -373,7 +372,7 @@ namespace ValvoTo.Forms.Sale
 			{
 				long remAccount = 0L;
 				string accountState = string.Empty;
-				MoeinClass.GetReminderAccount(DBTables.CS, id, ref remAccount, ref accountState, showMessage: false);
+				MoeinClass.GetReminderAccount(DBTables.CS, id, ref remAccount, ref accountState, false);
 				// The balance is shown as an absolute value. The sign is carried by the state text
 				// instead.
 				this.nebReminderSupplierAccount.Text = Math.Abs(remAccount).ToString();
@@ -554,7 +553,7 @@ namespace ValvoTo.Forms.Sale
 			{
 				// The invoice delete runs with ignorePwd set. A failure is reported the same way
 				// as for order deletion.
-				MethodReturn methodReturn = SaleHeaderDocClass.DeleteInvoice(headerIDByParentRow, ignorePwd: true, useCallFromLimitedProductProduction: false, showMessage: true);
+				MethodReturn methodReturn = SaleHeaderDocClass.DeleteInvoice(headerIDByParentRow, true, false, true);
 				if (methodReturn.WorkProperly)
 				{
 					this.btnShow.PerformClick();
@@ -1068,7 +1067,7 @@ namespace ValvoTo.Forms.Sale
 						num = 1;
 					}
 					Good good = Good.Load(result);
-					printLabelClass.PrintLabel(good, base.CreateGraphics(), showMessage: false, showSampleTxt: true, num, cSName, this._savedDocNumberForLabelPrint);
+					printLabelClass.PrintLabel(good, base.CreateGraphics(), false, true, num, cSName, this._savedDocNumberForLabelPrint);
 				}
 			}
 		}
