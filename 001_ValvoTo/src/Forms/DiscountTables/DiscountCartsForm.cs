@@ -1,7 +1,6 @@
 namespace ValvoTo.Forms.DiscountTables
 {
     using Classes.CS;
-    using Classes.Currency;
     using Classes.Global;
     using Forms.Global;
     using Janus.Windows.GridEX;

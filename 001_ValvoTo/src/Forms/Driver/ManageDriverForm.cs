@@ -7,7 +7,6 @@ using System.ComponentModel;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Driver;
 using ValvoTo.Forms.Global;
-using ValvoTo.Forms.Private;
 
 using ValvoTo.UserControls.Global;
 
