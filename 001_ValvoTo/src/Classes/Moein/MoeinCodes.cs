@@ -32,4 +32,8 @@ namespace ValvoTo.Classes.Moein
     {
         public const int Cheque = (int)ValvoTo.DocTypes.PayChequeDocID;
     }
+
+    public enum AccountTypeCodes { Bank = (int)ValvoTo.DBTables.BankBranch, Chek = (int)ValvoTo.DBTables.PayDoc }
+
+    public enum NoeMoenOperation { Pardakht = (int)ValvoTo.DocTypes.PayChequeDocID }
 }

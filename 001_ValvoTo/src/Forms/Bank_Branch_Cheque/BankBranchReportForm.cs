@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using ValvoTo.Classes.Bank_Branch_Cheque;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Sale;
-using ValvoTo.Classes.Stocking;
 using ValvoTo.Classes.Users;
 using ValvoTo.Forms.Global;
 using ValvoTo.Properties;

@@ -1,7 +1,6 @@
 using System;
 using Janus.Windows.GridEX;
 using System.Windows.Forms;
-using ValvoTo.Classes.Setting;
 using ValvoTo.Forms.Global;
 
 namespace ValvoTo.Forms.Cash

@@ -1,5 +1,4 @@
 using ValvoTo.Classes.Bank_Branch_Cheque;
-using ValvoTo.dorbevikDataSetTableAdapters;
 using ValvoTo.UserControls.Engin;
 using Janus.Windows.EditControls;
 using MyMessageBoxNamespace;

@@ -1,7 +1,6 @@
 using ValvoTo.Classes.Bank_Branch_Cheque;
 using ValvoTo.Classes.Cash;
 using ValvoTo.UserControls.Engin;
-using ValvoTo.dorbevikDataSetTableAdapters;
 using Janus.Windows.EditControls;
 using MyMessageBoxNamespace;
 using System;
@@ -152,7 +151,7 @@ public class SelectBankForm : ValvoTo.Forms.Global.ForInheritForm
         cmbAccountNumbers.DataSource = null;
         if (cmbBanks.SelectedValue != null && cmbBanks.SelectedValue is Guid)
         {
-            cmbAccountNumbers.DataSource = ValvoTo.Classes.Bank_Branch_Cheque.BankClass.GetBranchs((Guid)cmbBanks.SelectedValue, banckkOnly: false);
+            cmbAccountNumbers.DataSource = ValvoTo.Classes.Bank_Branch_Cheque.BankClass.GetBranchs((Guid)cmbBanks.SelectedValue, false);
             cmbAccountNumbers.DisplayMember = BranchClass.Fields.AccountNumber.ToString();
             cmbAccountNumbers.ValueMember = BranchClass.Fields.BranchID.ToString();
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Windows.Forms;
 using ValvoTo.Classes.Global;
@@ -7,25 +8,34 @@ using ValvoTo.Forms.Global;
 namespace ValvoTo.Forms.CreateXML
 {
     /// <summary>
-    /// Picks goods groups on the checked goods tree; OK hands SelectedCheckedGroups back. With
-    /// checkGivenGroups the groups of the given table (a GroupID column) start checked.
+    /// Group tree with check boxes. The groups whose GroupID is in the given table come checked;
+    /// on OK the checked groups are handed back in SelectedCheckedGroups.
     /// </summary>
     public partial class CreateXMLForm : ForInheritForm
     {
-        public CreateXMLForm(bool checkGivenGroups, DataTable groups)
+        public GroupCollection SelectedCheckedGroups { get; private set; }
+
+        /// <param name="selectGroupsOnly">true when the form only chooses groups for the caller.</param>
+        /// <param name="checkedGroups">Table with a GroupID column of the groups to check at start.</param>
+        public CreateXMLForm(bool selectGroupsOnly, DataTable checkedGroups)
         {
             InitializeComponent();
-            goodGroups.MainTreeView.CheckBoxes = true;
-            if (checkGivenGroups)
-                goodGroups.SelectThoseGroups = groups;
+            if (selectGroupsOnly)
+                Text = "انتخاب گروه ها";
+            goodGroupsUserControl1.MainTreeView.CheckBoxes = true;
+            goodGroupsUserControl1.SelectThoseGroups = checkedGroups;
         }
 
-        public GroupCollection SelectedCheckedGroups => goodGroups.SelectedCheckedGroups();
-
-        protected override void OnLoad(System.EventArgs e)
+        private void CreateXMLForm_Load(object sender, EventArgs e)
         {
-            base.OnLoad(e);
-            goodGroups.DataSource = BaseObjects.GoodsGroup;
+            goodGroupsUserControl1.Refresh(BaseObjects.GoodsGroup);
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            SelectedCheckedGroups = goodGroupsUserControl1.SelectedCheckedGroups();
+            DialogResult = DialogResult.OK;
+            Close();
         }
     }
 }

@@ -1,6 +1,4 @@
 using ValvoTo.Classes.Global;
-using ValvoTo.CustomControls;
-using ValvoTo.CustomControls.Engin;
 using ValvoTo.UserControls.Engin;
 using MyMessageBoxNamespace;
 using System;

@@ -5,7 +5,6 @@ using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Money;
 using ValvoTo.Classes.Moein;
 using ValvoTo.Classes.PosBank;
-using ValvoTo.Controller.Cash;
 using ValvoTo.UserControls.Cheque;
 using ValvoTo.UserControls.Engin.PersianCalenderCombo;
 using System;

@@ -14,7 +14,6 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using ValvoTo.Classes.Scale;
-using ValvoTo.Forms.Base;
 #endregion
 
 namespace ValvoTo.Forms.Global

@@ -401,7 +401,7 @@ namespace ValvoTo.Forms.Global
                 ValvoToUtilityClass.ShowProgressBarForm(/*caption*/"نمایش هشدارها...");
                 // Runs synchronously in the constructor, so the form is not shown until the alarms
                 // are loaded.
-                this.alarmsUserControl1.VeryForceRefresh();
+                this.alarmsUserControl1.VeryForceRefresh(false);
                 ValvoToUtilityClass.CloseProgressBarForm();
             }
             #endregion
@@ -512,9 +512,9 @@ namespace ValvoTo.Forms.Global
                 MessagingClasses.CaltebexNewClasses.SendMessageClass.SendRegisterMessage();
             });
             // The await resumes on the UI thread, so the UI manager starts only after both
-            // background steps have completed. If either step throws, InitializeUiManger is
+            // background steps have completed. If either step throws, ValvoToMainForm_Load is
             // skipped.
-            InitializeUiManger();
+            ValvoToMainForm_Load(sender, e);
         }
 
         private void _tmrCheckLock_Tick(object sender, EventArgs e)
@@ -534,7 +534,7 @@ namespace ValvoTo.Forms.Global
             this.menuStrip1.Visible = false;
             pnlAlarm.Closed = true;
             // An empty string and Guid.Empty open the sale screen with no preset values.
-            GoToSale("", Guid.Empty);
+            GoToSale("", Guid.Empty, true, false);
             // Stopping after GoToSale keeps the tick from firing again while the sale screen is
             // open, so the quick sale opens only once per start.
             _tmrOpenQuickSale.Stop();

@@ -2,7 +2,6 @@ using ValvoTo.Classes.Buy;
 using ValvoTo.Classes.Cash;
 using ValvoTo.Classes.Cheque;
 using ValvoTo.Classes.Chattels;
-using ValvoTo.Classes.CommonClasses;
 using ValvoTo.Classes.Courier;
 using ValvoTo.Classes.DebtorCreditorNotic;
 using ValvoTo.Classes.Money;
@@ -224,7 +223,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد دریافت چک را ندارید");
             Add("سند دریافت چک", permissionLabel, extendedGridEXView);
-            GetChequeClass.SetGrid(extendedGridEXView, permissionLabel, getCheque, supportedGrouping: false);
+            GetChequeClass.SetGrid(extendedGridEXView, permissionLabel, getCheque, false);
         }
 
         private void ShowGetMoneyDoc(Guid id)
@@ -233,7 +232,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد دریافت نقدی را ندارید");
             Add("سند دریافت نقدی", permissionLabel, extendedGridEXView);
-            GetMoneyClass.SetGrid(extendedGridEXView, permissionLabel, 0L, 0L, isFilterData: false, supportedGrouping: false, showToCurrencyRateColumn: true, getMoney);
+            GetMoneyClass.SetGrid(extendedGridEXView, permissionLabel, 0L, 0L, false, false, true, getMoney);
         }
 
         private void ShowGetOrderDoc(Guid id)
@@ -242,7 +241,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد دریافت حواله را ندارید");
             Add("سند دریافت حواله", permissionLabel, extendedGridEXView);
-            GetOrderClass.SetGrid(extendedGridEXView, permissionLabel, 0L, 0L, isFilterData: false, supportedGrouping: false, showToCurrencyRateColumn: true, getOrder);
+            GetOrderClass.SetGrid(extendedGridEXView, permissionLabel, 0L, 0L, false, false, true, getOrder);
         }
 
         private void ShowPayChequeDoc(Guid id)
@@ -251,7 +250,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد پرداخت چک را ندارید");
             Add("سند پرداخت چک", permissionLabel, extendedGridEXView);
-            PayChequeClass.SetGrid(extendedGridEXView, permissionLabel, payCheque, supportedGrouping: false);
+            PayChequeClass.SetGrid(extendedGridEXView, permissionLabel, payCheque, false);
         }
 
         private void ShowPayMoneyDoc(Guid id)
@@ -260,7 +259,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد پرداخت نقدی را ندارید");
             Add("سند پرداخت نقدی", permissionLabel, extendedGridEXView);
-            PayMoneyClass.SetGrid(extendedGridEXView, permissionLabel, 0L, 0L, isFilterData: false, supportedGrouping: false, showToCurrencyRateColumn: true, payMoney);
+            PayMoneyClass.SetGrid(extendedGridEXView, permissionLabel, 0L, 0L, false, false, true, payMoney);
         }
 
         private void ShowPayOrderDoc(Guid id)
@@ -269,7 +268,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد پرداخت حواله را ندارید");
             Add("سند پرداخت حواله", permissionLabel, extendedGridEXView);
-            PayOrderClass.SetGrid(extendedGridEXView, permissionLabel, 0L, 0L, isFilterData: false, supportedGrouping: false, showToCurrencyRateColumn: true, payOrder);
+            PayOrderClass.SetGrid(extendedGridEXView, permissionLabel, 0L, 0L, false, false, true, payOrder);
         }
 
         private void ShowOutlayDoc(Guid id)
@@ -278,7 +277,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد هزینه را ندارید");
             Add("سند هزینه", permissionLabel, extendedGridEXView);
-            OutlayDocClass.SetGrid(extendedGridEXView, permissionLabel, outlayDoc, supportedGrouping: false);
+            OutlayDocClass.SetGrid(extendedGridEXView, permissionLabel, outlayDoc, false);
         }
 
         /// <summary>
@@ -298,9 +297,9 @@ namespace ValvoTo.Forms.Moein
             {
                 Add("سفارش خرید", permissionLabel, extendedGridEXView);
             }
-            // Plain documents pass isShowInputMode true, while the log view below passes false for
+            // Plain documents pass checkPermission true, while the log view below passes false for
             // the same grid setup.
-            BuyHeaderDocClass.SetGrid(extendedGridEXView, permissionLabel, docWithDetails, isFactor: false, supportedGrouping: false, isShowInputMode: true);
+            BuyHeaderDocClass.SetGrid(extendedGridEXView, permissionLabel, docWithDetails, false, false, true);
             // Rows are expanded only after SetGrid has bound the data set, because before binding
             // there are no rows to expand.
             extendedGridEXView.ExpandRows();
@@ -312,7 +311,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد خرید را ندارید");
             Add("ویرایش فاکتور خرید", permissionLabel, extendedGridEXView);
-            BuyHeaderDocClass.SetGrid(extendedGridEXView, permissionLabel, logs, isFactor: false, supportedGrouping: false, isShowInputMode: false);
+            BuyHeaderDocClass.SetGrid(extendedGridEXView, permissionLabel, logs, false, false, false);
             extendedGridEXView.ExpandRows();
         }
 
@@ -332,7 +331,7 @@ namespace ValvoTo.Forms.Moein
             {
                 Add("سفارش فروش", permissionLabel, extendedGridEXView);
             }
-            SaleHeaderDocClass.SetGrid(extendedGridEXView, permissionLabel, docWithDetails, isFactor: false, supportedGrouping: false, isShowInputMode: false, isShowPaymentMethod: true);
+            SaleHeaderDocClass.SetGrid(extendedGridEXView, permissionLabel, docWithDetails, false, false, false, true);
             extendedGridEXView.ExpandRows();
         }
 
@@ -342,7 +341,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد فروش را ندارید");
             Add("حذف فاکتور فروش", permissionLabel, extendedGridEXView);
-            SaleDeletedHeaderDocClass.SetGrid(extendedGridEXView, permissionLabel, deletedDoc, isFactor: false);
+            SaleDeletedHeaderDocClass.SetGrid(extendedGridEXView, permissionLabel, deletedDoc, false);
             extendedGridEXView.ExpandRows();
         }
 
@@ -352,7 +351,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد فروش را ندارید");
             Add("ویرایش فاکتور فروش", permissionLabel, extendedGridEXView);
-            SaleDeletedHeaderDocClass.SetGrid(extendedGridEXView, permissionLabel, deletedDoc, isFactor: false);
+            SaleDeletedHeaderDocClass.SetGrid(extendedGridEXView, permissionLabel, deletedDoc, false);
             extendedGridEXView.ExpandRows();
         }
 
@@ -380,7 +379,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد پرداخت حقوق پیک را ندارید");
             Add("سند پرداخت حقوق پیک", permissionLabel, extendedGridEXView);
-            PayToCourierDocClass.SetGrid(extendedGridEXView, permissionLabel, payDoc, supportedGrouping: false);
+            PayToCourierDocClass.SetGrid(extendedGridEXView, permissionLabel, payDoc, false);
         }
 
         private void ShowBuyReturnDoc(Guid id)
@@ -388,22 +387,22 @@ namespace ValvoTo.Forms.Moein
             // The row filter is built from the Guid's text, which is 36 hex digits and hyphens,
             // and wrapped in quotes for the column compare.
             string selectCommandText = Classes.Buy.BuyReturnHeaderClass.Fields.BuyReturnHID + " = '" + id + "'";
-            DataSet docWithDetails = Classes.Buy.BuyReturnHeaderClass.GetDocWithDetails(selectCommandText, isCommonDocs: false);
+            DataSet docWithDetails = Classes.Buy.BuyReturnHeaderClass.GetDocWithDetails(selectCommandText, false);
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد مرجوعی از خرید را ندارید");
             Add("سند مرجوعی از خرید", permissionLabel, extendedGridEXView);
-            Classes.Buy.BuyReturnHeaderClass.SetGrid(extendedGridEXView, permissionLabel, docWithDetails, isCommonDocs: false, supportedGrouping: false);
+            Classes.Buy.BuyReturnHeaderClass.SetGrid(extendedGridEXView, permissionLabel, docWithDetails, false, false);
             extendedGridEXView.ExpandRows();
         }
 
         private void ShowSaleReturnDoc(Guid id)
         {
             string selectCommandText = Classes.Sale.SaleReturnHeaderClass.Fields.SaleReturnHID + " = '" + id + "'";
-            DataSet docWithDetails = Classes.Sale.SaleReturnHeaderClass.GetDocWithDetails(selectCommandText, isCommonDocs: false);
+            DataSet docWithDetails = Classes.Sale.SaleReturnHeaderClass.GetDocWithDetails(selectCommandText, false);
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد مرجوعی از فروش را ندارید");
             Add("سند مرجوعی از فروش", permissionLabel, extendedGridEXView);
-            Classes.Sale.SaleReturnHeaderClass.SetGrid(extendedGridEXView, permissionLabel, docWithDetails, isCommonDocs: false, supportedGrouping: false);
+            Classes.Sale.SaleReturnHeaderClass.SetGrid(extendedGridEXView, permissionLabel, docWithDetails, false, false);
             extendedGridEXView.ExpandRows();
         }
 
@@ -506,7 +505,7 @@ namespace ValvoTo.Forms.Moein
             ExtendedGridEX.ExtendedGridEXView extendedGridEXView = GetExtendedGridEXView();
             Label permissionLabel = GetPermissionLabel("شما اجازه دیدن اسناد پرداخت حقوق پرسنل را ندارید");
             Add("سند پرداخت حقوق پرسنل", permissionLabel, extendedGridEXView);
-            PayToPersonnelDocClass.SetGrid(extendedGridEXView, permissionLabel, payDoc, supportedGrouping: false);
+            PayToPersonnelDocClass.SetGrid(extendedGridEXView, permissionLabel, payDoc, false);
         }
 
         private void ShowChattelDoc(Guid id)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Personnel;
-using ValvoTo.Controls.Messages;
 using ValvoTo.Forms.Engin;
 using ValvoTo.Forms.Global;
 using ValvoTo.UserControls.Global;

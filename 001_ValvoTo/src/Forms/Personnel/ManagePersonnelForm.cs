@@ -8,7 +8,6 @@ using PosInterface;
 using MyMessageBoxNamespace;
 using Janus.Windows.GridEX;
 using Janus.Windows.EditControls;
-using ValvoTo.UserControls.Genaral;
 using ValvoTo.UserControls.Engin;
 using ExtendedGridEX;
 using ValvoTo.UserControls.Global;
@@ -727,7 +726,7 @@ namespace ValvoTo.Forms.Personnel
             this.toolbar1.SaveButtonClick += new SaveEventHandler(this.toolbar1_SaveButtonClick);
             this.toolbar1.RefreshButtonClick += new RefreshEventHandler(this.toolbar1_RefreshButtonClick);
             this.toolbar1.ExitButtonClick += new ExitEventHandler(this.toolbar1_ExitButtonClick);
-            this.toolbar1.HelpButtonClick += new HelpEventHandler(this.toolbar1_HelpButtonClick);
+            this.toolbar1.HelpButtonClick += new ValvoTo.UserControls.Global.HelpEventHandler(this.toolbar1_HelpButtonClick);
             // 
             // extendedGridEXView1
             // 

@@ -570,9 +570,9 @@ namespace ValvoTo.Forms.Personnel
             toolbar1.ShortCutButtonVisible = true;
             toolbar1.Size = new Size(597, 31);
             toolbar1.SaveButtonClick += new SaveEventHandler(toolbar1_SaveButtonClick);
-            toolbar1.RefreshButtonClick += new RefreshEventHandler(toolbar1_RefreshButtonClick);
+            toolbar1.RefreshButtonClick += new ValvoTo.UserControls.Global.RefreshEventHandler(toolbar1_RefreshButtonClick);
             toolbar1.ExitButtonClick += new ExitEventHandler(toolbar1_ExitButtonClick);
-            toolbar1.HelpButtonClick += new HelpEventHandler(toolbar1_HelpButtonClick);
+            toolbar1.HelpButtonClick += new ValvoTo.UserControls.Global.HelpEventHandler(toolbar1_HelpButtonClick);
             // 
             // extendedGridEXView1
             // 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using ValvoTo.Classes.AccountCoding;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Personnel;

@@ -463,7 +463,7 @@ namespace ValvoTo.Forms.Users
             this.showClassForSetPermissionsUserControl1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))),
                 0xE4, 0xF2);
             this.showClassForSetPermissionsUserControl1.ClassesName =
-                ValvoTo.Classes.ClassesNameEnum.None;
+                ValvoTo.ClassesNameEnum.None;
             this.showClassForSetPermissionsUserControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.showClassForSetPermissionsUserControl1.Font = new System.Drawing.Font("Tahoma", 8.25F,
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
