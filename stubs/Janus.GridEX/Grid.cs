@@ -438,6 +438,7 @@ namespace Janus.Windows.GridEX
         public event CancelEventHandler AddingRecord;
         public event SizingColumnEventHandler SizingColumn;
         public event ColumnActionEventHandler ColumnVisibleChanged;
+        public new event ColumnActionEventHandler CellValueChanged;
 
         protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
         {
@@ -467,6 +468,7 @@ namespace Janus.Windows.GridEX
             var a = new ColumnActionEventArgs(c);
             CellEdited?.Invoke(this, a);
             CellUpdated?.Invoke(this, a);
+            CellValueChanged?.Invoke(this, a);
         }
 
         // Leaving a row whose cells were edited tells RecordUpdated.

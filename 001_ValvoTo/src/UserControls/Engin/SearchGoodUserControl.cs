@@ -156,7 +156,7 @@ namespace ValvoTo.UserControls.Engin
             dr.Value = null;
             dr.RefrenceValue = Guid.Empty;
 
-            if (dr.PropertyType == ValvoTo.Classes.Goods.PropertyTypeEnum.Count)
+            if (dr.PropertyType == ValvoTo.PropertyTypeEnum.Count)
             {
                 lblCount.Visible = true;
             }

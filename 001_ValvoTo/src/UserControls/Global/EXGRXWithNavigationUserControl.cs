@@ -224,7 +224,7 @@ namespace ValvoTo.UserControls.Global
                                 // that good's GroupID is reassigned. That old group is refreshed
                                 // and then becomes the grid's source.
                                 var groups = new GroupCollection();
-                                foreach (var good in goods)
+                                foreach (Good good in goods)
                                 {
                                     if (groups.Count == 0)
                                     {

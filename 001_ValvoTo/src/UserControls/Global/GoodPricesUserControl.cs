@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ValvoTo.Classes.Goods;
-using ValvoTo.Classes.Sales;
 using System.ComponentModel;
 using Janus.Windows.GridEX;
 using Janus.Windows.EditControls;

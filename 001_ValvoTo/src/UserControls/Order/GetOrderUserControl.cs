@@ -954,14 +954,14 @@ namespace ValvoTo.UserControls.Order
             this.toolbar1.TabIndex = 0;
             this.toolbar1.NewButtonClick += new NewEventHandler(this.toolbar1_NewButtonClick);
             this.toolbar1.EditButtonClick += new EditEventHandler(this.toolbar1_EditButtonClick);
-            this.toolbar1.CancelButtonClick += new CancelEventHandler(this.toolbar1_CancelButtonClick);
+            this.toolbar1.CancelButtonClick += new ValvoTo.UserControls.Global.CancelEventHandler(this.toolbar1_CancelButtonClick);
             this.toolbar1.DeleteButtonClick += new DeleteEventHandler(this.toolbar1_DeleteButtonClick);
             this.toolbar1.SaveButtonClick += new SaveEventHandler(this.toolbar1_SaveButtonClick);
             this.toolbar1.SaveAndPrintButtonClick += new SaveAndPrintEventHandler(this.toolbar1_SaveAndPrintButtonClick);
-            this.toolbar1.RefreshButtonClick += new RefreshEventHandler(this.toolbar1_RefreshButtonClick);
+            this.toolbar1.RefreshButtonClick += new ValvoTo.UserControls.Global.RefreshEventHandler(this.toolbar1_RefreshButtonClick);
             this.toolbar1.PrintButtonClick += new PrintEventHandler(this.toolbar1_PrintButtonClick);
             this.toolbar1.ExitButtonClick += new ExitEventHandler(this.toolbar1_ExitButtonClick);
-            this.toolbar1.HelpButtonClick += new HelpEventHandler(this.toolbar1_HelpButtonClick);
+            this.toolbar1.HelpButtonClick += new ValvoTo.UserControls.Global.HelpEventHandler(this.toolbar1_HelpButtonClick);
             this.toolbar1.SearchButtonClick += new SearchEventHandler(this.toolbar1_SearchButtonClick);
             // 
             // pnlControl

@@ -307,7 +307,7 @@ namespace ValvoTo.UserControls.Sale
                 }
             }
             // Runs after any cell update, whatever the column.
-            CalculateRowAmounts(table: false);
+            CalculateRowAmounts(allRow: false);
             gridEX1.AutoSizeColumns();
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using ValvoTo.Classes.Dashboard;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Store;
@@ -411,7 +410,7 @@ namespace ValvoTo.UserControls.Sale
         /// Removes an invoice row and renumbers the rest. A row of -1 means the grid's current row,
         /// found by TempID; any other value is a one-based row number.
         /// </summary>
-        private void DeleteRow(int row, bool askQuestion)
+        private void DeleteRow(int row, bool askQuestion = true)
         {
             try
             {
@@ -523,7 +522,7 @@ namespace ValvoTo.UserControls.Sale
         /// other value is the new absolute count. A resulting count of zero or below leaves the row
         /// unchanged and still returns true.
         /// </summary>
-        private bool AddCount(double count, bool add, bool acceptDecimal)
+        private bool AddCount(double count, bool add = false, bool acceptDecimal = false)
         {
             try
             {

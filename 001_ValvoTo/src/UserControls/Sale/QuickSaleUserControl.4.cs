@@ -3,20 +3,15 @@ using System.Data;
 using System.Windows.Forms;
 using Arvin;
 using ValvoTo.Classes.Cash;
-using ValvoTo.Classes.Customers;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Discount;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Labeling;
-using ValvoTo.Classes.PaymentLogic;
-using ValvoTo.Classes.Reports;
 using ValvoTo.Classes.Sale;
-using ValvoTo.Classes.Exchange;
 using ValvoTo.Classes.Store;
 using ValvoTo.Classes.VFD;
 using ValvoTo.UserControls.Global;
 using Janus.Windows.EditControls;
-using ValvoTo.Classes.Discount.PackageDiscount;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -79,7 +74,7 @@ namespace ValvoTo.UserControls.Sale
                     decimal fGiftByCount = 0;
                     if (_selectedGood.InGiftList == true)
                     {
-                        GoodGiftListClass.GetCountAndList(_selectedGood.GoodID, out fGiftByCount, out giftCount);
+                        GoodGiftListClass.GetCountAndList(_selectedGood.GoodID, ref fGiftByCount, ref giftCount);
                     }
 
                     // Gifts apply only once the bought count reaches the threshold. Example:
@@ -379,7 +374,7 @@ namespace ValvoTo.UserControls.Sale
                 if (nebTotalPaybleAmount.Value != 0 && SaleSettingsClass.Round != 0)
                     numToShort = nebTotalPaybleAmount.Value % SaleSettingsClass.Round;
 
-                if (SaleSettingsClass.RoundType != RoundTypeEnum.NONE && SaleSettingsClass.Round != 0 && numToShort != 0)
+                if (SaleSettingsClass.RoundType != RoundTypeEnum.None && SaleSettingsClass.Round != 0 && numToShort != 0)
                 {
                     if (SaleSettingsClass.RoundType == RoundTypeEnum.Auto)
                     {
@@ -515,8 +510,8 @@ namespace ValvoTo.UserControls.Sale
             int discountOfCash = 0;
             int discountOfCheck = 0;
 
-            DiscountTableOfCustomerGroupClass.GetDiscount(_customerID, goodID, out discountOfService, out discountOfCash,
-                out discountOfCheck);
+            DiscountTableOfCustomerGroupClass.GetDiscount(_customerID, goodID, ref discountOfService, ref discountOfCash,
+                ref discountOfCheck);
 
             int sumDiscount = discountOfService + discountOfCash + discountOfCheck;
 

@@ -9,16 +9,12 @@ using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.Dock;
 using MyMessageBoxNamespace;
-using Dibal.SiblysServicesNamespace;
 using System.Linq;
 using ValvoTo.Classes.Goods;
-using ValvoTo.Classes.SecurityWS;
 using ValvoTo.Classes.Sale;
-using ValvoTo.Classes.Taxpayer;
 using ValvoTo.Classes.Users;
 using ValvoTo.Forms.Global;
 using ValvoTo.Forms.Sale;
-using ValvoTo.Forms.Sale.Print;
 using ValvoTo.Classes.Global;
 using ValvoTo.UserControls.Global;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using ValvoTo.Classes.Global;
 using MyMessageBoxNamespace;
-using ValvoTo.Classes.FinancialDocument;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Labeling;
 

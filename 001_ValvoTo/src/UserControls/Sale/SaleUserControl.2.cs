@@ -4,21 +4,12 @@ using System.Windows.Forms;
 using ValvoTo.Classes.Global;
 using System.Data;
 using ValvoTo.Classes;
-using ValvoTo.Classes.EmployeesPeople;
 using ValvoTo.Classes.Goods;
-using ValvoTo.Classes.Insurance;
 using ValvoTo.Classes.Sale;
-using ValvoTo.Classes.Service;
-using ValvoTo.Classes.Shortages;
-using ValvoTo.Classes.DoubleEntry;
-using ValvoTo.Classes.Petty;
-using ValvoTo.Classes.Bank;
 using ValvoTo.Classes.CS;
 using MyMessageBoxNamespace;
-using WelteNixServer.DorbevikGroup.ir;
 using ValvoTo.Classes.Moein;
 using ElraLio;
-using ValvoTo.Classes.Timekeeping;
 using PosInterface;
 
 namespace ValvoTo.UserControls.Sale

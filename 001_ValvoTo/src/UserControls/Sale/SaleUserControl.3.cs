@@ -14,26 +14,20 @@ using ValvoTo.Classes.Cash;
 using ValvoTo.Classes.CS;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Goods;
-using ValvoTo.Classes.Goods.GoodGroups;
 using ValvoTo.Classes.Moein;
 using ValvoTo.Classes.Money;
 using ValvoTo.Classes.Personnel;
-using ValvoTo.Classes.Provider;
 using ValvoTo.Classes.Sale;
 using ValvoTo.Forms.CS;
-using ValvoTo.Forms.Goods;
-using ValvoTo.Forms.Goods.GoodGroups;
 using ValvoTo.Forms.Global;
 using ValvoTo.Forms.Help;
-using ValvoTo.Forms.Provider;
 using ValvoTo.Forms.Sale;
 using ValvoTo.Properties;
-using ValvoTo.ReportForms.InvoiceReports.Sale;
 using ValvoTo.UserControls.Global;
 using Janus.Windows.GridEX;
 using MyMessageBoxNamespace;
 using Newtonsoft.Json;
-using DBTables = ValvoTo.Classes.Global.DBTables;
+using DBTables = ValvoTo.DBTables;
 using Image = System.Drawing.Image;
 using Task = System.Threading.Tasks.Task;
 
@@ -73,7 +67,7 @@ namespace ValvoTo.UserControls.Sale
                 // the next item can continue.
                 if (e.KeyCode == Keys.Return) goodTextBox.Focus();
 
-                if (e.KeyCode == Keys.Delete) DeleteRow();
+                if (e.KeyCode == Keys.Delete) DeleteRow(-1, true);
 
                 //در صورت فشردن Shift + 5 بررسی کلید بعدی انجام نمیشود
                 _bRaisegridEX1_KeyPress = true;
@@ -299,7 +293,7 @@ namespace ValvoTo.UserControls.Sale
 
                 long nReminder = 0;
                 var strState = string.Empty;
-                MoeinClass.GetReminderAccount(Classes.Global.DBTables.CS, id, ref nReminder, ref strState, false);
+                MoeinClass.GetReminderAccount(DBTables.CS, id, ref nReminder, ref strState, false);
                 // The balance is shown without sign; whether it is debit or credit is carried by
                 // the state text next to it.
                 lblCustomerReminderAccount.Text = $"{Math.Abs(nReminder):#,#}";
@@ -414,7 +408,7 @@ namespace ValvoTo.UserControls.Sale
                     //در صورتی که نمایش حساب تخفیفات از محل حسابداری محلی انجام شود
                     long lngDiscountAccount = 0;
                     var strLocalDiscountState = string.Empty;
-                    MoeinClass.GetReminderAccount(Classes.Global.DBTables.CSDiscount, id, ref lngDiscountAccount,
+                    MoeinClass.GetReminderAccount(DBTables.CSDiscount, id, ref lngDiscountAccount,
                         ref strLocalDiscountState, true);
 
                     // Unlike the server value, the local discount balance is shown with its sign.
@@ -629,7 +623,7 @@ namespace ValvoTo.UserControls.Sale
             if (isOrder) text = "ویرایش سفارش";
 
             var frm = new ShowUserControlForm(
-                new SaleUserControl(isOrder, _lastHeaderID, true, true)
+                new SaleUserControl(isOrder, _lastHeaderID, true, true, false)
                 , text)
             { WindowState = FormWindowState.Maximized };
             frm.ShowDialog();
@@ -728,7 +722,7 @@ namespace ValvoTo.UserControls.Sale
                 {
                     long nReminder = 0;
                     var strState = string.Empty;
-                    MoeinClass.GetReminderAccount(Classes.Global.DBTables.Personnel, (Guid)cmbSellers.SelectedValue,
+                    MoeinClass.GetReminderAccount(DBTables.Personnel, (Guid)cmbSellers.SelectedValue,
                         ref nReminder, ref strState, false);
                     lblsellerReminderAccount.Text = $"{Math.Abs(nReminder):#,#}";
                     if (lblsellerReminderAccount.Text == string.Empty) lblsellerReminderAccount.Text = @"0";

@@ -5,31 +5,21 @@ using System.Threading;
 using Janus.Windows.GridEX;
 using System.Windows.Forms;
 using ValvoTo.Classes.Global;
-using ValvoTo.Classes.Reporting;
 using ValvoTo.Classes.Sale;
 using ValvoTo.Properties;
 using ValvoTo.UserControls.Global;
-using ValvoTo.Classes.Print;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.CS;
 using ValvoTo.Classes.Discount;
-using ValvoTo.Classes.Financial;
 using System.Drawing.Printing;
 using System.Linq;
 using Dibal.S500;
 using SSP1126.PcPos;
 using System.Drawing;
-using ValvoTo.Classes.SaleReturn;
-using ValvoTo.Classes.Stors;
 using ValvoTo.Classes.Buy;
-using ValvoTo.Classes.External;
-using ValvoTo.Classes.Gift;
-using ValvoTo.Classes.Stocktaking;
-using ValvoTo.Classes.Shortcut;
 using ValvoTo.Classes.VFD;
 using GALLENEX;
 using Janus.Windows.GridEX.EditControls;
-using ValvoTo.Classes.Storesss;
 
 namespace ValvoTo.UserControls.Sale
 {
@@ -230,7 +220,7 @@ namespace ValvoTo.UserControls.Sale
 
                 if ((int)SaleSettingsClass.RoundType != 0 && SaleSettingsClass.Round != 0 && decrease != 0)
                 {
-                    if (SaleSettingsClass.RoundType == SaleSettingsClass.RoundTypeEnum.Auto)
+                    if (SaleSettingsClass.RoundType == RoundTypeEnum.Auto)
                     {
                         // Auto rounding goes to the nearer step, with half rounding up. A
                         // remainder of 340 against a half-step of 500 rounds 12,340 down to 12,000
@@ -246,7 +236,7 @@ namespace ValvoTo.UserControls.Sale
                             nebDecrease.Value = -decrease;
                         }
                     }
-                    else if (SaleSettingsClass.RoundType == SaleSettingsClass.RoundTypeEnum.Up)
+                    else if (SaleSettingsClass.RoundType == RoundTypeEnum.Up)
                     {
                         
                         // Up rounding always goes to the next step. 12,340 becomes 13,000, with
@@ -254,7 +244,7 @@ namespace ValvoTo.UserControls.Sale
                         nebTotalPaybleAmount.Value = nebTotalPaybleAmount.Value + SaleSettingsClass.Round - decrease;
                         nebDecrease.Value = SaleSettingsClass.Round - decrease;
                     }
-                    else if (SaleSettingsClass.RoundType == SaleSettingsClass.RoundTypeEnum.Down)
+                    else if (SaleSettingsClass.RoundType == RoundTypeEnum.Down)
                     {
                         // Down rounding drops the remainder. 12,340 becomes 12,000, with −340
                         // recorded.

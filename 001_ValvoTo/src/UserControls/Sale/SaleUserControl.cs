@@ -11,20 +11,12 @@ using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Sale;
 using ValvoTo.Classes.CS;
 using ValvoTo.Classes.Global;
-using ValvoTo.Classes.Place;
 using ValvoTo.Classes.Store;
 using ValvoTo.Classes.StokTaking;
 using ValvoTo.Forms.Engin;
-using ValvoTo.Forms.Search;
 using ValvoTo.Forms;
-using ValvoTo.Forms.Dialogs;
-using ValvoTo.Reports.Sale;
 using ValvoTo.Properties;
 using Janus.Windows.UI.Dock;
-using Invoice = ValvoTo.Forms.Dialogs.Invoice;
-using ValvoTo.Classes.CashDesk;
-using ValvoTo.BalanceForms;
-using ValvoTo.Forms.General;
 
 namespace ValvoTo.UserControls.Sale
 {
@@ -637,7 +629,7 @@ namespace ValvoTo.UserControls.Sale
             // default value does not reprice the rows one by one; the single CalculateRowAmounts
             // call below does it once.
             _bRaiseEvents = false;
-            PropertyCollection pc = PricePropertiesClass.GetAllPriceProperties();
+            ValvoTo.Classes.Goods.PropertyCollection pc = PricePropertiesClass.GetAllPriceProperties();
             if (pc != null && pc.Count > 0)
             {
                 cmbSalePrices.DataSource = pc;

@@ -479,7 +479,7 @@ namespace ValvoTo.UserControls.Sale
                 {
                     // This is remembered so Back can climb to the parent.
                     _lastGroup = group;
-                    tree = Group.GetTree(group, full: false);
+                    tree = Group.GetTree(group, oneRow: false);
                 }
                 if (group != null && group.GetChilds() != null && group.Childs.Count > 0)
                 {

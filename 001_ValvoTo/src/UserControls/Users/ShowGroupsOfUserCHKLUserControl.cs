@@ -241,7 +241,7 @@ namespace ValvoTo.UserControls.Users
                         {
                             if (intClassName == (int)ClassesNameEnum.Backup)
                                 strHeader += "تهیه نسخه پشتیبان" + Environment.NewLine + "                        ";
-                            else if (intClassName == (int)ClassesNameEnum.restore)
+                            else if (intClassName == (int)ClassesNameEnum.Restore)
                                 strHeader += "بازیابی نسخه پشتیبان" + Environment.NewLine + "                        ";
                             else
                                 strHeader += "افزودن" + Environment.NewLine + "                        ";
