@@ -8,7 +8,6 @@ using ValvoTo.Classes.Cash;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Outlay;
 using ValvoTo.Classes.Buy;
-using ValvoTo.Classes.BarCode;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Classes.Cheque;
 using ValvoTo.Classes.Store;

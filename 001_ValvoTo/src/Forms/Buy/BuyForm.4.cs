@@ -1,21 +1,13 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ValvoTo.Classes.Accounts;
 using ValvoTo.Classes.Bank_Branch_Cheque;
 using ValvoTo.Classes.CS;
-using ValvoTo.Classes.Docs;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Goods;
-using ValvoTo.Classes.Printers;
 using ValvoTo.Classes.Store;
-using ValvoTo.Classes.Transfering;
 using ValvoTo.Classes.Users;
-using ValvoTo.Forms.Common;
 using ValvoTo.Forms.Global;
-using ValvoTo.Forms.GoodForms;
-using ValvoTo.Forms.Reports.AccountingBalance;
-using ValvoTo.Forms.StoreForms;
 using ValvoTo.Properties;
 using ValvoTo.UserControls.Global;
 

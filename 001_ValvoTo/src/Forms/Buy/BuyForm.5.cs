@@ -1,7 +1,3 @@
-using ValvoTo.AppCodes;
-using ValvoTo.Class;
-using ValvoTo.DB;
-using ValvoTo.Forms.ChildForms.Buy;
 using ValvoTo.Forms.Global;
 using BarcodeLib;
 using System.Windows.Forms;

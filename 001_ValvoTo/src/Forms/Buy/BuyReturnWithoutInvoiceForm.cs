@@ -6,7 +6,6 @@ using ValvoTo.Classes.Cash;
 using ValvoTo.Classes.CS;
 using ValvoTo.Classes.Buy;
 using ValvoTo.Classes.Cheque;
-using ValvoTo.Classes.Enums;
 using ValvoTo.Classes.EnterGood;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Money;

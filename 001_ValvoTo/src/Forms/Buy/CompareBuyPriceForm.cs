@@ -12,7 +12,6 @@ using ExtendedGridEX;
 using ComboBox = System.Windows.Forms.ComboBox;
 using System.Data.SqlClient;
 using ValvoTo.Classes.Goods;
-using ValvoTo.Classes.Barcode;
 
 namespace ValvoTo.Forms.Buy
 {

@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using System.Windows.Forms;
 using ValvoTo.Classes.Global;
@@ -8,34 +7,25 @@ using ValvoTo.Forms.Global;
 namespace ValvoTo.Forms.CreateXML
 {
     /// <summary>
-    /// Group tree with check boxes. The groups whose GroupID is in the given table come checked;
-    /// on OK the checked groups are handed back in SelectedCheckedGroups.
+    /// Picks goods groups on the checked goods tree; OK hands SelectedCheckedGroups back. With
+    /// checkGivenGroups the groups of the given table (a GroupID column) start checked.
     /// </summary>
     public partial class CreateXMLForm : ForInheritForm
     {
-        public GroupCollection SelectedCheckedGroups { get; private set; }
-
-        /// <param name="selectGroupsOnly">true when the form only chooses groups for the caller.</param>
-        /// <param name="checkedGroups">Table with a GroupID column of the groups to check at start.</param>
-        public CreateXMLForm(bool selectGroupsOnly, DataTable checkedGroups)
+        public CreateXMLForm(bool checkGivenGroups, DataTable groups)
         {
             InitializeComponent();
-            if (selectGroupsOnly)
-                Text = "انتخاب گروه ها";
-            goodGroupsUserControl1.MainTreeView.CheckBoxes = true;
-            goodGroupsUserControl1.SelectThoseGroups = checkedGroups;
+            goodGroups.MainTreeView.CheckBoxes = true;
+            if (checkGivenGroups)
+                goodGroups.SelectThoseGroups = groups;
         }
 
-        private void CreateXMLForm_Load(object sender, EventArgs e)
-        {
-            goodGroupsUserControl1.Refresh(BaseObjects.GoodsGroup);
-        }
+        public GroupCollection SelectedCheckedGroups => goodGroups.SelectedCheckedGroups();
 
-        private void btnOk_Click(object sender, EventArgs e)
+        protected override void OnLoad(System.EventArgs e)
         {
-            SelectedCheckedGroups = goodGroupsUserControl1.SelectedCheckedGroups();
-            DialogResult = DialogResult.OK;
-            Close();
+            base.OnLoad(e);
+            goodGroups.DataSource = BaseObjects.GoodsGroup;
         }
     }
 }

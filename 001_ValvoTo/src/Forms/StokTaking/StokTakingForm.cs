@@ -10,7 +10,6 @@ using ValvoTo.Classes.Store;
 using ValvoTo.Classes.StokTaking;
 using ValvoTo.Classes.Users;
 using ValvoTo.Forms.Global;
-using ValvoTo.Rp_s.StokTaking;
 using ValvoTo.UserControls.Global;
 using CrystalDecisions.CrystalReports.Engine;
 using ExtendedGridEX;

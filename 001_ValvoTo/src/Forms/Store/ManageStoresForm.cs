@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ValvoTo.ClassesName;
 using ValvoTo.Classes.Global;
 using ValvoTo.Forms.Global;
 using ValvoTo.UserControls.Global;

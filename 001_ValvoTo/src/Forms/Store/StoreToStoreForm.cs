@@ -335,7 +335,7 @@ public class StoreToStoreForm : BaseInfoForInheritForm
             {
                 // Errors while loading or editing the good are swallowed, so a failed link click
                 // does nothing.
-                UpdateGoodForm updateGoodForm = new UpdateGoodForm(Good.Load((Guid)extendedGridEXView1.CurrentRow.Cells["GoodID"].Value), inventoryItem: false);
+                UpdateGoodForm updateGoodForm = new UpdateGoodForm(Good.Load((Guid)extendedGridEXView1.CurrentRow.Cells["GoodID"].Value), preSaleFinder: false);
                 updateGoodForm.ShowDialog();
                 updateGoodForm.Dispose();
             }
@@ -402,7 +402,7 @@ public class StoreToStoreForm : BaseInfoForInheritForm
 
     private void RefreshStores()
     {
-        cmbDStore.DataSource = StoreClass.GetAllStores(isTafDisplay: false, addEmptyRow: true);
+        cmbDStore.DataSource = StoreClass.GetAllStores(loadWasteStore: false, checkActivity: true);
         cmbDStore.DisplayMember = StoreClass.Fields.StoreName.ToString();
         cmbDStore.ValueMember = StoreClass.Fields.StoreID.ToString();
         cmbDStore_SelectedIndexChanged(new object(), new EventArgs());
@@ -523,7 +523,7 @@ public class StoreToStoreForm : BaseInfoForInheritForm
                 Guid guid4 = (Guid)dataTable.Rows[j]["DSID"];
                 // One header is written per pair. The same date, description and full goods table
                 // are passed for every pair.
-                MethodReturn methodReturn = StoreToStoreHeaderDoc.Insert(pccDate.CurrentDate, guid3, guid4, txtDescription.Text, isFinal: true, _dtTransferGoods);
+                MethodReturn methodReturn = StoreToStoreHeaderDoc.Insert(pccDate.CurrentDate, guid3, guid4, txtDescription.Text, checkPermission: true, _dtTransferGoods);
                 // A header that reports success but returns an empty ID is skipped: it gets no
                 // detail lines, is not printed, and does not clear the flag.
                 if (!methodReturn.WorkProperly || !(methodReturn.InsertedRowID != Guid.Empty))

@@ -7,7 +7,6 @@ using ValvoTo.Classes.Store;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Buy;
 using ValvoTo.Forms.Store;
-using ValvoTo.Classes.Security;
 using ValvoTo.Forms.Engin;
 using ValvoTo.Classes.Cash;
 using ValvoTo.Classes;
@@ -15,7 +14,6 @@ using System.Drawing;
 using Janus.Windows.UI.CommandBars;
 using Janus.Windows.GridEX;
 using ValvoTo.Forms.Global;
-using ValvoTo.Reports;
 using ValvoTo.UserControls.Global;
 using MyMessageBoxNamespace;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ValvoTo.Forms.Global;
 using ValvoTo.Classes.Goods;
-using ValvoTo.Forms.Goods;
 using ValvoTo.Classes.Store;
 using ValvoTo.Classes.Global;
 using MyMessageBoxNamespace;

@@ -1,0 +1,6 @@
+namespace ValvoTo.Forms.Help
+{
+    public class EditBuyPriceForm : HelpForm
+    {
+    }
+}
