@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using ValvoTo.Classes.Global;
-using ValvoTo.Classes.Enums;
 using MyMessageBoxNamespace;
 
 namespace ValvoTo.Classes.EnterGood

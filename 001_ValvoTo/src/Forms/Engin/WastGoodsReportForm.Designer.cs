@@ -1,4 +1,3 @@
-using ValvoTo.Classes.Enums;
 
 namespace ValvoTo.Forms.Engin
 {

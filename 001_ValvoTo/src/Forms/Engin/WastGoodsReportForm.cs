@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ValvoTo.Classes.Enums;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.Goods;
 using ValvoTo.Forms.Global;
