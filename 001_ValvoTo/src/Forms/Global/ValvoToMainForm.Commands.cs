@@ -561,7 +561,7 @@ namespace ValvoTo.Forms.Global
 
         private void tsmConnectToDevice_Click(object sender, EventArgs e)
         {
-            StockTakingByDeviceForm frm = new StockTakingByDeviceForm();
+            StokTakingOnlineForm frm = new StokTakingOnlineForm();
 
             ShowForms(frm, true);
         }
