@@ -587,8 +587,9 @@ namespace ValvoTo.Forms.Global
 
 		private void tsmGoodGroupManager_Click(object sender, EventArgs e)
 		{
-			ManageGoodGroupsForm frmManageGoodsGroups = ManageGoodGroupsForm.Constructor();
-			ShowForms((Form)frmManageGoodsGroups, false);
+			// The goods group tree manages the groups itself (new, rename, delete, move).
+			var goodGroups = new UserControls.Engin.GoodGroupsUserControl(ValvoToUtilityClass.CurrentUserIsAdmin ? BaseObjects.BaseGoodsGroup : BaseObjects.GoodsGroup);
+			ShowForms(new ShowUserControlForm(goodGroups, "مدیریت گروه کالاها"), false);
 		}
 
 		private void tsmGoodManager_Click(object sender, EventArgs e)

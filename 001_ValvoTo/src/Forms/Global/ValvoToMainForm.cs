@@ -508,7 +508,7 @@ namespace ValvoTo.Forms.Global
             {
                 // The goods refresh finishes before the registration message is sent. The two
                 // steps run one after the other, not in parallel.
-                Classes.Good.GoodClass.CheckGoodsIsRefreshed();
+                Classes.Goods.Good.ResetCashGoods();
                 MessagingClasses.CaltebexNewClasses.SendMessageClass.SendRegisterMessage();
             });
             // The await resumes on the UI thread, so the UI manager starts only after both

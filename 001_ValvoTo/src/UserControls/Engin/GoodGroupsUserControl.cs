@@ -362,13 +362,13 @@ namespace ValvoTo.UserControls.Engin
                 return;
             }
 
-            // A null second argument means a new child group is created under SelectedGroup. Edit
-            // passes the group as the second argument instead.
-            QuickGoodGroupForm form = new QuickGoodGroupForm(SelectedGroup, null);
+            // An empty ID means a new child group is created under SelectedGroup. Edit passes the
+            // group's own ID instead, and the group keeps its parent.
+            var form = new Forms.Global.ManageTinyClass(Forms.Global.ManageTinyClass.ClassesType.GoodGroup, string.Empty, Guid.Empty) { ParentGroup = SelectedGroup };
             if (form.ShowDialog() == DialogResult.OK)
             {
                 Refresh(DataSource);
-                OnGoodGroupNewEvent(form.Group);
+                OnGoodGroupNewEvent(form.SavedObject as Classes.Goods.Group);
             }
             form.Dispose();
         }
@@ -388,11 +388,11 @@ namespace ValvoTo.UserControls.Engin
                 return;
             }
 
-            QuickGoodGroupForm form = new QuickGoodGroupForm(null, SelectedGroup);
+            var form = new Forms.Global.ManageTinyClass(Forms.Global.ManageTinyClass.ClassesType.GoodGroup, SelectedGroup.GroupName, SelectedGroup.GroupID) { ParentGroup = SelectedGroup };
             if (form.ShowDialog() == DialogResult.OK)
             {
                 Refresh(DataSource);
-                OnGoodGroupNewEvent(form.Group);
+                OnGoodGroupNewEvent(form.SavedObject as Classes.Goods.Group);
             }
             form.Dispose();
         }
