@@ -109,6 +109,13 @@ namespace Janus.Windows.EditControls
             set { (toolTip ??= new ToolTip()).SetToolTip(this, value); }
         }
 
+        // A keyed image of the image list becomes Image when the button is made: Mono's ButtonBase draws none.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (image == null && ImageList != null && ImageList.Images.ContainsKey(ImageKey)) Image = ImageList.Images[ImageKey];
+        }
+
         private void ApplyImage()
         {
             base.Image = image == null || imageSize.IsEmpty || image.Size == imageSize ? image : new Bitmap(image, imageSize);

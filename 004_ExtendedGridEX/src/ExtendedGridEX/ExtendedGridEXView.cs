@@ -259,7 +259,7 @@ namespace ExtendedGridEX
         /// and reset to unchecked, because a fresh bind starts collapsed as far as the toolbar
         /// knows.
         /// </summary>
-        public void SetDataSource(DataSet dataSource, string dataMember, string relationName, bool isRetrieveStructure)
+        public void SetDataSource(DataSet dataSource, string dataMember, string relationName, bool isRetrieveStructure = true)
         {
             this.gridEXView1.SetDataSource(dataSource, dataMember, relationName, isRetrieveStructure);
             this.SetControlsEnabels();
@@ -277,7 +277,7 @@ namespace ExtendedGridEX
         /// A DataTable is flat, so the expand toggle is hidden. It is still unchecked so that a
         /// later hierarchical bind starts from a known state.
         /// </summary>
-        public void SetDataSource(DataTable dataSource, bool isRetrieveStructure)
+        public void SetDataSource(DataTable dataSource, bool isRetrieveStructure = true)
         {
             this.gridEXView1.SetDataSource(dataSource, isRetrieveStructure);
             this.SetControlsEnabels();

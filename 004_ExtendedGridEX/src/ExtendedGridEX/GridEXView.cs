@@ -11,6 +11,7 @@ using System.Text;
 using System.Windows.Forms;
 using ExtendedGridEX.Classes;
 using Janus.Windows.GridEX;
+using Janus.Data;
 using Janus.Windows.GridEX.Export;
 using Janus.Windows.UI.CommandBars;
 using ContextMenu = Janus.Windows.UI.CommandBars.UIContextMenu;
@@ -733,7 +734,7 @@ namespace ExtendedGridEX
         {
             try {
                 if (source != null && source.Tables.Count > 0 && IsGenerateStructure) {
-                    GridEXProvider(mainGridEX.RootTable, source);
+                    GridEXProvider(mainGridEX.RootTable, source.Tables[datatMember]);
                     if (mainGridEX.RootTable != null && mainGridEX.RootTable.ChildTables != null && mainGridEX.RootTable.ChildTables.Count > 0) {
                         foreach (GridEXTable gridEXTable in mainGridEX.RootTable.ChildTables) {
                             GridEXProvider(gridEXTable, source);
@@ -1790,8 +1791,8 @@ namespace ExtendedGridEX
 
         /// <summary>
         /// Runtime-only setup. The Jalali cell converter is attached only when dates are shown
-        /// converted. Saved print settings are loaded, and they are saved again when a directly
-        /// hosting Form closes.
+        /// converted. Saved print settings are loaded, and they are saved again when the hosting
+        /// Form closes.
         /// </summary>
         private void GridEXView_Load(object sender, EventArgs e)
         {
@@ -1803,9 +1804,8 @@ namespace ExtendedGridEX
                 else jalaliGridEXCellsConvertor1.CurrentGridEX = null;
 
                 LoadSettingsPrintOfFile();
-                // Only a Form that is the direct parent is hooked; when the control sits inside
-                // another container, settings are never saved on close.
-                Form objForm = this.Parent as Form;
+                // The form that holds the control, directly or inside other containers, is hooked.
+                Form objForm = this.FindForm();
                 if (objForm != null) objForm.FormClosing += new FormClosingEventHandler(objForm_FormClosing);
             }
         }

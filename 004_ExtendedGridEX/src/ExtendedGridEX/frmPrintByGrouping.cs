@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using ExtendedGridEX.Classes;
 using Janus.Windows.GridEX;
+using Janus.Data;
 using Janus.Windows.UI.CommandBars;
 using UICommand = Janus.Windows.UI.CommandBars.UICommand;
 using UICommandBar = Janus.Windows.UI.CommandBars.UICommandBar;
@@ -480,13 +481,12 @@ namespace ExtendedGridEX
                 }
             }
 
-            // forGroupingRow is false here, so each Count column of the grand total grows by one
-            // per grouped row, not by the counts those rows hold.
+            // forGroupingRow is true here, so each Count column of the grand total adds the counts
+            // the grouped rows hold, as the subtotals below do.
             foreach (DataRow dataRow in retVal.Rows)
             {
-                Sum2Row(ref row, dataRow, false);
+                Sum2Row(ref row, dataRow, true);
             }
-            retVal.Rows.Add(row);
 
 
             if (this.ucSelectItemsOfSortedList1 != null && this.ucSelectItemsOfSortedList1.SelectedMainListItemOfMainList != null)
@@ -540,6 +540,8 @@ namespace ExtendedGridEX
                 }
             }
 
+            // The grand total goes last, after the subtotal passes, which would take it for a data row.
+            retVal.Rows.Add(row);
             return retVal;
         }
 
@@ -563,8 +565,8 @@ namespace ExtendedGridEX
         }
 
         /// <summary>
-        /// Two rows are in one group when every subtotal and grouping column is equal by
-        /// object.Equals. DBNull matches DBNull, and values of different types never match.
+        /// Two rows are in one group when every subtotal and grouping column has the same text: the
+        /// built row holds text and the source row its own types. DBNull matches DBNull.
         /// </summary>
         private bool IsOneGroup(DataRow row1, DataRow row2)
         {
@@ -574,7 +576,7 @@ namespace ExtendedGridEX
                 for (int i = 0; i < ucSelectItemsOfSortedList1.SelectedMainListItemOfMainList.Count; i++)
                 {
                     string strColumnName = (string)this.ucSelectItemsOfSortedList1.SelectedMainListItemOfMainList.Values[i];
-                    if (!row1[strColumnName].Equals(row2[strColumnName]))
+                    if (!row1[strColumnName].ToString().Equals(row2[strColumnName].ToString()))
                     {
                         result = false;
                         break;
@@ -586,7 +588,7 @@ namespace ExtendedGridEX
                     for (int i = 0; i < ucSelectItemsOfSortedList1.SelectedMainListItem.Count; i++)
                     {
                         string strColumnName = (string)this.ucSelectItemsOfSortedList1.SelectedMainListItem.Values[i];
-                        if (!row1[strColumnName].Equals(row2[strColumnName]))
+                        if (!row1[strColumnName].ToString().Equals(row2[strColumnName].ToString()))
                         {
                             result = false;
                             break;

@@ -46,6 +46,7 @@ namespace ExtendedGridEX.Classes
                
                 // serialization for stream  
                 BinaryFormatter formatter = new BinaryFormatter();
+                Directory.CreateDirectory(GridEXView.strSaveSettingsDir);
 
                 // FileShare.None blocks other readers and writers until Close, so a LoadData call
                 // running at the same time fails and logs.
