@@ -46,10 +46,10 @@ namespace ValvoTo.Tests
         /// <summary>What Program.Main does after a valid login: the settings reset, then the main form created and shown.</summary>
         public ValvoToMainForm OpenMainForm()
         {
-            Classes.Global.CheckUserPermission.FromApplication = false;
-            Classes.Global.CheckUserPermission.ResetPermissions();
-            Classes.Global.GlobalSettingsClass.Reset();
-            Classes.Sale.SaleSettingsClass.Reset();
+            ValvoTo.Classes.Global.CheckUserPermission.FromApplication = false;
+            ValvoTo.Classes.Global.CheckUserPermission.ResetPermissions();
+            ValvoTo.Classes.Global.GlobalSettingsClass.Reset();
+            ValvoTo.Classes.Sale.SaleSettingsClass.Reset();
             ValvoToMainForm main = new ValvoToMainForm();
             main.Show();
             Pump(500);

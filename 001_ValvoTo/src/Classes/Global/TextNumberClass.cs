@@ -200,7 +200,7 @@ namespace ValvoTo.Classes.Global
                         case 18:
                             return "هجده";
                         case 19:
-                            return "نونزده";
+                            return "نوزده";
                         case 20:
                             return "بیست";
                         default:
