@@ -15,6 +15,7 @@ namespace ValvoTo.Tests
     public sealed class ProgramWindows : IDisposable
     {
         private readonly Timer watcher = new Timer { Interval = 50 };
+        private readonly HashSet<Form> answered = new HashSet<Form>();
 
         /// <summary>Caption and text of each message box shown, in order.</summary>
         public List<string> Messages { get; } = new List<string>();
@@ -24,36 +25,59 @@ namespace ValvoTo.Tests
 
         public ProgramWindows()
         {
-            watcher.Tick += delegate
-            {
-                foreach (MyMessageBoxForm box in Application.OpenForms.OfType<MyMessageBoxForm>().Where(f => f.Visible).ToArray())
-                {
-                    Messages.Add(box.Text + ": " + string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)));
-                    Button button = box.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).FirstOrDefault(b => b.DialogResult == Answer);
-                    if (button != null)
-                    {
-                        button.PerformClick();
-                    }
-                    else
-                    {
-                        box.Close();
-                    }
-                }
-            };
+            watcher.Tick += AnswerBoxes;
+            Application.Idle += AnswerBoxes;
             watcher.Start();
         }
 
-        /// <summary>What Program.Main does after a valid login: the settings reset, then the main form created and shown.</summary>
-        public ValvoToMainForm OpenMainForm()
+        /// <summary>
+        /// Answers the message boxes of the calling thread: the watcher's ticks those of this thread, and
+        /// Application.Idle, which Mono raises on each thread whose message loop waits, those that the code shows on
+        /// a worker thread (a call from another thread may not wake that loop under Mono).
+        /// </summary>
+        private void AnswerBoxes(object sender, EventArgs e)
+        {
+            MyMessageBoxForm[] boxes;
+            lock (answered)
+            {
+                try
+                {
+                    boxes = Application.OpenForms.OfType<MyMessageBoxForm>().Where(f => f.Visible && !f.InvokeRequired && answered.Add(f)).ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                    return; // another thread opened or closed a form meanwhile; the next call sees it
+                }
+                Messages.AddRange(boxes.Select(box => box.Text + ": " + string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text))));
+            }
+            foreach (MyMessageBoxForm box in boxes)
+            {
+                // Under Mono each ShowDialog disables every other open form, the boxes of other threads too.
+                box.Enabled = true;
+                Button button = box.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).FirstOrDefault(b => b.DialogResult == Answer);
+                if (button != null)
+                {
+                    button.PerformClick();
+                }
+                else
+                {
+                    box.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// What Program.Main does after a valid login, short of showing it: the settings reset, then the main form
+        /// built. (Shown with no database server, its load's many threads each put up an error box at once, which
+        /// Mono's Windows Forms can't run side by side without hanging.)
+        /// </summary>
+        public static ValvoToMainForm NewMainForm()
         {
             ValvoTo.Classes.Global.CheckUserPermission.FromApplication = false;
             ValvoTo.Classes.Global.CheckUserPermission.ResetPermissions();
             ValvoTo.Classes.Global.GlobalSettingsClass.Reset();
             ValvoTo.Classes.Sale.SaleSettingsClass.Reset();
-            ValvoToMainForm main = new ValvoToMainForm();
-            main.Show();
-            Pump(500);
-            return main;
+            return new ValvoToMainForm();
         }
 
         /// <summary>Clicks the main form's menu item of the given name (tsm...), as the user does.</summary>
@@ -90,10 +114,22 @@ namespace ValvoTo.Tests
             }
         }
 
+        /// <summary>
+        /// First answers message boxes until none has been open for 300 ms: the code shows some on worker threads
+        /// (the card payment), which would otherwise reach the next test, and such a box belongs to its thread, so
+        /// disposing it from here leaves that thread waiting forever for its window under Mono. Then disposes this
+        /// thread's forms.
+        /// </summary>
         public void Dispose()
         {
+            for (int quiet = 0, i = 0; quiet < 30 && i < 1000; i++)
+            {
+                quiet = Application.OpenForms.OfType<MyMessageBoxForm>().Any() ? 0 : quiet + 1;
+                Pump(10);
+            }
             watcher.Dispose();
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            Application.Idle -= AnswerBoxes;
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray())
             {
                 form.Dispose();
             }

@@ -37,14 +37,13 @@ namespace ValvoTo.Tests.Start
         }
 
         [Fact]
-        public void MainFormOpensWithItsMenusAfterALogin()
+        public void MainFormIsBuiltWithItsMenusAfterALogin()
         {
-            using (ProgramWindows windows = new ProgramWindows())
+            using (new ProgramWindows())
+            using (new ValvoTo.Tests.Classes.NoServer())
+            using (ValvoToMainForm main = ProgramWindows.NewMainForm())
             {
-                ValvoToMainForm main = windows.OpenMainForm();
-
                 MenuStrip menu = main.Controls.OfType<MenuStrip>().Single();
-                Assert.True(main.Visible);
                 Assert.Contains(menu.Items.Cast<ToolStripItem>(), i => i.Name == "tsmManageSale");
                 Assert.True(ProgramWindows.All(menu.Items).Count() > 100);
             }
