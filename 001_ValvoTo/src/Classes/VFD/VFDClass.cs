@@ -85,6 +85,7 @@ namespace ValvoTo.Classes.VFD
                     standbyT.Columns.Add(Fields.Time.ToString());
                     standbyT.Columns.Add(Fields.Delete.ToString());
                     _vfdds.Tables.Add(standbyT);
+                    ValvoTo.Properties.Settings.Default.VFDDS = _vfdds;
                 }
 
                 return _vfdds;
