@@ -85,7 +85,7 @@ namespace ValvoTo.Forms.Cash
             this.nudToHour.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.nudToHour.Location = new System.Drawing.Point(286, 94);
             this.nudToHour.Maximum = new decimal(new int[] { 23, 0, 0, 0 });
-            this.nudToHour.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.nudToHour.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.nudToHour.Name = "nudToHour";
             this.nudToHour.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.nudToHour.Size = new System.Drawing.Size(45, 21);
