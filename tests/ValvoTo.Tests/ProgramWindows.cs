@@ -8,7 +8,7 @@ using ValvoTo.Forms.Global;
 namespace ValvoTo.Tests
 {
     /// <summary>
-    /// Runs the program's windows in a test: the main form as Program.Main creates it after a login, menu clicks,
+    /// Runs the program's windows in a test: the main form as Program.Main builds it after a login, its menu items,
     /// and a watcher that answers every MyMessageBox that the code shows meanwhile (with no database server here,
     /// the code's own error path shows one for each failed call) and keeps what each said.
     /// </summary>
@@ -78,14 +78,6 @@ namespace ValvoTo.Tests
             ValvoTo.Classes.Global.GlobalSettingsClass.Reset();
             ValvoTo.Classes.Sale.SaleSettingsClass.Reset();
             return new ValvoToMainForm();
-        }
-
-        /// <summary>Clicks the main form's menu item of the given name (tsm...), as the user does.</summary>
-        public static void Click(Form main, string itemName)
-        {
-            ToolStripItem item = main.Controls.OfType<MenuStrip>().SelectMany(m => All(m.Items)).First(i => i.Name == itemName);
-            item.PerformClick();
-            Pump(300);
         }
 
         public static IEnumerable<ToolStripItem> All(ToolStripItemCollection items)
