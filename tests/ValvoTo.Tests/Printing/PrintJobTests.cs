@@ -80,8 +80,8 @@ namespace ValvoTo.Tests.Printing
         public void SaleReturnInvoice_On8cmReceipt_ReportHoldsTheGivenLinesAndTexts()
         {
             Guid tea = Guid.NewGuid();
-            DataTable lines = Lines(new object[] { tea, "Tea", 2m, "12500", "25000" }, new object[] { Guid.NewGuid(), "Cake", 1.5m, "8000", "12000" }, new object[] { tea, "Tea", 1m, "12500", "25000" });
-            var fields = new ReturnSaleOrBuyInvoicePrintFieldsClass(lines, "R-42", Guid.Empty, 62000, 62000, "", 0, InvoiceTime);
+            DataTable lines = Lines(new object[] { tea, "Tea", 2m, "12500", "25000" }, new object[] { Guid.NewGuid(), "Cake", 1.5m, "8000", "12000" }, new object[] { tea, "Tea", 1m, "12500", "12500" });
+            var fields = new ReturnSaleOrBuyInvoicePrintFieldsClass(lines, "R-42", Guid.Empty, 49500, 49500, "", 0, InvoiceTime);
             using (var w = new ProgramWindows())
             using (var capture = new PrintCapture())
             using (PrintCapture.ChoosePaperSize("8 سانتی"))
@@ -94,11 +94,11 @@ namespace ValvoTo.Tests.Printing
                 Assert.Contains("خریدار:\r\n", text);
                 Assert.Contains("R-42\r\n", text);
                 Assert.Contains("1403/01/01 - 14:30\r\n", text);
-                Assert.Contains("62,000\r\n", text);
-                // The two Tea lines are one invoice line with their counts summed.
+                Assert.Contains("49,500\r\n", text);
+                // The two Tea lines are one invoice line with their counts and totals summed.
                 DataTable printed = ((DataSet)capture.Reports[0].DataSource).Tables["SaleInvoiceFields"];
-                Assert.Equal(new[] { "1 - Tea|3|12,500", "2 - Cake|1.5|8,000" },
-                    printed.Rows.Cast<DataRow>().Select(r => r["GoodName"] + "|" + r["Count"] + "|" + r["UnitPrice"]));
+                Assert.Equal(new[] { "1 - Tea|3|12,500|37,500", "2 - Cake|1.5|8,000|12,000" },
+                    printed.Rows.Cast<DataRow>().Select(r => r["GoodName"] + "|" + r["Count"] + "|" + r["UnitPrice"] + "|" + r["TotalPrice"]));
                 Assert.Contains(w.Messages, m => m.EndsWith(NoPrinter));
             }
         }

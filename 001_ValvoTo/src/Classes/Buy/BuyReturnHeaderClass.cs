@@ -90,7 +90,7 @@ namespace ValvoTo.Classes.Buy
                         if (storeCount < currentCount)
                         {
                             string good = dtDetails.Rows[i][DetailDataTableFields.GoodName.ToString()].ToString();
-                            string store = dtDetails.Rows[i][DetailDataTableFields.StoreCount.ToString()].ToString();
+                            string store = dtDetails.Rows[i][DetailDataTableFields.StoreName.ToString()].ToString();
                             ret.Message = "موجودی جاری این کالا  (" + good + ") در این انبار (" + store
                                 + ") کمتراز مقدار انتخاب شده میباشد " + Environment.NewLine
                                 + "موجودی جاری: " + storeCount.ToString();

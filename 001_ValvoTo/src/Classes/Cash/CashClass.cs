@@ -278,6 +278,7 @@ namespace ValvoTo.Classes.Cash
                 {
                     methodReturn.Message = "وجود حداقل یک صندوق فعال الزامیست";
                     methodReturn.WorkProperly = false;
+                    return methodReturn;
                 }
 
                 var cn = new SqlConnection(DataBaseClass.ConnectionString);

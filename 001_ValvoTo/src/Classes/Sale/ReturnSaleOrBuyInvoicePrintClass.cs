@@ -185,6 +185,7 @@ namespace ValvoTo.Classes.Sale
                             DataRow dr1 = dataSet.Tables["SaleInvoiceFields"].NewRow();
                             var temp = _dtDetails.Select("GoodID = '" + goodID + "'");
                             decimal sumCount = 0;
+                            long sumTotal = 0;
                             for (int k = 0; k < temp.Length; k++)
                             {
                                 decimal y;
@@ -195,6 +196,12 @@ namespace ValvoTo.Classes.Sale
                                 else
                                     decimal.TryParse(temp[k]["Count"].ToString(), out y);
                                 sumCount += y;
+                                long rowTotal = 0;
+                                if (_dtDetails.Columns[SaleUserControl.GridColumnsName.UnitPrice.ToString()] != null)
+                                    long.TryParse(temp[k]["RowTotalPrice"].ToString(), out rowTotal);
+                                else if (_dtDetails.Columns[SaleReturnDetailClass.Fields.Amount.ToString()] != null)
+                                    long.TryParse(temp[k][SaleReturnDetailClass.Fields.Amount.ToString()].ToString(), out rowTotal);
+                                sumTotal += rowTotal;
                             }
                             // The ".000" suffix is removed only when it is literal, so whole
                             // quantities print without decimals. A value such as 1.500 keeps all
@@ -283,11 +290,9 @@ namespace ValvoTo.Classes.Sale
                                 }
                             }
                             dr1["UnitPrice"] = string.Format("{0:#,#}", price);
-                            // The printed total is this first row's total multiplied by the number
-                            // of rows for the same good. It matches the real sum only when every
-                            // such row carries the same total. For example, two rows of 40,000 and
-                            // 60,000 print as 80,000.
-                            dr1["TotalPrice"] = string.Format("{0:#,#}", total * temp.Length);
+                            // The printed total is the sum of the totals of all rows for the same
+                            // good. For example, two rows of 40,000 and 60,000 print as 100,000.
+                            dr1["TotalPrice"] = string.Format("{0:#,#}", sumTotal);
                             dataSet.Tables["SaleInvoiceFields"].Rows.Add(dr1);
                         }
 
@@ -495,6 +500,7 @@ namespace ValvoTo.Classes.Sale
                             DataRow dr1 = dataSet.Tables["SaleInvoiceFields"].NewRow();
                             var temp = _dtDetails.Select("GoodID = '" + goodId + "'");
                             decimal sumCount = 0;
+                            long sumTotal = 0;
                             for (int k = 0; k < temp.Length; k++)
                             {
                                 decimal y;
@@ -503,6 +509,12 @@ namespace ValvoTo.Classes.Sale
                                 else
                                     decimal.TryParse(temp[k]["Count"].ToString(), out y);
                                 sumCount += y;
+                                long rowTotal = 0;
+                                if (_dtDetails.Columns[SaleUserControl.GridColumnsName.UnitPrice.ToString()] != null)
+                                    long.TryParse(temp[k]["RowTotalPrice"].ToString(), out rowTotal);
+                                else if (_dtDetails.Columns[SaleReturnDetailClass.Fields.Amount.ToString()] != null)
+                                    long.TryParse(temp[k][SaleReturnDetailClass.Fields.Amount.ToString()].ToString(), out rowTotal);
+                                sumTotal += rowTotal;
                             }
                             dr1["Count"] = sumCount.ToString().Replace(".000", string.Empty);
                             dr1["Row"] = i + 1;
@@ -546,7 +558,7 @@ namespace ValvoTo.Classes.Sale
                                 }
                             }
                             dr1["UnitPrice"] = string.Format("{0:#,#}", price);
-                            dr1["TotalPrice"] = string.Format("{0:#,#}", total * temp.Length);
+                            dr1["TotalPrice"] = string.Format("{0:#,#}", sumTotal);
                             dataSet.Tables["SaleInvoiceFields"].Rows.Add(dr1);
                         }
                     }

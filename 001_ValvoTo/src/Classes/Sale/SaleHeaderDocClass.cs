@@ -281,7 +281,7 @@ namespace ValvoTo.Classes.Sale
                     return ret;
                 long totalDocAmount = 0;
                 var prevCourierID = GetCourierID(headerID, ref totalDocAmount);
-                if (courierID != Guid.Empty)
+                if (prevCourierID != Guid.Empty)
                     Courier.CourierDocsClass.DeleteAndGetBackCredit(prevCourierID, headerID, totalDocAmount);
                 var command = new SqlCommand
                 {

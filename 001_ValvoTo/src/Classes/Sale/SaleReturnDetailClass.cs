@@ -134,8 +134,10 @@ namespace ValvoTo.Classes.Sale
                                             decimal.TryParse(dtPersonnels.Rows[j]["Percent"].ToString(), out percent);
                                             PersonnelClass.InsertReturnSaleDoc(personnelID, headerID, result.InsertedRowID, percent);
                                             // The original sale row is reloaded inside the
-                                            // personnel loop, so rowTotalPrice has its tax taken
-                                            // off again for each salesperson.
+                                            // personnel loop; the tax is taken off a copy of
+                                            // rowTotalPrice, so each salesperson's share is on the
+                                            // returned amount less the tax once.
+                                            long netTotalPrice = rowTotalPrice;
                                             DataTable dtSale = SaleDetailDocClass.GetRow(detailID);
                                             if (dtSale != null && dtSale.Rows.Count > 0)
                                             {
@@ -153,15 +155,15 @@ namespace ValvoTo.Classes.Sale
                                                 // the insert.
                                                 tax = (long)((decimal)tax / originalCount);
                                                 tax = (long)((decimal)tax * count);
-                                                rowTotalPrice -= tax;
+                                                netTotalPrice -= tax;
                                             }
                                             // The share is the salesperson's percent of the
                                             // tax-free returned amount, truncated. Example: 40000
                                             // at 5 percent gives 2000, posted to the ledger as a
                                             // credit.
-                                            if (percent > 0 && rowTotalPrice > 0)
+                                            if (percent > 0 && netTotalPrice > 0)
                                             {
-                                                long taxAmount = (long)((decimal)rowTotalPrice * percent / 100);
+                                                long taxAmount = (long)((decimal)netTotalPrice * percent / 100);
                                                 MoeinClass.Insert("بابت مرجوع شدن کالای (" + goodName + ")", 0, taxAmount,
                                                                   19,
                                                                   personnelID,

@@ -1656,7 +1656,7 @@ namespace ValvoTo.Classes.Sale
             {
                 if (_dontShowSallerAmountInSaleForm == null)
                 {
-                    object value = Load(SaleSettingsFields.CalculatePersonnel);
+                    object value = Load(SaleSettingsFields.DontShowSallerAmountInSaleForm);
                     if (value != null)
                     {
                         bool v;
@@ -1673,7 +1673,7 @@ namespace ValvoTo.Classes.Sale
                 if (_dontShowSallerAmountInSaleForm != value)
                 {
                     _dontShowSallerAmountInSaleForm = value;
-                    Save(SaleSettingsFields.CalculatePersonnel, value, true);
+                    Save(SaleSettingsFields.DontShowSallerAmountInSaleForm, value, true);
                 }
             }
         }
@@ -1685,7 +1685,7 @@ namespace ValvoTo.Classes.Sale
             {
                 if (_calculatePersonnel == null)
                 {
-                    object value = Load(SaleSettingsFields.DontShowSallerAmountInSaleForm);
+                    object value = Load(SaleSettingsFields.CalculatePersonnel);
                     if (value != null)
                     {
                         bool v;
@@ -1702,7 +1702,7 @@ namespace ValvoTo.Classes.Sale
                 if (_calculatePersonnel != value)
                 {
                     _calculatePersonnel = value;
-                    Save(SaleSettingsFields.DontShowSallerAmountInSaleForm, value, true);
+                    Save(SaleSettingsFields.CalculatePersonnel, value, true);
                 }
             }
         }

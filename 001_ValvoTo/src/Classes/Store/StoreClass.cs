@@ -219,7 +219,7 @@ namespace ValvoTo.Classes.Store
                 // deleted.
                 if (storeID == BaseObjects.SaleStoreID || storeID == BaseObjects.WasteStoreID)
                 {
-                    methodReturn.Message = "این انبار قابل حذف نیسست";
+                    methodReturn.Message = "این انبار قابل حذف نیست";
                     methodReturn.WorkProperly = false;
                     return methodReturn;
                 }

@@ -47,7 +47,7 @@ namespace ValvoTo.Classes.Store
                         string goodName = details.Rows[i]["GoodName"].ToString();
                         if (storeCount < count)//اگر موجودی در دسترس کمتر از تعدادکالای خروجی باشد
                         {
-                            Res.Message = "موجودی در انبار مقصد کافی نیست";
+                            Res.Message = "موجودی در انبار مبدا کافی نیست";
                             Res.WorkProperly = false;
                             return Res;
                         }

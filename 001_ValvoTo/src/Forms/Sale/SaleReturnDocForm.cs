@@ -287,8 +287,8 @@ namespace ValvoTo.Forms.Sale
             if (goodGridRow != null)
             {
                 // One pending row is added for each store that has a quantity above zero. Each row
-                // carries its own store count, and all of them share the current return count and
-                // amount.
+                // carries its own store count and the line total's share for that count, and all of
+                // them share the current return count.
                 for (int i = 0; i < this.grxStoreCount.RowCount; i++)
                 {
                     GridEXRow detailStoreCount = this.grxStoreCount.GetRow(i);
@@ -304,7 +304,7 @@ namespace ValvoTo.Forms.Sale
                         long.TryParse(goodGridRow.Cells[SaleDetailDocClass.Fields.TotalPrice.ToString()].Value.ToString(), out totalPrice);
 
                         this.AddReturnRow((Guid) goodGridRow.Cells[SaleDetailDocClass.Fields.GoodID.ToString()].Value, (Guid) goodGridRow.Cells[SaleDetailDocClass.Fields.DetailID.ToString()].Value,
-                                          (Guid) detailStoreCount.Cells[StoreClass.Fields.StoreID.ToString()].Value, (long) this.nebReturnAmount.Value, storeCount, this.nebReturnCount.Value,
+                                          (Guid) detailStoreCount.Cells[StoreClass.Fields.StoreID.ToString()].Value, this.CalculateAmount(storeCount, count, totalPrice), storeCount, this.nebReturnCount.Value,
                                           detailStoreCount.Cells[StoreClass.Fields.StoreName.ToString()].Value.ToString(), goodGridRow.Cells[Good.Fields.GoodName.ToString()].Value.ToString());
                     }
                 }

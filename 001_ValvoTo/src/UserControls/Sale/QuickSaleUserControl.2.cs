@@ -119,7 +119,7 @@ namespace ValvoTo.UserControls.Sale
                                 // checked, so a negative number typed in the box still reaches
                                 // DeleteRow.
                                 int.TryParse(goodTextBox.Text, out deleteRow);
-                                if (_dtDocDetails != null && deleteRow < _dtDocDetails.Rows.Count)
+                                if (_dtDocDetails != null && deleteRow <= _dtDocDetails.Rows.Count)
                                 {
                                     DeleteRow(deleteRow);
                                 }

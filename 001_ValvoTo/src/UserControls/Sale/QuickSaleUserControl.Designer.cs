@@ -20,6 +20,7 @@ namespace ValvoTo.UserControls.Sale
             this.panel3 = new FlowLayoutPanel();
             this.nebTotalPaybleAmount = new ValvoTo.UserControls.Engin.MyNumberEditBoxUserControl();
             this.nebBeforInvoiceAmount = new ValvoTo.UserControls.Engin.MyNumberEditBoxUserControl();
+            this.nebGotMoney = new ValvoTo.UserControls.Engin.MyNumberEditBoxUserControl();
             this.btnSave = new Button();
             this.btnSaveWitoutPrint = new Button();
             this.btnNew = new Button();
@@ -91,6 +92,9 @@ namespace ValvoTo.UserControls.Sale
             this.nebTotalPaybleAmount.Font = new Font("Tahoma", 18F, FontStyle.Bold);
             this.nebTotalPaybleAmount.Size = new Size(220, 36);
             SaleLayout.Pair(this.panel3, "مبلغ قابل پرداخت:", this.nebTotalPaybleAmount);
+            this.nebGotMoney.KeyDown += this.nebGotMoney_KeyDown;
+            this.nebGotMoney.TextChanged += this.nebGotMoney_TextChanged;
+            SaleLayout.Pair(this.panel3, "دریافتی:", this.nebGotMoney);
             SaleLayout.Pair(this.panel3, "فاکتور قبلی:", this.nebBeforInvoiceAmount, true);
             SaleLayout.AddButton(this.panel3, this.btnSave, "ذخیره و چاپ", this.btnSave_Click);
             SaleLayout.AddButton(this.panel3, this.btnSaveWitoutPrint, "ذخیره بدون چاپ", this.btnSaveWitoutPrint_Click);

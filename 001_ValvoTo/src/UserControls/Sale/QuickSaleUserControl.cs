@@ -56,6 +56,7 @@ namespace ValvoTo.UserControls.Sale
         private System.Windows.Forms.Timer timer1;
         private ValvoTo.UserControls.Global.GoodTextBoxUserControl goodTextBox;
         private ValvoTo.UserControls.Engin.MyNumberEditBoxUserControl nebTotalPaybleAmount;
+        private ValvoTo.UserControls.Engin.MyNumberEditBoxUserControl nebGotMoney;
         private System.Windows.Forms.Label label11;
         private Janus.Windows.UI.Dock.UIPanel uipnlButtons;
         private Janus.Windows.UI.Dock.UIPanelInnerContainer ButtonsContainer;

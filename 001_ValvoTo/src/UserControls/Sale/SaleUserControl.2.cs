@@ -327,9 +327,9 @@ namespace ValvoTo.UserControls.Sale
                             {
                                 int index;
                                 int.TryParse(this.goodTextBox.Text, out index);
-                                // Text that doesn't parse gives index 0, so the first row is
-                                // deleted. Negative numbers are not rejected here.
-                                if (this._dtDocDetails != null && index < this._dtDocDetails.Rows.Count)
+                                // Text that doesn't parse gives index 0, which removes no row.
+                                // Negative numbers are not rejected here.
+                                if (this._dtDocDetails != null && index <= this._dtDocDetails.Rows.Count)
                                     this.DeleteRow(index, true);
                             }
                             break;
