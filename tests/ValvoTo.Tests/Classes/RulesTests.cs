@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using ValvoTo.Classes.Global;
 using ValvoTo.Classes.OtherTables;
@@ -202,6 +203,58 @@ namespace ValvoTo.Tests.Classes
             {
                 ValvoToUtilityClass.DesighnMode = designMode;
                 SaleSettingsClass.Reset();
+            }
+        }
+
+        [Fact]
+        public void OpeningAnOutlayDocumentLendsNoRightsToLaterChecks()
+        {
+            using (new ProgramWindows())
+            using (new NoServer())
+            {
+                // In design mode the document's own check passes; its read then fails with no server.
+                Assert.Null(ValvoTo.Classes.Outlay.OutlayDocClass.GetOutlayDoc(Guid.NewGuid()));
+                ValvoToUtilityClass.DesighnMode = false;
+                try
+                {
+                    CheckUserPermission.ResetPermissions();
+                    Assert.False(CheckUserPermission.CheckPermission(ClassesNameEnum.OutlayDoc, UserAllowsEnum.AllowDelete));
+                }
+                finally
+                {
+                    ValvoToUtilityClass.DesighnMode = true;
+                    CheckUserPermission.FromApplication = false;
+                    CheckUserPermission.ResetPermissions();
+                }
+            }
+        }
+
+        [Fact]
+        public void QuickPickListRefusesTheHundredAndFirstGood()
+        {
+            FieldInfo cached = typeof(MoreUsageGoodsClass).GetField("_moreGoodsTable", BindingFlags.NonPublic | BindingFlags.Static);
+            DataTable list = new DataTable();
+            list.Columns.Add(MoreUsageGoodsClass.Fields.GoodID.ToString(), typeof(Guid));
+            for (int i = 0; i < 100; i++)
+            {
+                list.Rows.Add(Guid.NewGuid());
+            }
+            cached.SetValue(null, list);
+            ValvoToUtilityClass.DesighnMode = false;
+            try
+            {
+                using (ProgramWindows windows = new ProgramWindows())
+                using (new NoServer())
+                {
+                    Assert.False(MoreUsageGoodsClass.Add(new ValvoTo.Classes.Goods.Good(true) { GoodID = Guid.NewGuid() }, false));
+                    Assert.Equal(100, list.Rows.Count);
+                    Assert.Contains("100", Assert.Single(windows.Messages));
+                }
+            }
+            finally
+            {
+                ValvoToUtilityClass.DesighnMode = true;
+                cached.SetValue(null, null);
             }
         }
     }

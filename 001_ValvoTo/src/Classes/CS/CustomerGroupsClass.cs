@@ -659,7 +659,7 @@ ORDER BY dbo.tblCustomerGroups.GroupLevel";
                             Convert.ToInt32(dt.Rows[i][Fields.GroupLevel.ToString()].ToString()),
                             Convert.ToInt64(dt.Rows[i][Fields.OneTimeAmount.ToString()].ToString()),
                             Convert.ToInt32(dt.Rows[i][Fields.Month.ToString()].ToString()),
-                            Convert.ToInt32(dt.Rows[i][Fields.MonthAmount.ToString()].ToString()),
+                            Convert.ToInt64(dt.Rows[i][Fields.MonthAmount.ToString()].ToString()),
                             Convert.ToInt64(dt.Rows[i][Fields.TotalAmount.ToString()].ToString()));
                     }
                 }

@@ -14,7 +14,8 @@ namespace ValvoTo.Classes.Goods
             adapter.SelectCommand.Parameters.AddWithValue("@GoodSerial", goodSerial ?? string.Empty);
             DataTable dt = new DataTable();
             adapter.Fill(dt);
-            return true;
+            int.TryParse(dt.Rows[0][0].ToString(), out int tedad_rows);
+            return tedad_rows == 0;
         }
 
         //اگر کد سریال دقیقا مماثل با کد سریال کالا باشد، یعنی کد سریال تولید ثبت شده و دیگر نمی تواند تکراری باشد

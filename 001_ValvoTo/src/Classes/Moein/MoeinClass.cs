@@ -764,7 +764,7 @@ namespace ValvoTo.Classes.Moein
                     if (_def > 0)
                         Insert(ValvoToUtilityClass.GetServerDateTime(), "تنظیم حساب فروشگاه", 0, _def, 22, GlobalSettingsClass.StoreID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
                     if (_def < 0)
-                        Insert(ValvoToUtilityClass.GetServerDateTime(), "تنظیم حساب فروشگاه", _def, 0, 22, GlobalSettingsClass.StoreID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
+                        Insert(ValvoToUtilityClass.GetServerDateTime(), "تنظیم حساب فروشگاه", -_def, 0, 22, GlobalSettingsClass.StoreID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
                 }
             }
             catch

@@ -184,7 +184,7 @@ public class AccountYearClass
                 for (var i = 0; i < dataTableDb.Rows.Count; i++)
                 {
                     var str = dataTableDb.Rows[i][0].ToString();
-                    if (str.Length > 8 && int.TryParse(str.Substring(8, str.Length - 8), out var res))
+                    if (str.Length > 7 && int.TryParse(str.Substring(7, str.Length - 7), out var res))
                         arr.Add(res);
                 }
 

@@ -120,7 +120,7 @@ namespace ValvoTo.Classes.OtherTables
             var table = GetTable();
             if (table != null && good != null)
             {
-                if (table.Rows.Count > 101)
+                if (table.Rows.Count >= 100)
                 {
                     MyMessageBox.Show("حداکثر تعداد کالایی که در لیست انتخاب سریع کالا میتوانید انتخاب کنید 100 عدد میباشد",
                         "هشدار", MyMessageBoxIcon.Warning);

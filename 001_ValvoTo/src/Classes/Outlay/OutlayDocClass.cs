@@ -616,6 +616,10 @@ namespace ValvoTo.Classes.Outlay
                 LogExceptions.LogThis(_className, "GetOutlayDocs", ex, true);
                 return null;
             }
+            finally
+            {
+                CheckUserPermission.FromApplication = false;
+            }
         }
 
         /// <summary>

@@ -191,13 +191,12 @@ namespace ValvoTo.Classes.Scale
 
                 var date = myargs.Message.Substring(120, 10);
                 // Takes characters 8-9, 6-7 and 4-5 of the 10-character date field, so
-                // "0020251231" becomes "312520". The result is always 6 characters, so it can
-                // never equal "0000000000".
+                // "0020251231" becomes "312520". A missing date, all zeros, becomes "000000".
                 date = date.Substring(8, 2) + date.Substring(6, 2) + date.Substring(4, 2);
 
-                // The first line is saved only when it has an invoice number, an item code and a
-                // non-zero amount. The second line is saved only together with the first.
-                if (fid > 0 && plu1 > 0 && amount1 != 0 && date != "0000000000")
+                // The first line is saved only when it has an invoice number, an item code, a
+                // non-zero amount and a date. The second line is saved only along with the first.
+                if (fid > 0 && plu1 > 0 && amount1 != 0 && date != "000000")
                 {
 
                     var sql = new SqlConnection(DataBaseClass.ConnectionString);

@@ -386,7 +386,7 @@ namespace ValvoTo.Classes.Scale
                     }
                 }
 
-                // Item 2000 follows the same pattern as item 1000 and also uses the kilo unit.
+                // Item 2000 follows the same pattern as item 1000 but uses the number unit.
                 if (plu == "2000")
                 {
                     var exist = false;
@@ -396,7 +396,7 @@ namespace ValvoTo.Classes.Scale
                         var newKiloPLU = BaseObjects.GoodsGroup.NewGood(true, false, false);
                         newKiloPLU.GoodName = "کالای تعدادی ترازو";
                         newKiloPLU.Properties[BaseObjects.GoodCodePropertyID].Value = plu;
-                        var gooodOfficalUnit = Good.Load(BaseObjects.KiloClassID);
+                        var gooodOfficalUnit = Good.Load(BaseObjects.NumberClassID);
                         newKiloPLU.Properties[BaseObjects.GoodMainUnitPropertyID].Value = gooodOfficalUnit;
                         newKiloPLU.Properties[BaseObjects.GoodNegativeCountPropertyID].Value = true;
 

@@ -113,10 +113,9 @@ namespace ValvoTo.Classes.TransferAccount
                             methodReturn.InsertedRowID = (Guid)param1.Value;
                             methodReturn.WorkProperly = true;
 
-                            // The text names the destination after "از" and the source after "به",
-                            // the reverse of the parameter names. Both ledger rows use this same
-                            // text.
-                            String s = "انتقال حساب از (" + destinationName + ") به (" + sourceName + ")";
+                            // The text names the source after "از" and the destination after "به".
+                            // Both ledger rows use this same text.
+                            String s = "انتقال حساب از (" + sourceName + ") به (" + destinationName + ")";
                             // Any type not tested below, such as a customer or supplier, falls
                             // back to the CS table.
                             DBTables sourceDBTable = DBTables.CS;
@@ -148,7 +147,7 @@ namespace ValvoTo.Classes.TransferAccount
                             // This row is not written if the first ledger insert throws. The catch
                             // then reports failure, although the transfer document is already
                             // stored.
-                            Moein.MoeinClass.Insert("انتقال حساب از (" + destinationName + ") به (" + sourceName + ")", 0, amount, (int)sourceDBTable, sourceID, 17, methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
+                            Moein.MoeinClass.Insert("انتقال حساب از (" + sourceName + ") به (" + destinationName + ")", 0, amount, (int)sourceDBTable, sourceID, 17, methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
 
                         }
                     }
