@@ -95,6 +95,12 @@ namespace ValvoTo.Tests
             }
         }
 
+        /// <summary>Raises the key's KeyDown on the control, as a key pressed in it does.</summary>
+        public static void Press(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
+        }
+
         /// <summary>Runs the message loop for the given time, so that shown forms load and timers tick.</summary>
         public static void Pump(int milliseconds)
         {

@@ -19,11 +19,6 @@ namespace ValvoTo.Tests.Sale
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        private static void Press(Control control, Keys key)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
-        }
-
         [Fact]
         public void EnterInTheReceivedMoneyBoxSavesTheInvoice()
         {
@@ -39,7 +34,7 @@ namespace ValvoTo.Tests.Sale
                     Control[] controls = totals.Controls.Cast<Control>().ToArray();
                     Control gotMoney = controls[Array.FindIndex(controls, c => c is Label && c.Text == "دریافتی:") + 1];
 
-                    Press(gotMoney, Keys.Return);
+                    ProgramWindows.Press(gotMoney, Keys.Return);
                     ProgramWindows.Pump(200);
 
                     // Save's own answer for an invoice with no goods.
@@ -58,7 +53,7 @@ namespace ValvoTo.Tests.Sale
             // Logged in as the customer admin, whom DeleteRow asks for no admin password.
             Guid user = ValvoToUtilityClass.CurrentUserID;
             ValvoToUtilityClass.CurrentUserID = BaseObjects.CustomerAdminUserID;
-            using (var w = new ProgramWindows { Answer = DialogResult.Yes })
+            using (new ProgramWindows { Answer = DialogResult.Yes })
             using (new NoServer())
             using (var quickSale = new QuickSaleUserControl())
             try
@@ -72,9 +67,9 @@ namespace ValvoTo.Tests.Sale
                 Control goodBox = Field<Control>(Field<Control>(quickSale, "goodTextBox"), "txtGoodCode");
 
                 goodBox.Text = "3";
-                Press(goodBox, Keys.Delete);
+                ProgramWindows.Press(goodBox, Keys.Delete);
                 goodBox.Text = "1";
-                Press(goodBox, Keys.Delete);
+                ProgramWindows.Press(goodBox, Keys.Delete);
                 ProgramWindows.Pump(200);
 
                 Assert.Equal(new object[] { "Cake|1" }, lines.Rows.Cast<DataRow>().Select(r => r["GoodName"] + "|" + r["Row"]).ToArray());

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using ShortCuts;
@@ -45,7 +44,7 @@ namespace ValvoTo.Tests.ShortCuts
                     if (editor != null)
                     {
                         timer.Dispose();
-                        Press(Find<TextBox>(editor, "btnPrint"), Keys.Control | Keys.P);
+                        ProgramWindows.Press(Find<TextBox>(editor, "btnPrint"), Keys.Control | Keys.P);
                         ModalDialog.PressWhenShown(DialogResult.OK);
                         Find<UIButton>(editor.Controls["pnlBottom"], "btnSave").PerformClick();
                     }
@@ -70,11 +69,11 @@ namespace ValvoTo.Tests.ShortCuts
             using (ShortCutForm editor = Shown(new ShortCutForm(form)))
             {
                 TextBox box = Find<TextBox>(editor, "btnNew");
-                Press(box, Keys.S | Keys.Shift | Keys.Control);
+                ProgramWindows.Press(box, Keys.S | Keys.Shift | Keys.Control);
                 Assert.Equal("Control + Shift + S", box.Text);
-                Press(box, Keys.D1);
+                ProgramWindows.Press(box, Keys.D1);
                 Assert.Equal("Control + Shift + S", box.Text);
-                Press(box, Keys.ControlKey | Keys.Control);
+                ProgramWindows.Press(box, Keys.ControlKey | Keys.Control);
                 Assert.Equal("", box.Text);
             }
         }
@@ -85,8 +84,8 @@ namespace ValvoTo.Tests.ShortCuts
             using (KeyForm form = Shown(new KeyForm("BuyForm", new Button { Name = "btnNew" }, new Button { Name = "btnEdit" })))
             using (ShortCutForm editor = Shown(new ShortCutForm(form)))
             {
-                Press(Find<TextBox>(editor, "btnNew"), Keys.F5);
-                Press(Find<TextBox>(editor, "btnEdit"), Keys.F5);
+                ProgramWindows.Press(Find<TextBox>(editor, "btnNew"), Keys.F5);
+                ProgramWindows.Press(Find<TextBox>(editor, "btnEdit"), Keys.F5);
                 ModalDialog.PressWhenShown(DialogResult.OK);
                 Find<UIButton>(editor.Controls["pnlBottom"], "btnSave").PerformClick();
                 Assert.False(File.Exists(ShortCutsUtilityClass.GetShortCutXMLFileFullPath(form)));
@@ -143,8 +142,8 @@ namespace ValvoTo.Tests.ShortCuts
             using (KeyForm form = Shown(new KeyForm("SaleForm", save, print)))
             using (ShortCutForm editor = Shown(new ShortCutForm(form)))
             {
-                Press(Find<TextBox>(editor, "btnSave"), Keys.F2);
-                Press(Find<TextBox>(editor, "btnPrint"), Keys.F3);
+                ProgramWindows.Press(Find<TextBox>(editor, "btnSave"), Keys.F2);
+                ProgramWindows.Press(Find<TextBox>(editor, "btnPrint"), Keys.F3);
                 ModalDialog.PressWhenShown(DialogResult.OK);
                 Find<UIButton>(editor.Controls["pnlBottom"], "btnSave").PerformClick();
             }
@@ -182,11 +181,6 @@ namespace ValvoTo.Tests.ShortCuts
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return parent.Controls.Find(name, true).OfType<T>().First();
-        }
-
-        private static void Press(TextBox box, Keys keys)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(keys) });
         }
 
         private class KeyForm : Form

@@ -45,6 +45,18 @@ namespace ValvoTo.Classes.Sale
         }
 
         private ReturnDocType _type;
+
+        /// <summary>A detail row's total, from the column that the print reads it from: RowTotalPrice where the rows
+        /// carry a UnitPrice, else Amount, else 0.</summary>
+        private long RowTotal(DataRow row)
+        {
+            long rowTotal = 0;
+            if (_dtDetails.Columns[SaleUserControl.GridColumnsName.UnitPrice.ToString()] != null)
+                long.TryParse(row["RowTotalPrice"].ToString(), out rowTotal);
+            else if (_dtDetails.Columns[SaleReturnDetailClass.Fields.Amount.ToString()] != null)
+                long.TryParse(row[SaleReturnDetailClass.Fields.Amount.ToString()].ToString(), out rowTotal);
+            return rowTotal;
+        }
         public void ReturnSalesOrBuyPrint(ReturnSaleOrBuyInvoicePrintFieldsClass returnSaleOrBuyInvoicePrintFields, ReturnDocType type)
         {
             try
@@ -196,12 +208,7 @@ namespace ValvoTo.Classes.Sale
                                 else
                                     decimal.TryParse(temp[k]["Count"].ToString(), out y);
                                 sumCount += y;
-                                long rowTotal = 0;
-                                if (_dtDetails.Columns[SaleUserControl.GridColumnsName.UnitPrice.ToString()] != null)
-                                    long.TryParse(temp[k]["RowTotalPrice"].ToString(), out rowTotal);
-                                else if (_dtDetails.Columns[SaleReturnDetailClass.Fields.Amount.ToString()] != null)
-                                    long.TryParse(temp[k][SaleReturnDetailClass.Fields.Amount.ToString()].ToString(), out rowTotal);
-                                sumTotal += rowTotal;
+                                sumTotal += RowTotal(temp[k]);
                             }
                             // The ".000" suffix is removed only when it is literal, so whole
                             // quantities print without decimals. A value such as 1.500 keeps all
@@ -509,12 +516,7 @@ namespace ValvoTo.Classes.Sale
                                 else
                                     decimal.TryParse(temp[k]["Count"].ToString(), out y);
                                 sumCount += y;
-                                long rowTotal = 0;
-                                if (_dtDetails.Columns[SaleUserControl.GridColumnsName.UnitPrice.ToString()] != null)
-                                    long.TryParse(temp[k]["RowTotalPrice"].ToString(), out rowTotal);
-                                else if (_dtDetails.Columns[SaleReturnDetailClass.Fields.Amount.ToString()] != null)
-                                    long.TryParse(temp[k][SaleReturnDetailClass.Fields.Amount.ToString()].ToString(), out rowTotal);
-                                sumTotal += rowTotal;
+                                sumTotal += RowTotal(temp[k]);
                             }
                             dr1["Count"] = sumCount.ToString().Replace(".000", string.Empty);
                             dr1["Row"] = i + 1;
