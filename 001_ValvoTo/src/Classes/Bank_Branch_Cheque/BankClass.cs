@@ -228,9 +228,10 @@ namespace ValvoTo.Classes.Bank_Branch_Cheque
                 return methodReturn;
             }
             
+            SqlConnection cn = null;
             try
             {
-                SqlConnection cn = new SqlConnection(DataBaseClass.ConnectionString);
+                cn = new SqlConnection(DataBaseClass.ConnectionString);
                 // The column name comes from the enum, never from user input; the ID itself goes
                 // in as a parameter.
                 SqlCommand cmd = new SqlCommand("DELETE tblBank WHERE [" + Fields.BankID + "] = @BankID", cn);
@@ -245,6 +246,7 @@ namespace ValvoTo.Classes.Bank_Branch_Cheque
             }
             catch (Exception ex)
             {
+                if (cn != null) cn.Dispose();
                 // SQL Server reports a foreign key violation with this text; it means branches or
                 // other rows still refer to the bank, and it is shown as a friendly message
                 // instead of being logged.
