@@ -364,8 +364,8 @@ namespace ValvoTo.Classes.Bank_Branch_Cheque
                     if (returnValue > 0)
                     {
                         state = MoeinState.Debtor;
-                        // Returning here skips the close below, so on this path the connection is
-                        // left open.
+                        // Returning here skips the close below, so the connection is closed first.
+                        con.Close();
                         return returnValue;
                     }
                 }
@@ -376,6 +376,7 @@ namespace ValvoTo.Classes.Bank_Branch_Cheque
                     if (returnValue > 0)
                     {
                         state = MoeinState.Creditor;
+                        con.Close();
                         return returnValue;
                     }
                 }
