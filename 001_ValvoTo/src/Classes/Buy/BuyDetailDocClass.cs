@@ -214,7 +214,7 @@ namespace ValvoTo.Classes.Buy
             try
             {
                 var con = new SqlConnection(DataBaseClass.ConnectionString);
-                var sql = @"SELECT * FROM tblSaleDetailDocs WHERE ["
+                var sql = @"SELECT * FROM tblBuyDetailDocs WHERE ["
                    + BuyDetailDocClass.Fields.HeaderDocID
                    + "] = @HeaderDocID";
                 // Fill opens and closes the connection itself, so there is no explicit Open here.
