@@ -302,7 +302,7 @@ namespace ValvoTo.Classes.Buy
                 }
                 else
                 {
-                    if (!CheckUserPermission.CheckPermission(ClassesNameEnum.BuyOrderDoc, UserAllowsEnum.AllowUpdate, _sectionNameOrder))
+                    if (!CheckUserPermission.CheckPermission(ClassesNameEnum.BuyHeaderDoc, UserAllowsEnum.AllowUpdate, _sectionName))
                     {
                         methodReturn.WorkProperly = false;
                         return methodReturn;
