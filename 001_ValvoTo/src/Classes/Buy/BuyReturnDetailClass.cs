@@ -135,9 +135,8 @@ namespace ValvoTo.Classes.Buy
 
                         cmd.ExecuteNonQuery();
 
-                        // mr is overwritten by every saved row, so the result reflects only the
-                        // last saved row; earlier failures are not kept and the loop never stops
-                        // on a failed row.
+                        // mr is overwritten by every saved row; the loop stops at the first failed
+                        // row, so the result reflects the last row processed.
                         if (returnValue.Value != null)
                         {
                             int tmpReturnValue;
@@ -152,6 +151,7 @@ namespace ValvoTo.Classes.Buy
                                     mr.Message = ErrorParam.Value.ToString();
                                 }
                                 mr.WorkProperly = false;
+                                break;
                             }
                             else if (resultParam.Value is Guid)
                             {
@@ -161,6 +161,7 @@ namespace ValvoTo.Classes.Buy
                             else
                             {
                                 mr.WorkProperly = false;
+                                break;
                             }
                         }
                     }
