@@ -110,12 +110,11 @@ namespace ValvoTo.Classes.CS
             try
             {
                 SqlConnection cn = new SqlConnection(DataBaseClass.ConnectionString);
-                // The WHERE clause mixes AND and OR without parentheses; SQL binds AND tighter, so
-                // rows with a NULL StoreID match on the IsPersonel test alone and skip the regular
-                // and kiosk exclusions.
+                // The StoreID test is grouped in parentheses, so rows with a NULL StoreID are kept
+                // while the regular, kiosk and staff exclusions still apply to every row.
                 SqlDataAdapter dr = new SqlDataAdapter("SELECT * FROM tblCS WHERE CSID <> '" + BaseObjects.RegularCustomerID.ToString() +
-                    "' AND CSID <> '" + BaseObjects.KioskCustomerID.ToString() + "' AND [" + Fields.StoreID.ToString() + "] <> '" + GlobalSettingsClass.StoreID.ToString() +
-                    "' OR [" + Fields.StoreID.ToString() + "] IS NULL AND [" + Fields.IsPersonel.ToString() + "] = 'False'", cn);
+                    "' AND CSID <> '" + BaseObjects.KioskCustomerID.ToString() + "' AND ([" + Fields.StoreID.ToString() + "] <> '" + GlobalSettingsClass.StoreID.ToString() +
+                    "' OR [" + Fields.StoreID.ToString() + "] IS NULL) AND [" + Fields.IsPersonel.ToString() + "] = 'False'", cn);
                 DataTable dt = new DataTable();
                 dr.Fill(dt);
                 return dt;
