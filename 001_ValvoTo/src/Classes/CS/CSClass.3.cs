@@ -444,7 +444,7 @@ namespace ValvoTo.Classes.CS
                 SqlConnection cn = new SqlConnection(DataBaseClass.ConnectionString);
                 // Accepts a code typed either with or without the store prefix. For example, with
                 // CustomerPreCode "12" and code 5, it matches CSCode "5" or "125".
-                SqlDataAdapter oda = new SqlDataAdapter("SELECT [" + Fields.CSID + "] FROM tblCS WHERE [" + Fields.CSCode + "] = '" + customerCode.ToString() + "' OR [" + Fields.CSCode + "] = '" + CustomerPreCode + customerCode.ToString() + "' AND IsCustomer = 'True'", cn);
+                SqlDataAdapter oda = new SqlDataAdapter("SELECT [" + Fields.CSID + "] FROM tblCS WHERE ([" + Fields.CSCode + "] = '" + customerCode.ToString() + "' OR [" + Fields.CSCode + "] = '" + CustomerPreCode + customerCode.ToString() + "') AND IsCustomer = 'True'", cn);
                 DataTable dt = new DataTable();
                 oda.Fill(dt);
                 if (dt.Rows.Count > 0)
@@ -577,7 +577,14 @@ namespace ValvoTo.Classes.CS
                 {
                     cn.Open();
                 }
-                selectCMD.ExecuteNonQuery();
+                try
+                {
+                    selectCMD.ExecuteNonQuery();
+                }
+                finally
+                {
+                    cn.Close();
+                }
                 // An output parameter the procedure never set comes back as DBNull, not null. Its
                 // text is then empty, TryParse gives 0, and the 0 is turned into 1 below.
                 if (outputValueCrewID.Value != null)

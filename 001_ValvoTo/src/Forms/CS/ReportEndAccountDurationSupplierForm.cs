@@ -53,6 +53,7 @@ namespace ValvoTo.Forms.CS
             if (e.KeyChar == (char)13)
             {
                 Guid customerID = CSClass.GetCustomerID((long)nebSupplierCode.Value);
+                if (customerID == Guid.Empty) customerID = CSClass.GetSupplierID((long)nebSupplierCode.Value);
                 if (customerID != Guid.Empty)
                 {
                     txtSupplier.ItemType = UserControls.Global.ListTextBoxUserControl.ItemTypeEnum.Suppliers;

@@ -519,6 +519,7 @@ namespace ValvoTo.Forms.Sale
             {
                 // Enter looks the supplier up by the number in the code box.
                 Guid supplierID = CSClass.GetCustomerID((long)nebSupplierCode.Value);
+                if (supplierID == Guid.Empty) supplierID = CSClass.GetSupplierID((long)nebSupplierCode.Value);
                 if (supplierID != Guid.Empty)
                 {
                     // After this lookup the box stays on the Customers list; the designer sets it
