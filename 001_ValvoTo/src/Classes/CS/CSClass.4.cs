@@ -200,6 +200,7 @@ namespace ValvoTo.Classes.CS
                 {
                     // A DBNull output has empty text, so the parse fails and 0 is returned.
                     long.TryParse(spAmount.Value.ToString(), out var amount);
+                    if (sqlConnection.State != ConnectionState.Closed) sqlConnection.Close();
                     return amount;
                 }
 
@@ -304,6 +305,7 @@ namespace ValvoTo.Classes.CS
                     {
                         state = MoeinState.Debtor;
 
+                        if (sqlConnection.State != ConnectionState.Closed) sqlConnection.Close();
                         return debtor;
                     }
                 }
@@ -316,6 +318,7 @@ namespace ValvoTo.Classes.CS
                     {
                         state = MoeinState.Creditor;
 
+                        if (sqlConnection.State != ConnectionState.Closed) sqlConnection.Close();
                         return creditor;
                     }
                 }
