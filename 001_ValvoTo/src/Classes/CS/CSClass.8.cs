@@ -515,8 +515,9 @@ namespace ValvoTo.Classes.CS
                         ConCustomerGroupsClass.DeleteAllCustomerOfGroup(groupID);
                     else
                     {
-                        // When the server has rows they are inserted without deleting first, so
-                        // existing local memberships of the group are kept alongside them.
+                        // When the server has rows the group's local memberships are deleted
+                        // first, so the group ends up with exactly the server's set.
+                        ConCustomerGroupsClass.DeleteAllCustomerOfGroup(groupID);
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             // A CustomerID that is DBNull makes the cast throw, which ends the
