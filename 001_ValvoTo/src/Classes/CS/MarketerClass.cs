@@ -44,6 +44,7 @@ namespace ValvoTo.Classes.CS
         {
             #region Decleration
             MethodReturn mr = new MethodReturn();
+            SqlConnection cn = null;
             #endregion
             try
             {
@@ -57,7 +58,7 @@ namespace ValvoTo.Classes.CS
                 }
                 #endregion
                 #region Cretae Connection
-                SqlConnection cn = new SqlConnection(DataBaseClass.ConnectionString);
+                cn = new SqlConnection(DataBaseClass.ConnectionString);
                 #endregion
 
 
@@ -116,8 +117,8 @@ namespace ValvoTo.Classes.CS
 
 
                 
-                // This close is skipped when an exception is thrown, because the catch block does
-                // not close the connection.
+                // This close is skipped when an exception is thrown; the catch block then closes
+                // the connection.
                 if (cn.State != ConnectionState.Closed)
                 {
                     cn.Close();
@@ -129,6 +130,10 @@ namespace ValvoTo.Classes.CS
             }
             catch (Exception exp)
             {
+                if (cn != null)
+                {
+                    cn.Close();
+                }
                 #region WriteInExceptionFile
                 LogExceptions.LogThis(_className, "Insert", exp, true);
                 #endregion
@@ -147,6 +152,7 @@ namespace ValvoTo.Classes.CS
         {
             #region Decleration
             MethodReturn mr = new MethodReturn();
+            SqlConnection cn = null;
             #endregion
             try
             {
@@ -158,7 +164,7 @@ namespace ValvoTo.Classes.CS
                 }
                 #endregion
                 #region Cretae Connection
-                SqlConnection cn = new SqlConnection(DataBaseClass.ConnectionString);
+                cn = new SqlConnection(DataBaseClass.ConnectionString);
                 #endregion
                 
 
@@ -221,6 +227,10 @@ namespace ValvoTo.Classes.CS
             }
             catch (Exception exp)
             {
+                if (cn != null)
+                {
+                    cn.Close();
+                }
                 #region WriteInExceptionFile
                 LogExceptions.LogThis(_className, "Update", exp, true);
                 #endregion
@@ -239,6 +249,7 @@ namespace ValvoTo.Classes.CS
         {
             #region Decleration
             MethodReturn mr = new MethodReturn();
+            SqlConnection cn = null;
             #endregion
             #region Begin Try
             try
@@ -251,7 +262,7 @@ namespace ValvoTo.Classes.CS
                 }
                 #endregion
                 #region Create Connection
-                SqlConnection cn = new SqlConnection(DataBaseClass.ConnectionString);
+                cn = new SqlConnection(DataBaseClass.ConnectionString);
                 #endregion
                 #region Create CommandText
                 // Only the column name is joined into the text, and it comes from the enum. The ID
@@ -280,6 +291,10 @@ namespace ValvoTo.Classes.CS
             }
             catch (Exception exp)
             {
+                if (cn != null)
+                {
+                    cn.Close();
+                }
                 // A foreign-key conflict is recognised by the start of the SQL Server error text.
                 // Documents that still reference the representative block the delete, and the user
                 // gets a localized message instead of a log entry. This test depends on the server
