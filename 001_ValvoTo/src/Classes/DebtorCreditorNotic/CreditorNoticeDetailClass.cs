@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using ValvoTo.Classes.Global;
@@ -33,6 +34,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
             Guid csID, Guid personnelID, Guid courierID, long docNumber)
         {
             MethodReturn methodReturn = new MethodReturn();
+            SqlTransaction tran = null;
             try
             {
                 if (!CheckUserPermission.CheckPermission(ClassesNameEnum.CreditorNotice,
@@ -47,8 +49,10 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                     con.Open();
                 }
                 long amount = 0;
-                // The lines share no transaction. If a later line fails, the earlier lines and
-                // their ledger postings stay stored.
+                // The lines share one transaction, and their ledger credits are posted only after
+                // it commits. If a later line fails, no line or posting stays stored.
+                tran = con.BeginTransaction();
+                List<Tuple<long, Guid>> credits = new List<Tuple<long, Guid>>();
                 for (int i = 0; i < dtDetails.Rows.Count; i++)
                 {
                     int rowNumber = (int) dtDetails.Rows[i][UserControls.DebtorCreditorNotic.DebtorCreditorNoticUserControl.TableColumns.Row.ToString()];
@@ -61,6 +65,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                     amount += amountRow;
                     SqlCommand cmd = new SqlCommand();
                     cmd.Connection = con;
+                    cmd.Transaction = tran;
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.CommandText = "[dbo].[InsertCreditorNoticeDetail]";
                     cmd.Parameters.Add(new SqlParameter(Fields.HeaderID.ToString(), headerID));
@@ -87,28 +92,32 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                                 methodReturn.Message = errSqlRet.Value.ToString();
                             }
                             methodReturn.WorkProperly = false;
+                            // Closing the connection rolls back the pending transaction.
+                            con.Close();
                             return methodReturn;
                         }
                         else
                         {
-                            // Each line is posted on the credit side to the outlay account with
-                            // code 14. The matching debit totals are posted after the loop.
+                            // Each line is posted after the commit on the credit side to the
+                            // outlay account with code 14, followed by the matching debit totals.
                             if (idSqlRet.Value is Guid)
                             {
                                 methodReturn.InsertedRowID = (Guid)idSqlRet.Value;
                                 methodReturn.WorkProperly = true;
                                 // For example, lines of 300 and 200 post credits of 300 and 200,
                                 // and later one debit of 500 for each party set.
-                                Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", 0, amountRow, 14, ReventOutlayID, 16, headerID, 0, Guid.Empty, Guid.Empty, false);
+                                credits.Add(Tuple.Create(amountRow, ReventOutlayID));
                             }
                             else
                             {
                                 methodReturn.WorkProperly = false;
+                                con.Close();
                                 return methodReturn;
                             }
                         }
                     }
                 }
+                tran.Commit();
                 if (con.State != ConnectionState.Closed)
                 {
                     con.Close();
@@ -117,6 +126,10 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                 // at its default, so whether the totals get posted depends on that default.
                 if (methodReturn.WorkProperly)
                 {
+                    foreach (Tuple<long, Guid> credit in credits)
+                    {
+                        Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", 0, credit.Item1, 14, credit.Item2, 16, headerID, 0, Guid.Empty, Guid.Empty, false);
+                    }
                     // Each non-empty party gets a debit for the whole amount. If more than one is
                     // set, the total is debited more than once.
                     if (csID != Guid.Empty)
@@ -137,6 +150,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
             }
             catch (Exception e1)
             {
+                tran?.Connection?.Close();
                 LogExceptions.LogThis(_className, "Insert", e1, true);
                 methodReturn.Message = e1.Message;
                 methodReturn.WorkProperly = false;
