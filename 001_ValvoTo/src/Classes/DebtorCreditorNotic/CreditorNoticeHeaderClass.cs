@@ -100,6 +100,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
         public static MethodReturn Delete(Guid id)
         {
             MethodReturn MReturn = new MethodReturn();
+            SqlConnection con = null;
             try
             {
                 if (!CheckUserPermission.CheckPermission(ClassesNameEnum.CreditorNotice, UserAllowsEnum.AllowDelete, _sectionName))
@@ -108,7 +109,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                     return MReturn;
                 }
 
-                SqlConnection con = new SqlConnection(DataBaseClass.ConnectionString);
+                con = new SqlConnection(DataBaseClass.ConnectionString);
                 SqlCommand cmd = new SqlCommand
                 {
                     Connection = con,
@@ -141,6 +142,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
             }
             catch (Exception ex)
             {
+                if (con != null && con.State != ConnectionState.Closed) con.Close();
                 if (ex.Message.StartsWith("The DELETE statement conflicted"))
                 {
                     MReturn.Message = "امکان حذف این سند وجود ندارد";
