@@ -23,6 +23,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
         public static MethodReturn Insert(DateTime date, Guid headerID, DataTable dtDetails, Guid csID, Guid personnelID, Guid courierID, long docNumber)
         {
             MethodReturn MReturn = new MethodReturn();
+            SqlTransaction tran = null;
             try
             {
                 if (!CheckUserPermission.CheckPermission(ClassesNameEnum.DebtorNotice, UserAllowsEnum.AllowInsert, _sectionName))
@@ -33,6 +34,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
 
                 SqlConnection con = new SqlConnection(DataBaseClass.ConnectionString);
                 if (con.State != ConnectionState.Open) con.Open();
+                tran = con.BeginTransaction();
 
                 long totalAmount = 0;
                 for (int i = 0; i < dtDetails.Rows.Count; i++)
@@ -45,6 +47,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
 
                     SqlCommand cmd = new SqlCommand();
                     cmd.Connection = con;
+                    cmd.Transaction = tran;
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.CommandText = "[dbo].[InsertDebtorNoticeDetail]";
                     cmd.Parameters.Add(new SqlParameter(Fields.HeaderID.ToString(), headerID));
@@ -70,6 +73,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                         {
                             if (Para2.Value != null)
                                 MReturn.Message = Para2.Value.ToString();
+                            tran.Rollback();
                             MReturn.WorkProperly = false; return MReturn;
                         }
                         else
@@ -78,19 +82,26 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                             {
                                 MReturn.InsertedRowID = (Guid)Para1.Value;
                                 MReturn.WorkProperly = true;
-                                Moein.MoeinClass.Insert(date, "آگهی بدهکار به شماره سند (" + docNumber.ToString() + ")", amount, 0, 15, revenueID, 15, headerID, 0, Guid.Empty, Guid.Empty, false);
                             }
                             else
                             {
+                                tran.Rollback();
                                 MReturn.WorkProperly = false; return MReturn;
                             }
                         }
                     }
                 }
+                tran.Commit();
                 if ((int)con.State != 0) con.Close();
 
                 if (MReturn.WorkProperly)
                 {
+                    for (int i = 0; i < dtDetails.Rows.Count; i++)
+                    {
+                        long amount = (long)dtDetails.Rows[i][DebtorCreditorNoticUserControl.TableColumns.Amount.ToString()];
+                        Guid revenueID = (Guid)dtDetails.Rows[i][DebtorCreditorNoticUserControl.TableColumns.ReventOutlayID.ToString()];
+                        Moein.MoeinClass.Insert(date, "آگهی بدهکار به شماره سند (" + docNumber.ToString() + ")", amount, 0, 15, revenueID, 15, headerID, 0, Guid.Empty, Guid.Empty, false);
+                    }
                     if (csID != System.Guid.Empty)
                     {
                         Moein.MoeinClass.Insert(date, "آگهی بدهکار به شماره سند (" + docNumber.ToString() + ")", 0, totalAmount, 1, csID, 15, headerID, 0, Guid.Empty, Guid.Empty, false);
@@ -109,6 +120,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
             }
             catch (Exception ex)
             {
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 LogExceptions.LogThis(_className, "Insert", ex, true);
                 MReturn.Message = ex.Message; MReturn.WorkProperly = false; return MReturn;
             }
