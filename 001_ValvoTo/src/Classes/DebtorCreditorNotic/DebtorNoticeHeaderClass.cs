@@ -229,7 +229,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
         }
         public static void SetGrid(ExtendedGridEX.ExtendedGridEXView extendedGridEXView1, Label lblNotPermissionForUsers,DataSet ds)
         {
-            if (!CheckUserPermission.CheckPermission(ClassesNameEnum.CreditorNotice, UserAllowsEnum.AllowSelect, _sectionName))
+            if (!CheckUserPermission.CheckPermission(ClassesNameEnum.DebtorNotice, UserAllowsEnum.AllowSelect, _sectionName))
             {
                 lblNotPermissionForUsers.Visible = true;
                 extendedGridEXView1.Visible = false;
