@@ -241,6 +241,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
         public static MethodReturn Delete(Guid id)
         {
             MethodReturn methodReturn = new MethodReturn();
+            SqlConnection sqlConnection = null;
 
             try
             {
@@ -250,7 +251,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                     return methodReturn;
                 }
 
-                SqlConnection sqlConnection = new SqlConnection(DataBaseClass.ConnectionString);
+                sqlConnection = new SqlConnection(DataBaseClass.ConnectionString);
 
                 // The id is embedded as text. A Guid's ToString yields only hex digits and dashes,
                 // so the literal is always well formed.
@@ -291,6 +292,13 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                     methodReturn.Message = ex.Message;
                     methodReturn.WorkProperly = false;
                     return methodReturn;
+                }
+            }
+            finally
+            {
+                if (sqlConnection != null)
+                {
+                    sqlConnection.Close();
                 }
             }
         }
