@@ -257,11 +257,16 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                     sqlConnection.Open();
                 }
 
-                sqlCommand.ExecuteScalar();
-
-                if (sqlConnection.State != ConnectionState.Closed)
+                try
                 {
-                    sqlConnection.Close();
+                    sqlCommand.ExecuteScalar();
+                }
+                finally
+                {
+                    if (sqlConnection.State != ConnectionState.Closed)
+                    {
+                        sqlConnection.Close();
+                    }
                 }
 
                 methodReturn.WorkProperly = true;
