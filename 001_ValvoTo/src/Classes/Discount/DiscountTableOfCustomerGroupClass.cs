@@ -24,12 +24,13 @@ namespace ValvoTo.Classes.Discount
 
         /// <summary>
         /// Replaces the whole date range setup: all three tables are emptied first, then refilled
-        /// from CG, GG and the range. The steps share no transaction, so a failure partway leaves
-        /// the tables partly empty or partly refilled.
+        /// from CG, GG and the range. The steps share one transaction, so a failure partway rolls
+        /// back and the old setup is kept.
         /// </summary>
         public static MethodReturn SaveDiscountOfRangeDate(DataTable CG, DataTable GG, DateTime from, DateTime to)
         {
             MethodReturn methodReturn = new MethodReturn();
+            SqlTransaction tran = null;
             try
             {
                 if (!CheckUserPermission.CheckPermission(ClassesNameEnum.DiscountTableOfCustomerGroup,
@@ -43,14 +44,15 @@ namespace ValvoTo.Classes.Discount
                 {
                     con.Open();
                 }
+                tran = con.BeginTransaction();
                 // The deletes have no WHERE clause, so only one date range setup exists at a time.
-                SqlCommand cmd = new SqlCommand("DELETE FROM tblDiscountOfDateRangeCG", con);
+                SqlCommand cmd = new SqlCommand("DELETE FROM tblDiscountOfDateRangeCG", con, tran);
                 cmd.ExecuteNonQuery();
 
-                cmd = new SqlCommand("DELETE FROM tblDiscountOfDateRangeGG", con);
+                cmd = new SqlCommand("DELETE FROM tblDiscountOfDateRangeGG", con, tran);
                 cmd.ExecuteNonQuery();
 
-                cmd = new SqlCommand("DELETE FROM tblDiscountOfDateRangeS", con);
+                cmd = new SqlCommand("DELETE FROM tblDiscountOfDateRangeS", con, tran);
                 cmd.ExecuteNonQuery();
 
                 // A null table skips its inserts but the old rows are already deleted, so passing
@@ -63,7 +65,7 @@ namespace ValvoTo.Classes.Discount
                         // holding DBNull, are skipped.
                         if (CG.Rows[i][Fields.CustomerGroupID.ToString()] is Guid)
                         {
-                            cmd = new SqlCommand("INSERT INTO tblDiscountOfDateRangeCG ([" + Fields.CustomerGroupID + "], [" + Fields.DiscountPercent + "]) VALUES(@CustomerGroupID, @DiscountPercent)", con);
+                            cmd = new SqlCommand("INSERT INTO tblDiscountOfDateRangeCG ([" + Fields.CustomerGroupID + "], [" + Fields.DiscountPercent + "]) VALUES(@CustomerGroupID, @DiscountPercent)", con, tran);
                             cmd.Parameters.AddWithValue("@CustomerGroupID", CG.Rows[i][Fields.CustomerGroupID.ToString()]);
                             // The percent is sent as text, so SQL Server converts it to the column
                             // type and fails on text it cannot read.
@@ -81,20 +83,21 @@ namespace ValvoTo.Classes.Discount
                         {
                             // The insert names no columns, so it relies on the table having
                             // exactly one column to fill.
-                            cmd = new SqlCommand("INSERT INTO tblDiscountOfDateRangeGG VALUES(@GoodGroupID)", con);
+                            cmd = new SqlCommand("INSERT INTO tblDiscountOfDateRangeGG VALUES(@GoodGroupID)", con, tran);
                             cmd.Parameters.AddWithValue("@GoodGroupID", GG.Rows[i][Fields.GoodGroupID.ToString()]);
                             cmd.ExecuteNonQuery();
                         }
                     }
                 }
 
-                cmd = new SqlCommand("INSERT INTO tblDiscountOfDateRangeS ([" + Fields.FromDate + "], [" + Fields.ToDate + "])  VALUES(@FromDate, @ToDate)", con);
+                cmd = new SqlCommand("INSERT INTO tblDiscountOfDateRangeS ([" + Fields.FromDate + "], [" + Fields.ToDate + "])  VALUES(@FromDate, @ToDate)", con, tran);
                 // The start is fixed to midnight and the end to 23:59:59 so both whole days fall
                 // inside the range. The "yyy" pattern gives at least three year digits, so a year
                 // like 2024 prints in full.
                 cmd.Parameters.AddWithValue("@FromDate", from.ToString("yyy/MM/dd 00:00:00"));
                 cmd.Parameters.AddWithValue("@ToDate", to.ToString("yyy/MM/dd 23:59:59"));
                 cmd.ExecuteNonQuery();
+                tran.Commit();
                 if (con.State != ConnectionState.Closed)
                 {
                     con.Close();
@@ -104,6 +107,10 @@ namespace ValvoTo.Classes.Discount
             }
             catch (Exception e1)
             {
+                if (tran != null && tran.Connection != null)
+                {
+                    try { tran.Rollback(); } catch (Exception) { }
+                }
                 LogExceptions.LogThis(_className, "SaveDiscountOfRangeDate", e1, true);
                 methodReturn.Message = e1.Message;
                 methodReturn.WorkProperly = false;
