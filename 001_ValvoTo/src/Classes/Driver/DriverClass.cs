@@ -290,18 +290,20 @@ namespace ValvoTo.Classes.Driver
                     return ret;
                 }
 
-                var sqlCon = new SqlConnection(DataBaseClass.ConnectionString);
-                var query = @"DELETE tblDriver WHERE [" + Fields.ID + "] = '" + ID + "'";
-                SqlCommand sqlCommand = new SqlCommand(query, sqlCon);
+                using (var sqlCon = new SqlConnection(DataBaseClass.ConnectionString))
+                {
+                    var query = @"DELETE tblDriver WHERE [" + Fields.ID + "] = '" + ID + "'";
+                    SqlCommand sqlCommand = new SqlCommand(query, sqlCon);
 
-                if (sqlCon.State != ConnectionState.Open)
-                {
-                    sqlCon.Open();
-                }
-                sqlCommand.ExecuteNonQuery();
-                if (sqlCon.State != ConnectionState.Closed)
-                {
-                    sqlCon.Close();
+                    if (sqlCon.State != ConnectionState.Open)
+                    {
+                        sqlCon.Open();
+                    }
+                    sqlCommand.ExecuteNonQuery();
+                    if (sqlCon.State != ConnectionState.Closed)
+                    {
+                        sqlCon.Close();
+                    }
                 }
 
                 return ret;
