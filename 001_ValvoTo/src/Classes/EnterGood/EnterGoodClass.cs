@@ -114,6 +114,7 @@ namespace ValvoTo.Classes.EnterGood
                 {
                     decimal result;
                     decimal.TryParse(outPut.Value.ToString(), out result);
+                    avgBuy = (long)result;
                 }
                 return dt;
             }
@@ -147,8 +148,14 @@ namespace ValvoTo.Classes.EnterGood
                 outPut.Direction = ParameterDirection.Output;
                 
                 if (Con.State != ConnectionState.Open) Con.Open();
-                Com.ExecuteNonQuery();
-                if (Con.State != ConnectionState.Closed) Con.Close();
+                try
+                {
+                    Com.ExecuteNonQuery();
+                }
+                finally
+                {
+                    if (Con.State != ConnectionState.Closed) Con.Close();
+                }
                 if (outPut.Value != null)
                 {
                     decimal result;
