@@ -1009,6 +1009,8 @@ namespace ValvoTo.Classes.Global
                     int.TryParse(countObj.ToString(), out count);
                     if (count > 0)
                     {
+                        if (connection.State != ConnectionState.Closed)
+                            connection.Close();
                         SyncSaleDetailDocs(headerID);
                         result.WorkProperly = true;
                         return result;
@@ -1178,6 +1180,8 @@ namespace ValvoTo.Classes.Global
                     int.TryParse(countObj.ToString(), out count);
                     if (count > 0)
                     {
+                        if (connection.State != ConnectionState.Closed)
+                            connection.Close();
                         result.WorkProperly = true;
                         return result;
                     }
@@ -1188,6 +1192,8 @@ namespace ValvoTo.Classes.Global
                 if ((dataSet == null) || (dataSet.Tables.Count < 2) || (dataSet.Tables[0].Rows.Count == 0)
                     || (dataSet.Tables[1].Rows.Count == 0))
                 {
+                    if (connection.State != ConnectionState.Closed)
+                        connection.Close();
                     result.WorkProperly = false;
                     return result;
                 }
