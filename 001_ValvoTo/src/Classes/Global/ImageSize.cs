@@ -46,7 +46,11 @@ namespace ValvoTo.Classes.Global
             }
             else
             {
-                System.Drawing.Image img = new System.Drawing.Bitmap(System.Drawing.Image.FromFile(imagePath));
+                System.Drawing.Image img;
+                using (System.Drawing.Image fileImage = System.Drawing.Image.FromFile(imagePath))
+                {
+                    img = new System.Drawing.Bitmap(fileImage);
+                }
                 int maxW = size;
                 int maxH = size;
                 if (size == -1)
@@ -61,12 +65,14 @@ namespace ValvoTo.Classes.Global
                 {
                     //do change width
                     //پخن کردن عکس در صورت نیاز
+                    img.Dispose();
                     return ChangeWidth(imagePath, maxW);
                 }
                 else if (img.Size.Height > maxH)
                 {
                     //do change height
                     //بلند کردن عکس صورت نیاز
+                    img.Dispose();
                     return ChangeHeight(imagePath, maxH);
                 }
                 else
@@ -89,7 +95,8 @@ namespace ValvoTo.Classes.Global
             // returns null.
             try
             {
-                System.Drawing.Image originalImage = new System.Drawing.Bitmap(System.Drawing.Image.FromFile(imagePath));
+                using (System.Drawing.Image originalImage = System.Drawing.Image.FromFile(imagePath))
+                {
                 float ratio = (float)originalImage.Width / (float)originalImage.Height;
                 // A zero-width source gives ratio 0. Forcing 1 avoids a division by zero below and
                 // makes the result square.
@@ -98,8 +105,9 @@ namespace ValvoTo.Classes.Global
                     ratio = 1;
                 }
                 float newHeight = (float)newWidth / ratio;
-                System.Drawing.Image newImage = new System.Drawing.Bitmap(System.Drawing.Image.FromFile(imagePath), new System.Drawing.Size(newWidth, (int)newHeight));
+                System.Drawing.Image newImage = new System.Drawing.Bitmap(originalImage, new System.Drawing.Size(newWidth, (int)newHeight));
                 return newImage;
+                }
             }
             catch
             {
@@ -118,15 +126,17 @@ namespace ValvoTo.Classes.Global
             // 500 gives ratio 0.444 and width 222. Any failure returns null.
             try
             {
-                System.Drawing.Image originalImage = new System.Drawing.Bitmap(System.Drawing.Image.FromFile(imagePath));
+                using (System.Drawing.Image originalImage = System.Drawing.Image.FromFile(imagePath))
+                {
                 float ratio = (float)originalImage.Width / (float)originalImage.Height;
                 if (ratio == 0)
                 {
                     ratio = 1;
                 }
                 int newWidth = (int)(newHeight * ratio);
-                System.Drawing.Image newImage = new System.Drawing.Bitmap(System.Drawing.Image.FromFile(imagePath), new System.Drawing.Size(newWidth, newHeight));
+                System.Drawing.Image newImage = new System.Drawing.Bitmap(originalImage, new System.Drawing.Size(newWidth, newHeight));
                 return newImage;
+                }
             }
             catch
             {
@@ -164,7 +174,7 @@ namespace ValvoTo.Classes.Global
             {
                 try
                 {
-                    // Low maps to 10, Medium to 50 and High to 200, passed as the Encoder.Quality
+                    // Low maps to 10, Medium to 50 and High to 100, passed as the Encoder.Quality
                     // value. An unlisted level keeps 10.
                     long qualityLevel = 10;
                     switch (imageQualityLevel)
@@ -176,7 +186,7 @@ namespace ValvoTo.Classes.Global
                             qualityLevel = 50;
                             break;
                         case ImageQualityLevel.High:
-                            qualityLevel = 200;
+                            qualityLevel = 100;
                             break;
                         default:
                             break;
