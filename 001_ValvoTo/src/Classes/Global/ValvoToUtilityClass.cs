@@ -41,6 +41,8 @@ namespace ValvoTo.Classes.Global
         private static Guid _csID; private static Guid _personnelID; private static Guid _courierID;
         private static string _text; private static string _description;
         private static string _blankReportName, _blankReport;
+        private static ManualResetEvent _progressBarShown = new ManualResetEvent(true);
+        private static readonly object _payPrintLock = new object();
         #endregion
 
         #region Properties
@@ -1017,6 +1019,7 @@ namespace ValvoTo.Classes.Global
                 CloseProgressBarForm();
 
                 _progressBarText = text;
+                _progressBarShown.Reset();
                 _thread = new Thread(ShowProgressBar);
                 // The thread was just created, so it is Unstarted and this condition always holds.
                 if ((_thread.ThreadState == ThreadState.Unstarted || _thread.ThreadState == ThreadState.Stopped)
@@ -1026,6 +1029,7 @@ namespace ValvoTo.Classes.Global
             #region Handle Exception
             catch (Exception)
             {
+                _progressBarShown.Set();
             }
             #endregion
         }
@@ -1033,9 +1037,10 @@ namespace ValvoTo.Classes.Global
         {
             try
             {
-                // The short pause gives a just-started progress thread time to create its form, so
-                // a quick show-then-close does not leave the form open.
+                // The short pause and the wait let a just-started progress thread create and show
+                // its form, so a quick show-then-close does not leave the form open.
                 Thread.Sleep(100);
+                _progressBarShown.WaitOne();
                 if (_progressBarForm != null)
                 {
                     if (_progressBarForm.InvokeRequired)
@@ -1071,12 +1076,13 @@ namespace ValvoTo.Classes.Global
                 catch { }
 
                 _progressBarForm = new ProgressBarForm(_progressBarText);
+                _progressBarForm.Shown += delegate { _progressBarShown.Set(); };
                 // ShowDialog blocks the progress thread until CloseProgressBarForm closes the
                 // form. The thread then ends.
                 _progressBarForm.ShowDialog();
                 _progressBarForm.Dispose();
             }
-            catch { }
+            catch { _progressBarShown.Set(); }
         }
         /// <summary>
         /// In a custom format "/" is the culture's date separator, so the output is not fixed to a
@@ -1277,20 +1283,28 @@ namespace ValvoTo.Classes.Global
                 text = text.Replace("ریال", "تومان");
 
             AskPrintSizeForm frmAsk = new AskPrintSizeForm(true);
+            bool isA4;
             if (frmAsk.ShowDialog() == DialogResult.OK)
-                _isA4 = frmAsk.A4;
+                isA4 = frmAsk.A4;
             else
                 return;
 
             // The report callback runs on another thread and takes no arguments, so every value is
-            // handed over through static fields. They must all be set before the thread starts.
-            _title = title; _docNumber = docNumber; _dateTime = dateTime;
-            _csID = csID; _personnelID = personnelID; _courierID = courierID;
-            _text = text; _description = description;
-
+            // handed over through static fields. They are set on the print thread under a lock,
+            // so one receipt is filled and printed at a time.
             // Printing runs off the UI thread, so the form stays responsive while Crystal Reports
             // loads and prints.
-            Thread thread = new Thread(DoGetPayPrint);
+            Thread thread = new Thread(() =>
+            {
+                lock (_payPrintLock)
+                {
+                    _isA4 = isA4;
+                    _title = title; _docNumber = docNumber; _dateTime = dateTime;
+                    _csID = csID; _personnelID = personnelID; _courierID = courierID;
+                    _text = text; _description = description;
+                    DoGetPayPrint();
+                }
+            });
             thread.Start();
         }
         /// <summary>
