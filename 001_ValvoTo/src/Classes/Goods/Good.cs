@@ -1023,10 +1023,11 @@ public class Good {
         {
             decimal.TryParse(dTemp.ToString(), out decimal temp);
             double count = (double)temp;
+            conn.Close();
             return count;
         }
         if (conn.State != ConnectionState.Closed)
-            conn.Open();
+            conn.Close();
         return 0;
     }
 
@@ -1770,7 +1771,7 @@ public class Good {
                                     if (tgc.Good.Properties[itemProp.PropertyID] != null)
                                         oldGood.Properties[itemProp.PropertyID].Value = tgc.Good.Properties[itemProp.PropertyID].Value;
                                 }
-                                oldGood.Save();
+                                returnValue = oldGood.Save();
                             }
                             else
                                 oldGood = null;
@@ -1779,7 +1780,8 @@ public class Good {
                             returnValue = tgc.Good.Save();
                         else
                         {
-                            returnValue.WorkProperly = true;
+                            if (!updateProp)
+                                returnValue.WorkProperly = true;
                             tgc.Good = Load((Guid)dtTemp.Rows[0]["GoodID"]);
                         }
                         if (!returnValue.WorkProperly)
