@@ -305,8 +305,8 @@ namespace ValvoTo.Classes.Goods
         }
         /// <summary>
         /// Same as the two-argument overload, but takes its columns from
-        /// BaseObjects.GoodsGroup.AllProperties. Property entries are not null-checked here, so a
-        /// product that lacks one throws and the whole call returns an empty table.
+        /// BaseObjects.GoodsGroup.AllProperties. Missing property entries are skipped, which leaves
+        /// DBNull in the row.
         /// </summary>
         public DataTable GetSource(bool withRealValue)
         {
@@ -378,18 +378,19 @@ namespace ValvoTo.Classes.Goods
                     {
                         if (p.PropertyType != PropertyTypeEnum.RefrenceToGroup)
                         {
-                            dr[p.PropertyID.ToString()] = g.Properties[p.PropertyID].Value;
+                            if (g.Properties[p.PropertyID] != null)
+                                dr[p.PropertyID.ToString()] = g.Properties[p.PropertyID].Value;
                         }
                         else
                         {
                             if (!withRealValue)
                             {
-                                if (g.Properties[p.PropertyID].ObjectValue != null)
+                                if (g.Properties[p.PropertyID] != null && g.Properties[p.PropertyID].ObjectValue != null)
                                     dr[p.PropertyID.ToString()] = g.Properties[p.PropertyID].ObjectValue.GoodName;
                             }
                             else
                             {
-                                if (g.Properties[p.PropertyID].ObjectValue != null)
+                                if (g.Properties[p.PropertyID] != null && g.Properties[p.PropertyID].ObjectValue != null)
                                     dr[p.PropertyID.ToString()] = g.Properties[p.PropertyID].ObjectValue.GoodID;
                             }
                         }
