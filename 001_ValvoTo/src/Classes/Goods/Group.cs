@@ -917,14 +917,14 @@ namespace ValvoTo.Classes.Goods
                 // where B has child D, gives A, B, D, C.
                 _childsIDList.Add(groupId);
                 SqlConnection conn = new SqlConnection(DataBaseClass.ConnectionString);
-                SqlCommand cm = new SqlCommand("SELECT GroupID FROM tblGroups WHERE ParentGroupID = '" + groupId.ToString() + "'", conn);
+                SqlCommand cm = new SqlCommand("SELECT GroupID FROM tblGroups WHERE ParentGroupID = '" + groupId.ToString() + "' AND GroupID <> '" + groupId.ToString() + "'", conn);
                 SqlDataAdapter DA = new SqlDataAdapter(cm);
                 DataTable dt = new DataTable();
                 DA.Fill(dt);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     // Recursion has no visited set. A group whose ParentGroupID is its own GroupID
-                    // matches this query again. This query does not exclude GroupID =
+                    // is not matched again, because this query excludes GroupID =
                     // ParentGroupID the way Childs does.
                     GetChildsID2((Guid)dt.Rows[i][Group.Fields.GroupID.ToString()]);
                 }
