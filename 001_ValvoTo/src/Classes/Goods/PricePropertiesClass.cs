@@ -69,13 +69,17 @@ namespace ValvoTo.Classes.Goods
                 {
                     connection.Open();
                 }
-                command.ExecuteNonQuery();
-
-                // Close is skipped if ExecuteNonQuery throws; the catch below does not close the
-                // connection.
-                if (connection.State != ConnectionState.Closed)
+                try
                 {
-                    connection.Close();
+                    command.ExecuteNonQuery();
+                }
+                finally
+                {
+                    // The connection is closed even if ExecuteNonQuery throws.
+                    if (connection.State != ConnectionState.Closed)
+                    {
+                        connection.Close();
+                    }
                 }
 
                 // Dropping the cache makes the next GetAllPriceProperties reload from the
