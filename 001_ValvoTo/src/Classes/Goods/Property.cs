@@ -1047,6 +1047,8 @@ namespace ValvoTo.Classes.Goods
         {
             // Good is shared with the clone, not copied. The value slots are copied last, so the
             // clone keeps the original's saved state even after the Value setter runs.
+            // MultiValue is left false: SearchGoodUserControl's range editors need a single-value
+            // control.
             return new Property
             {
                 PropertyName = PropertyName,
@@ -1060,6 +1062,9 @@ namespace ValvoTo.Classes.Goods
                 GroupID = GroupID,
                 Good = Good,
                 Row = Row,
+                IsCode = IsCode,
+                IsPrice = IsPrice,
+                EshopID = EshopID,
                 RefrenceToGroupID = RefrenceToGroupID,
                 RefrenceValue = RefrenceValue,
                 Value = Value,
