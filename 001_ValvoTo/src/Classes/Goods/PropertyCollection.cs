@@ -60,7 +60,8 @@ namespace ValvoTo.Classes.Goods
 
                 if (num > -1)
                 {
-                    ((ArrayList)this)[num] = (Property)((ArrayList)this)[num];
+                    ((ArrayList)this)[num] = value;
+                    return;
                 }
 
                 ((ArrayList)this)[-1] = value;
@@ -102,7 +103,8 @@ namespace ValvoTo.Classes.Goods
 
                 if (num > -1)
                 {
-                    ((ArrayList)this)[num] = (Property)((ArrayList)this)[num];
+                    ((ArrayList)this)[num] = value;
+                    return;
                 }
 
                 ((ArrayList)this)[-1] = value;
