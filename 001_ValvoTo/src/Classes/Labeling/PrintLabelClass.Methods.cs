@@ -403,7 +403,7 @@ namespace ValvoTo.Classes.Labeling
                                     && Classes.Sale.SaleSettingsClass.DiscountModel == Classes.Sale.SaleSettingsClass.DiscountModelEnum.GoodProperty)
                                 {
                                     decimal disc=0;
-                                    if(good.Properties[Global.BaseObjects.GoodDiscountPropertyID].Value!=null)
+                                    if(good.Properties[Global.BaseObjects.GoodDiscountPropertyID]!=null && good.Properties[Global.BaseObjects.GoodDiscountPropertyID].Value!=null)
                                         decimal.TryParse(good.Properties[Global.BaseObjects.GoodDiscountPropertyID].Value.ToString(), out disc);
                                     long canDis = 0;
                                     if (Classes.Sale.SaleSettingsClass.PropDiscountModel == Classes.Sale.SaleSettingsClass.PropDiscountModelEnum.Percent)
@@ -772,6 +772,7 @@ namespace ValvoTo.Classes.Labeling
                             LabelCR2921A4.PrintOptions.ApplyPageMargins(new CrystalDecisions.Shared.PageMargins(10, 10, 0, 0));
                             LabelCR2921A4.PrintToPrinter(1, false, 0, 0);
 
+                            LabelCR2921A4.Dispose();
                             LabelCR2921A4 = new Crystalls.LabelCR2921A4();
                             i = i - 1;
                             z = 0;
@@ -799,6 +800,7 @@ namespace ValvoTo.Classes.Labeling
                     LabelCR2921A4.PrintOptions.ApplyPageMargins(new CrystalDecisions.Shared.PageMargins(0, 0, 0, 0));
                     LabelCR2921A4.PrintToPrinter(1, false, 0, 0);
                 }
+                LabelCR2921A4.Dispose();
                 return true;
             }
             catch (Exception)
