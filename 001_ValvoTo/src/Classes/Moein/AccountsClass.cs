@@ -301,6 +301,7 @@ namespace ValvoTo.Classes.Moein
                 case Accounts.BedehkaraneTejari:
                 case Accounts.AsnadeDaryaftaniParent:
                 case Accounts.MojodyeNaghdoBank:
+                case Accounts.MojodyeKala:
                     return Accounts.DaraeyeDarJaryan;
 
                 case Accounts.BestankaraneTejari:
