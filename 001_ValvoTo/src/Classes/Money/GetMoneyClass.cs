@@ -280,7 +280,7 @@ namespace ValvoTo.Classes.Money
                 {
                     Connection = cn,
                     CommandType = CommandType.StoredProcedure,
-                    CommandText = "[dbo].[UpdateCashGetMoney]"
+                    CommandText = "[dbo].[UpdateCSGetMoney]"
                 };
                 cmd.Parameters.Add(new SqlParameter(Fields.GetMoneyID.ToString(), getMoneyDocID));
                 cmd.Parameters.Add(new SqlParameter(Fields.CSID.ToString(), csID));
