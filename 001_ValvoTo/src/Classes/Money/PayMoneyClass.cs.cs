@@ -266,7 +266,7 @@ namespace ValvoTo.Classes.Money
 
             try
             {
-                if (checkPermission && !CheckUserPermission.CheckPermission(ClassesNameEnum.GetMoney, UserAllowsEnum.AllowDelete, _sectionName))
+                if (checkPermission && !CheckUserPermission.CheckPermission(ClassesNameEnum.PayMoney, UserAllowsEnum.AllowDelete, _sectionName))
                 {
                     methodReturn.WorkProperly = false;
                     return methodReturn;
