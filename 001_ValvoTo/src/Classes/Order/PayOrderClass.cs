@@ -471,7 +471,7 @@ namespace ValvoTo.Classes.Order
             {
                 #region چک کردن دسترسی کاربر
 
-                if (!CheckUserPermission.CheckPermission(ClassesNameEnum.GetOrder, UserAllowsEnum.AllowSelect, "اسناد پرداخت حواله"))
+                if (!CheckUserPermission.CheckPermission(ClassesNameEnum.PayOrder, UserAllowsEnum.AllowSelect, "اسناد پرداخت حواله"))
                 {
                     return null;
                 }
