@@ -62,6 +62,7 @@ namespace ValvoTo.Classes.OtherTables
                     _moreGoodsTable.Columns.Add(Fields.Tree.ToString(), typeof(string));
                     _moreGoodsTable.Columns.Add(Fields.Image.ToString(), typeof(string));
 
+                    tables.GoodsTable = _moreGoodsTable;
                     tables.GoodsTable.RemotingFormat = SerializationFormat.Binary;
                     stream = File.Open(FilePath, FileMode.OpenOrCreate);
                     bf.Serialize(stream, tables);
@@ -175,9 +176,12 @@ namespace ValvoTo.Classes.OtherTables
                     var group = Group.Load(groupID);
                     if (group != null)
                     {
-                        rows[0][Fields.GroupName.ToString()] = group.GroupName;
+                        foreach (var r in rows)
+                        {
+                            r[Fields.GroupName.ToString()] = group.GroupName;
 
-                        rows[0][Fields.Tree.ToString()] = Group.GetTree(group, false);
+                            r[Fields.Tree.ToString()] = Group.GetTree(group, false);
+                        }
                     }
 
                     Save();
