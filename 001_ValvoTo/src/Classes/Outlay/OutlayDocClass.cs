@@ -264,9 +264,9 @@ namespace ValvoTo.Classes.Outlay
                 outlayDocID, ((int)GlobalEnum.TableType.FinancilDoc), outlayDocID, ((int)(GlobalEnum.TableType.BuyDocByCheque)), buyDocID, Guid.Empty, false);
             }
             // New cheques in payChequeCollection are handled inside this block too, so they are
-            // posted only when chequeIDs is not null and a cheque counterparty is given, even if
-            // chequeIDs has no rows.
-            if (chequeIDs != null && chequeCSID != Guid.Empty)
+            // posted only when a cheque counterparty is given, even if chequeIDs is null or has
+            // no rows.
+            if ((chequeIDs != null || (payChequeCollection != null && payChequeCollection.Count > 0)) && chequeCSID != Guid.Empty)
             {
                 Moein.MoeinClass.Insert(description, payble, 0, ((int)GlobalEnum.DocType.CSBestankar), chequeCSID,
                   ((int)GlobalEnum.TableType.FinancilDoc), outlayDocID, 0, Guid.Empty, Guid.Empty, false);
@@ -274,7 +274,7 @@ namespace ValvoTo.Classes.Outlay
                 // A row may hold a customer cheque, one of our own returned cheques, or both. Each
                 // ID found is processed separately, and an ID that is DBNull, not a Guid or empty
                 // is skipped.
-                for (int r = 0; r < chequeIDs.Rows.Count; r++)
+                for (int r = 0; chequeIDs != null && r < chequeIDs.Rows.Count; r++)
                 {
                     Guid payChequeID = Guid.Empty;
                     Guid getChequeID = Guid.Empty;
