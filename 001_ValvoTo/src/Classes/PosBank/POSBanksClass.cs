@@ -340,11 +340,11 @@ namespace ValvoTo.Classes.PosBank
                 return;
             }
 
-            // Any response code that is not null, success included, is shown as an error together
-            // with the trace number.
-            if (res != null && res.ResponseCode != null)
+            // Any response code that is not null and not the success code "00" is shown as an
+            // error together with that code.
+            if (res != null && res.ResponseCode != null && res.ResponseCode != "00")
             {
-                MyMessageBoxNamespace.MyMessageBox.Show("ارتباط برقرار نشد، کد خطا: " + res.TraceNumber, "سامان کیش", MyMessageBoxNamespace.MyMessageBoxIcon.Error);
+                MyMessageBoxNamespace.MyMessageBox.Show("ارتباط برقرار نشد، کد خطا: " + res.ResponseCode, "سامان کیش", MyMessageBoxNamespace.MyMessageBoxIcon.Error);
             }
         }
         #endregion
