@@ -100,15 +100,22 @@ namespace ValvoTo.Classes.Remembers
         }
 
         /// <summary>
-        /// Done as a delete followed by an insert, so the reminder gets a new ID and every read
-        /// flag resets to unread. If the insert fails, the old reminder is already gone.
+        /// Done as an insert followed by a delete of the old row, so the reminder gets a new ID and every read
+        /// flag resets to unread. If the insert fails, the old reminder is kept; if the delete fails, the new one is removed.
         /// </summary>
         public static MethodReturn Update(Guid id, string title, string text, DateTime date, ArrayList usersID)
         {
-            MethodReturn mr = Delete(id);
+            MethodReturn mr = Insert(title , text , date , usersID);
            
             if(mr.WorkProperly)
-                mr =Insert(title , text , date , usersID);
+            {
+                MethodReturn mrDelete = Delete(id);
+                if(!mrDelete.WorkProperly)
+                {
+                    Delete(mr.InsertedRowID);
+                    mr = mrDelete;
+                }
+            }
 
             return mr;
         }
