@@ -67,9 +67,10 @@ namespace ValvoTo.Classes.Sale
                 mr.WorkProperly = false;
                 return mr;
             }
+            SqlConnection con = null;
             try
             {
-                SqlConnection con = new SqlConnection(DataBaseClass.ConnectionString);
+                con = new SqlConnection(DataBaseClass.ConnectionString);
                 SqlCommand com = new SqlCommand
                 {
                     Connection = con,
@@ -122,6 +123,7 @@ namespace ValvoTo.Classes.Sale
             }
             catch (Exception exc)
             {
+                con?.Dispose();
                 LogExceptions.LogThis(_className, "Insert", exc, true);
                 mr.Message = exc.Message;
                 mr.WorkProperly = false;
@@ -137,9 +139,10 @@ namespace ValvoTo.Classes.Sale
                 mr.WorkProperly = false;
                 return mr;
             }
+            SqlConnection con = null;
             try
             {
-                SqlConnection con = new SqlConnection(DataBaseClass.ConnectionString);
+                con = new SqlConnection(DataBaseClass.ConnectionString);
                 SqlCommand com = new SqlCommand
                 {
                     Connection = con,
@@ -181,6 +184,7 @@ namespace ValvoTo.Classes.Sale
             }
             catch (Exception exc)
             {
+                con?.Dispose();
                 LogExceptions.LogThis(_className, "Update", exc, true);
                 mr.Message = exc.Message;
                 mr.WorkProperly = false;
@@ -196,9 +200,10 @@ namespace ValvoTo.Classes.Sale
                 mr.WorkProperly = false;
                 return mr;
             }
+            SqlConnection con = null;
             try
             {
-                SqlConnection con = new SqlConnection(DataBaseClass.ConnectionString);
+                con = new SqlConnection(DataBaseClass.ConnectionString);
                 // Only the column name is concatenated, and it comes from the enum. The ID itself
                 // is bound as a parameter.
                 SqlCommand com = new SqlCommand(@"DELETE tblSaleDescription WHERE [" + Fields.DescID + "] = @DescID", con);
@@ -216,6 +221,7 @@ namespace ValvoTo.Classes.Sale
             }
             catch (Exception exc)
             {
+                con?.Dispose();
                 LogExceptions.LogThis(_className, "Delete", exc, true);
                 mr.Message = exc.Message;
                 mr.WorkProperly = false;
