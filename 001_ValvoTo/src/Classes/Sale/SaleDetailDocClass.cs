@@ -454,10 +454,11 @@ namespace ValvoTo.Classes.Sale
                     conn.Open();
                 }
                 var execScalar = cmd.ExecuteScalar();
-                // Returning here skips the close below and leaves the connection open.
+                // The connection is closed before returning the found price.
                 if (execScalar != null)
                 {
                     long.TryParse(execScalar.ToString(), out var val);
+                    conn.Close();
                     return val;
                 }
                 if (conn.State != ConnectionState.Closed)
@@ -516,10 +517,11 @@ namespace ValvoTo.Classes.Sale
                     conn.Open();
                 }
                 var execScalar = cmd.ExecuteScalar();
-                // As in GetLastPrice, a result skips the close and leaves the connection open.
+                // As in GetLastPrice, the connection is closed before returning a result.
                 if (execScalar != null)
                 {
                     decimal.TryParse(execScalar.ToString(), out var val);
+                    conn.Close();
                     return val;
                 }
                 if (conn.State != ConnectionState.Closed)
