@@ -99,15 +99,20 @@ namespace ValvoTo.Classes.Sale
                         bool.TryParse(ds.Tables[1].Rows[i]["Returned"].ToString(), out returnedRow);
                         if (returnedRow)
                         {
-                            // Only the first return record for the line is read. Any other return
-                            // rows for the same detail are ignored here.
+                            // Every return record for the line is read, and their counts and
+                            // amounts are summed.
                             DataTable dtReturned = SaleReturnDetailClass.GetDocDetail((Guid)ds.Tables[1].Rows[i]["DetailID"]);
                             if (dtReturned != null && dtReturned.Rows.Count > 0)
                             {
                                 decimal count = 0;
                                 decimal.TryParse(ds.Tables[1].Rows[i]["Count"].ToString(), out count);
                                 decimal returnedCount = 0;
-                                decimal.TryParse(dtReturned.Rows[0][SaleReturnDetailClass.Fields.Count.ToString()].ToString(), out returnedCount);
+                                foreach (DataRow returnCountRow in dtReturned.Rows)
+                                {
+                                    decimal oneReturnedCount = 0;
+                                    decimal.TryParse(returnCountRow[SaleReturnDetailClass.Fields.Count.ToString()].ToString(), out oneReturnedCount);
+                                    returnedCount += oneReturnedCount;
+                                }
                                 // A partial return keeps the line with its remaining count. When
                                 // everything was returned (returnedCount >= count), returnedRow
                                 // stays true and the else branch drops the line.
@@ -124,9 +129,14 @@ namespace ValvoTo.Classes.Sale
                                     // Example: 5 sold at 1000 with 2 returned gives 3000.
                                     ds.Tables[1].Rows[i][SaleDetailDocClass.Fields.TotalPrice.ToString()] = unitPrice * (count - returnedCount);
                                     long amount = 0;
-                                    long.TryParse(dtReturned.Rows[0][SaleReturnDetailClass.Fields.Amount.ToString()].ToString(), out amount);
-                                    // For a partial return, the amount stored on the return record
-                                    // is added rather than the price difference computed above.
+                                    foreach (DataRow returnAmountRow in dtReturned.Rows)
+                                    {
+                                        long oneAmount = 0;
+                                        long.TryParse(returnAmountRow[SaleReturnDetailClass.Fields.Amount.ToString()].ToString(), out oneAmount);
+                                        amount += oneAmount;
+                                    }
+                                    // For a partial return, the amounts stored on the return records
+                                    // are added rather than the price difference computed above.
                                     returnTotalPrice += amount;
                                     // Clearing the flag lets the reduced line fall through to the
                                     // kept-row branch.
