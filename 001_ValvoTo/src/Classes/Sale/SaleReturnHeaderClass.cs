@@ -107,11 +107,12 @@ namespace ValvoTo.Classes.Sale
                 }
 
                 // The customer check comes after the permission check. It shows a message and
-                // returns the result without setting WorkProperly here.
+                // returns the result marked as failed.
                 if (customerID == Guid.Empty)
                 {
                     MyMessageBox.Show("مشتری نامشخص است", "خطا",
                     MyMessageBoxIcon.Error);
+                    methodReturn.WorkProperly = false;
                     return methodReturn;
                 }
                 // The same connection is used for the whole call and is closed after the procedure
@@ -281,6 +282,7 @@ namespace ValvoTo.Classes.Sale
                 // then the account records have already been removed and no stock exit is written.
                 if (ds == null || ds.Tables.Count < 2)
                 {
+                    methodReturn.WorkProperly = false;
                     return methodReturn;
                 }
 
