@@ -76,7 +76,7 @@ namespace ValvoTo.Classes.Scale
             try
             {
                 SqlConnection connection = new SqlConnection(DataBaseClass.ConnectionString);
-                SqlCommand command = new SqlCommand("DELETE tblPLUGoodsList WHERE GoodID = @GoodID AND ScaleNumber = @ScaleNumber", connection);
+                SqlCommand command = new SqlCommand("DELETE tblPLUGoodsList WHERE GoodID = @GoodID AND CashLSGIPsID IN (SELECT ID FROM dbo.tblCashLSGIPs WHERE ScaleNumber = @ScaleNumber)", connection);
                 command.Parameters.AddWithValue("@GoodID", goodID);
                 command.Parameters.AddWithValue("@ScaleNumber", scaleNumber ?? string.Empty);
                 connection.Open();
