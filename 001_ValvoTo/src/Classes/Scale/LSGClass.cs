@@ -313,15 +313,22 @@ namespace ValvoTo.Classes.Scale
         {
             var SC = (ScaleConnector)sender;
             // Every detail line is stored before the invoice is deleted on the scale.
-            // InsertSaleOnlineGood catches its own errors and returns false, but that result is
-            // not checked, so the invoice is deleted even when a line failed to save.
+            // InsertSaleOnlineGood catches its own errors and returns false; when any line fails
+            // to save, the invoice is kept on the scale.
             foreach (var invoice in e.NewInvoice)
             {
+                var allSaved = true;
                 foreach (var plu in invoice.Details)
                 {
-                    InsertSaleOnlineGood(invoice.FID.ToString(), invoice.DeviceNo.ToString(), plu.PLU.ToString(), plu.Amount.ToString(), plu.UnitPrice.ToString());
+                    if (!InsertSaleOnlineGood(invoice.FID.ToString(), invoice.DeviceNo.ToString(), plu.PLU.ToString(), plu.Amount.ToString(), plu.UnitPrice.ToString()))
+                    {
+                        allSaved = false;
+                    }
                 }
-                SC.DeleteInvoice(invoice.FID);
+                if (allSaved)
+                {
+                    SC.DeleteInvoice(invoice.FID);
+                }
             }
         }
 
