@@ -77,6 +77,7 @@ namespace ValvoTo.Classes.Scale
                 // Both caches are cleared before the insert, so they are rebuilt on next use even
                 // when the insert fails.
                 _scaleInfo = null;
+                DetachWorkstations();
                 _workstations = null;
                 Boolean workProperly = true;
 
@@ -108,6 +109,7 @@ namespace ValvoTo.Classes.Scale
             try
             {
                 _scaleInfo = null;
+                DetachWorkstations();
                 _workstations = null;
                 SqlConnection con = new SqlConnection(DataBaseClass.ConnectionString);
                 SqlCommand cmd = new SqlCommand("DELETE tblCashRadinIPs WHERE ID = @ID", con);
@@ -119,6 +121,17 @@ namespace ValvoTo.Classes.Scale
             catch (Exception err)
             {
                 MyMessageBox.Show(err.Message, "Radin", MyMessageBoxIcon.Error);
+            }
+        }
+
+        private static void DetachWorkstations()
+        {
+            if (_workstations == null)
+                return;
+            foreach (Workstation ws in _workstations)
+            {
+                ws.InvoiceReceived -= new Workstation.InvoiceReceivedDelegate(RadinClass_InvoiceReceived);
+                ws.StopReadingInvoice();
             }
         }
 
@@ -153,6 +166,7 @@ namespace ValvoTo.Classes.Scale
             if (ScaleInfo == null)
                 return;
 
+            DetachWorkstations();
             _workstations = new List<Workstation>();
 
             for (int i = 0; i < ScaleInfo.Rows.Count; i++)
@@ -185,30 +199,36 @@ namespace ValvoTo.Classes.Scale
                                                        int lastReceiptNo)
         {
             SqlConnection con = new SqlConnection(DataBaseClass.ConnectionString);
-            con.Open();
-            for (int i = 0; i < receiptDetail.Count; i++)
+            try
             {
-                string fid = receiptDetail[i].Serial_no.ToString();
-                double amount;
-                // A weight that does not parse leaves amount at 0 and the row is still inserted.
-                double.TryParse(receiptDetail[i].Weight_quantity.ToString(), out amount);
-                string itemCode = receiptDetail[i].Product_id.ToString();
-                string workstationNumber = header.Workstation_number.ToString();
-                // Unit 87 lines are divided by 1000, e.g. 1250 becomes 1.25, so the amount is
-                // stored in the larger unit.
-                if (receiptDetail[i].Unit == 87)
-                    amount = amount / 1000;
+                con.Open();
+                for (int i = 0; i < receiptDetail.Count; i++)
+                {
+                    string fid = receiptDetail[i].Serial_no.ToString();
+                    double amount;
+                    // A weight that does not parse leaves amount at 0 and the row is still inserted.
+                    double.TryParse(receiptDetail[i].Weight_quantity.ToString(), out amount);
+                    string itemCode = receiptDetail[i].Product_id.ToString();
+                    string workstationNumber = header.Workstation_number.ToString();
+                    // Unit 87 lines are divided by 1000, e.g. 1250 becomes 1.25, so the amount is
+                    // stored in the larger unit.
+                    if (receiptDetail[i].Unit == 87)
+                        amount = amount / 1000;
 
-                SqlCommand cmd = new SqlCommand("INSERT INTO tblRadinOnlineSaleGoods ([FID], " +
-                                                "[ItemCode], [Amount], [WorkStationNumber]) VALUES " +
-                                                "(@FID, @ItemCode, @Amount, @WorkStationNumber)", con);
-                cmd.Parameters.AddWithValue("@FID", fid);
-                cmd.Parameters.AddWithValue("@ItemCode", itemCode);
-                cmd.Parameters.AddWithValue("@Amount", amount.ToString());
-                cmd.Parameters.AddWithValue("@WorkStationNumber", workstationNumber);
-                cmd.ExecuteNonQuery();
+                    SqlCommand cmd = new SqlCommand("INSERT INTO tblRadinOnlineSaleGoods ([FID], " +
+                                                    "[ItemCode], [Amount], [WorkStationNumber]) VALUES " +
+                                                    "(@FID, @ItemCode, @Amount, @WorkStationNumber)", con);
+                    cmd.Parameters.AddWithValue("@FID", fid);
+                    cmd.Parameters.AddWithValue("@ItemCode", itemCode);
+                    cmd.Parameters.AddWithValue("@Amount", amount.ToString());
+                    cmd.Parameters.AddWithValue("@WorkStationNumber", workstationNumber);
+                    cmd.ExecuteNonQuery();
+                }
             }
-            con.Close();
+            finally
+            {
+                con.Close();
+            }
         }
 
         /// <summary>
