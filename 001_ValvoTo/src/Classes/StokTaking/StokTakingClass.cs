@@ -499,10 +499,12 @@ namespace ValvoTo.Classes.StokTaking
                 {
                     int.TryParse(retValue.Value.ToString(), out var returnValue);
 
-                    // On this early return the connection is left to the pool without the explicit
-                    // Close below.
+                    // On this early return the connection is closed before leaving.
                     if (returnValue == -1)
+                    {
+                        cn.Close();
                         return false;
+                    }
                 }
 
                 if (cn.State != ConnectionState.Closed)
