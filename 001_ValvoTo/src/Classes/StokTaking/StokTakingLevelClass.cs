@@ -50,11 +50,12 @@ namespace ValvoTo.Classes.StokTaking
         {
             MethodReturn _returns = new MethodReturn();
             SqlCommand DBCommand;
+            SqlTransaction _transaction = null;
 
             try
             {
-                // Insert is the only method here that checks the insert right, and the Delete it
-                // calls afterwards performs no permission check of its own.
+                // Insert is the only method here that checks the insert right; Delete performs
+                // no permission check of its own.
                 if (!CheckUserPermission.CheckPermission(ClassesNameEnum.StokTaking, UserAllowsEnum.AllowInsert, _sectionName))
                 {
                     _returns.WorkProperly = false;
@@ -77,15 +78,16 @@ namespace ValvoTo.Classes.StokTaking
                     return _returns;
                 }
                 // Existing rows for the document are removed before the new rows are written, so a
-                // save always replaces the whole count instead of adding to it. If a later insert
-                // throws, the delete is not rolled back and the document can be left with only
-                // part of its rows.
-                MethodReturn _currentResult = Delete(stokTakingID);
-                if (_currentResult.WorkProperly)
+                // save always replaces the whole count instead of adding to it. The delete and the
+                // inserts share one transaction, so if a later insert throws, the old rows are kept.
                 {
                     SqlConnection _sqlConnection = new SqlConnection(DataBaseClass.ConnectionString);
                     if (_sqlConnection.State != ConnectionState.Open)
                         _sqlConnection.Open();
+                    _transaction = _sqlConnection.BeginTransaction();
+                    SqlCommand _deleteCommand = new SqlCommand("DELETE FROM tblStokTakingLevel WHERE [" + Fields.StokTakingID.ToString() + "] = @" + Fields.StokTakingID.ToString(), _sqlConnection, _transaction);
+                    _deleteCommand.Parameters.AddWithValue("@" + Fields.StokTakingID.ToString(), stokTakingID);
+                    _deleteCommand.ExecuteNonQuery();
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         // A row is written only when GoodID holds a Guid, so rows with a missing
@@ -130,6 +132,7 @@ namespace ValvoTo.Classes.StokTaking
                             {
                                 CommandTimeout = 1000000000,
                                 Connection = _sqlConnection,
+                                Transaction = _transaction,
                                 CommandType = CommandType.StoredProcedure,
                                 CommandText = "[dbo].[InsertStokTakingLevel]",
 
@@ -153,13 +156,13 @@ namespace ValvoTo.Classes.StokTaking
                         }
                     }
 
+                    _transaction.Commit();
+
                     // This close is reached only when every row succeeds, because an exception
                     // jumps straight to the catch block.
                     if (_sqlConnection.State != ConnectionState.Closed)
                         _sqlConnection.Close();
                 }
-                else
-                    return _currentResult;
                 // An empty message with WorkProperly true reports success even when every row was
                 // passed over by the GoodID check.
                 _returns.WorkProperly = true;
@@ -167,6 +170,11 @@ namespace ValvoTo.Classes.StokTaking
             }
             catch (Exception _exc)
             {
+                if (_transaction != null && _transaction.Connection != null)
+                {
+                    try { _transaction.Rollback(); }
+                    catch (Exception _rollbackExc) { LogExceptions.LogThis(_className, "Insert", _rollbackExc, true); }
+                }
                 LogExceptions.LogThis(_className, "Insert", _exc, true);
                 _returns.Message = _exc.Message;
                 _returns.WorkProperly = false;
