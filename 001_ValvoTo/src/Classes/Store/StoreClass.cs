@@ -232,11 +232,16 @@ namespace ValvoTo.Classes.Store
 
                 // The command returns no rows, so it only runs the DELETE. A missing ID still
                 // reports success.
-                cmd.ExecuteScalar();
-
-                if (conn.State != ConnectionState.Closed)
+                try
                 {
-                    conn.Close();
+                    cmd.ExecuteScalar();
+                }
+                finally
+                {
+                    if (conn.State != ConnectionState.Closed)
+                    {
+                        conn.Close();
+                    }
                 }
 
                 methodReturn.WorkProperly = true;
