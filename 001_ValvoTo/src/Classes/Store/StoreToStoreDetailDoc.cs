@@ -76,13 +76,14 @@ namespace ValvoTo.Classes.Store
                 }
 
 
-                var sqlConnection = new SqlConnection(DataBaseClass.ConnectionString);
-                var sqlCommand = new SqlCommand
+                using (var sqlConnection = new SqlConnection(DataBaseClass.ConnectionString))
+                using (var sqlCommand = new SqlCommand
                 {
                     Connection = sqlConnection,
                     CommandType = CommandType.StoredProcedure,
                     CommandText = "[dbo].[InsertStoreToStoreDetailDocs]",
-                };
+                })
+                {
                 sqlCommand.Parameters.Add(new SqlParameter(Fields.HeaderDocID.ToString(), headerID));
                 sqlCommand.Parameters.Add(new SqlParameter(Fields.GoodGroupID.ToString(), goodGroupID));
                 sqlCommand.Parameters.Add(new SqlParameter(Fields.GoodID.ToString(), goodID));
@@ -134,11 +135,12 @@ namespace ValvoTo.Classes.Store
                     sqlConnection.Close();
                 }
                 return methodReturn;
+                }
             }
             catch (Exception exception)
             {
-                // An exception after Open skips the Close above, so the connection is left to the
-                // pool or the finalizer.
+                // An exception after Open skips the Close above; the using blocks still dispose the
+                // connection and command.
                 LogExceptions.LogThis(_className, "Insert", exception, true);
 
                 methodReturn.WorkProperly = false;
