@@ -56,8 +56,9 @@ namespace ValvoTo.Classes.Users
                         SqlConnection sqlConnection = new SqlConnection(DataBaseClass.ConnectionString);
                         SqlDataAdapter sda = new SqlDataAdapter("SELECT * FROM tblPermissions", sqlConnection);
 
-                        _dtAllPermissions = new DataTable();
-                        sda.Fill(_dtAllPermissions);
+                        DataTable dtLoaded = new DataTable();
+                        sda.Fill(dtLoaded);
+                        _dtAllPermissions = dtLoaded;
                         // The flag is cleared only after Fill succeeds; if Fill throws, the flag
                         // stays set and the next read tries again.
                         ForceRefreshDTAllPermissions = false;
@@ -139,9 +140,8 @@ namespace ValvoTo.Classes.Users
             }
         }
         /// <summary>
-        /// Removes every permission row of the group across all modules. The caches are not
-        /// invalidated here, so AllPermissions can keep showing the removed rows until something
-        /// else forces a refresh.
+        /// Removes every permission row of the group across all modules. Both caches are
+        /// invalidated afterwards, so the next read shows what the database holds.
         /// </summary>
         public static MethodReturn Delete(Guid userGroupID)
         {
@@ -163,6 +163,8 @@ namespace ValvoTo.Classes.Users
                 cmd.ExecuteScalar();
                 if (sqlConnection.State != System.Data.ConnectionState.Closed)
                     sqlConnection.Close();
+                ForceRefreshDTAllPermissions = true;
+                CheckUserPermission.ForceRefresh = true;
                 methodReturn.WorkProperly = true;
                 return methodReturn;
             }
