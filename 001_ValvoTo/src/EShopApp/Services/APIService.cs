@@ -27,17 +27,24 @@ namespace EShopApp.Services
                 }
             }
         }
+        private HttpClient client;
+        private string clientAddress;
         /// <summary>
-        /// Every access builds a new HttpClient, which is never disposed.
+        /// Returns a shared HttpClient for the current base address.
         /// </summary>
         public HttpClient ClientService
         {
             get
             {
-                return new HttpClient
+                if (client == null || clientAddress != baseAddress)
                 {
-                    BaseAddress = new Uri(baseAddress)
-                };
+                    client = new HttpClient
+                    {
+                        BaseAddress = new Uri(baseAddress)
+                    };
+                    clientAddress = baseAddress;
+                }
+                return client;
             }
         }
     }
