@@ -100,14 +100,16 @@ namespace EShopApp.Services
         {
             StringContent stringContent = new StringContent(JsonConvert.SerializeObject(group), Encoding.UTF8, "application/json");
             // A GroupId of 0 marks a new group and is POSTed; any other id is PUT to that id. The
-            // response is not inspected, so failures go unnoticed.
+            // response status is checked, so a rejected save throws.
             if (group.GroupId == 0)
             {
                 var res = _aPIService.ClientService.PostAsync("AdvertiseGroup", stringContent).Result;
+                res.EnsureSuccessStatusCode();
             }
             else
             {
                 var res = _aPIService.ClientService.PutAsync($"AdvertiseGroup/{group.GroupId}", stringContent).Result;
+                res.EnsureSuccessStatusCode();
             }
         }
         /// <summary>
