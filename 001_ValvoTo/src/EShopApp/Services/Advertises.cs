@@ -300,13 +300,13 @@ namespace EShopApp.Services
                             item.Description = good.Properties[globalSettings.Description ?? Guid.Empty]?.Value?.ToString() ?? "";
                             long.TryParse(good.Properties[globalSettings.Price1 ?? Guid.Empty]?.Value?.ToString() ?? "0", out unitprice1);
                             item.UnitPrice1 = unitprice1;
-                            // Not awaited, so saves run concurrently and their failures are
-                            // neither caught nor reported.
-                            this.SaveAsync(item);
+                            // Awaited, so saves run one at a time and their failures are
+                            // caught and reported below.
+                            await this.SaveAsync(item);
                         }
 
                     }
-                    // This completion message can appear while saves are still in flight.
+                    // This completion message appears after all saves have finished.
                     MyMessageBox.Show($"عملیات به روز رسانی سرور انجام شد", "به روز رسانی", MyMessageBoxIcon.Information);
                 }
                 return true;
@@ -348,9 +348,9 @@ namespace EShopApp.Services
                 advertise.Description = good.Properties[globalSettings.Description ?? Guid.Empty]?.Value?.ToString() ?? "";
                 long.TryParse(good.Properties[globalSettings.Price1 ?? Guid.Empty]?.Value?.ToString() ?? "0", out unitprice1);
                 advertise.UnitPrice1 = unitprice1;
-                // Not awaited, so true is returned before the save completes, and a save failure
-                // is not seen here.
-                this.SaveAsync(advertise);
+                // Awaited, so true is returned only after the save completes, and a save failure
+                // is caught here.
+                await this.SaveAsync(advertise);
                 if (!doItSilence)
                     MyMessageBox.Show($"انجام شد", "به روز رسانی سرور", MyMessageBoxIcon.Information);
 
