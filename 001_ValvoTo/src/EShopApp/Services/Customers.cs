@@ -98,24 +98,37 @@ namespace EShopApp.Services
             }
 
             StringContent stringContent = new StringContent(JsonConvert.SerializeObject(customer), Encoding.UTF8, "application/json");
+            HttpResponseMessage res;
             if (customer.CustomerId == 0)
             {
-                var res = _aPIService.ClientService.PostAsync("Customers", stringContent).Result;
+                res = _aPIService.ClientService.PostAsync("Customers", stringContent).Result;
             }
             else
             {
-                var res = _aPIService.ClientService.PutAsync($"Customers/{customer.CustomerId}", stringContent).Result;
+                res = _aPIService.ClientService.PutAsync($"Customers/{customer.CustomerId}", stringContent).Result;
+            }
+            if (!res.IsSuccessStatusCode)
+            {
+                return "خطا در ذخیره اطلاعات";
             }
             if (!string.IsNullOrEmpty(customer.Phone))
             {
                 var cm = this.GetByEmailOrPhone(customer.Phone);
-                // Throws if the lookup returns null, for example when the save failed.
+                // Returns an error text if the lookup returns null, for example when the save failed.
+                if (cm == null)
+                {
+                    return "خطا در ذخیره اطلاعات";
+                }
                 id = cm.CustomerId;
             }
 
             if (!string.IsNullOrEmpty(customer.Email))
             {
                 var cm = this.GetByEmailOrPhone(customer.Email);
+                if (cm == null)
+                {
+                    return "خطا در ذخیره اطلاعات";
+                }
                 id = cm.CustomerId;
             }
 
