@@ -77,12 +77,14 @@ namespace EShopApp.Services
         {
             StringContent stringContent = new StringContent(JsonConvert.SerializeObject(globalSettings), Encoding.UTF8, "application/json");
             var res = _aPIService.ClientService.PostAsync("GlobalSettings", stringContent).Result;
+            res.EnsureSuccessStatusCode();
         }
         private void Update(GlobalSettingsModel globalSettings)
         {
             StringContent stringContent = new StringContent(JsonConvert.SerializeObject(globalSettings), Encoding.UTF8, "application/json");
             // PUT without an id in the path, so the server identifies the row from the body.
             var res = _aPIService.ClientService.PutAsync("GlobalSettings", stringContent).Result;
+            res.EnsureSuccessStatusCode();
         }
     }
     public class GlobalSettingsModel
