@@ -214,7 +214,14 @@ namespace ValvoTo.Forms.Bank_Branch_Cheque
 
             var branchReport = new BranchReport();
             branchReport.InitReport += branchReport_InitReport;
-            branchReport.Load();
+            try
+            {
+                branchReport.Load();
+            }
+            finally
+            {
+                branchReport.Dispose();
+            }
         }
 
         private void branchReport_InitReport(object sender, EventArgs e)
