@@ -263,7 +263,7 @@ namespace ValvoTo.Forms.Buy
             {
                 for (int i = 0; i < _dtDocDetails.Rows.Count; i++)
                 {
-                    long.TryParse(_dtDocDetails.Rows[i][GridColumnsName.Tax.ToString()].ToString(), out long iTax);
+                    decimal.TryParse(_dtDocDetails.Rows[i][GridColumnsName.Tax.ToString()].ToString(), out decimal iTax);
                     long.TryParse(_dtDocDetails.Rows[i][GridColumnsName.Discount.ToString()].ToString(), out long iDiscount);
                     decimal.TryParse(_dtDocDetails.Rows[i][GridColumnsName.Count.ToString()].ToString(), out decimal iCount);
                     long.TryParse(_dtDocDetails.Rows[i][GridColumnsName.UnitPrice.ToString()].ToString(), out long iUnitPrice);
