@@ -394,6 +394,7 @@ namespace ValvoTo.Forms.Buy
                         DataRow newRow = this._dtDocDetails.NewRow();
                         newRow[GridColumnsName.Row.ToString()] = (this._dtDocDetails.Rows.Count + 1);
                         newRow[GridColumnsName.StoreEnterDetailID.ToString()] = dtDoc.Rows[i]["StoreEnterDetailID"];
+                        this._currentGood = null;
 
 
                         //*** Load Goods
@@ -453,8 +454,11 @@ namespace ValvoTo.Forms.Buy
                         newRow[GridColumnsName.IsGift.ToString()] = dtDoc.Rows[i][Classes.Buy.BuyDetailDocClass.Fields.IsGift.ToString()];
 
                         //*** Load Has Tax And Toll 
-                        newRow[GridColumnsName.HasTax.ToString()] = this._currentGood.Properties[BaseObjects.GoodTaxPropertyID].Value;
-                        newRow[GridColumnsName.HasToll.ToString()] = this._currentGood.Properties[BaseObjects.GoodTollPropertyID].Value;
+                        if (this._currentGood != null)
+                        {
+                            newRow[GridColumnsName.HasTax.ToString()] = this._currentGood.Properties[BaseObjects.GoodTaxPropertyID].Value;
+                            newRow[GridColumnsName.HasToll.ToString()] = this._currentGood.Properties[BaseObjects.GoodTollPropertyID].Value;
+                        }
 
                         // add price props
                         try
