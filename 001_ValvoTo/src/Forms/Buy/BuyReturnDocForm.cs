@@ -54,7 +54,7 @@ namespace ValvoTo.Forms.Buy
 
         protected override void OnClosed(EventArgs e)
         {
-            if (_buyReturnDocFormInstance != null)
+            if (_buyReturnDocFormInstance != null && _buyReturnDocFormInstance == this)
                 _buyReturnDocFormInstance.Dispose(true);
 
             if (this._dtReturnGoods != null)
@@ -62,7 +62,8 @@ namespace ValvoTo.Forms.Buy
 
             // Clearing the static reference lets the next Constructor call build a fresh form
             // after this one closes.
-            _buyReturnDocFormInstance = null;
+            if (_buyReturnDocFormInstance == this)
+                _buyReturnDocFormInstance = null;
             base.OnClosed(e);
         }
 
@@ -401,6 +402,7 @@ namespace ValvoTo.Forms.Buy
                                 this.nebBeforReturn.Value = befor;
                                 decimal f;
                                 decimal.TryParse(row[ValvoTo.Classes.Buy.BuyDetailDocClass.Fields.Count.ToString()].ToString(), out f);
+                                decimal lineCount = f;
                                 f = f - befor;
 
                                 long totalPrice;
@@ -417,11 +419,11 @@ namespace ValvoTo.Forms.Buy
 
                                         if (f <= storeCount)
                                             selectedCount = selectedCount + f;
-                                        else
+                                        else if (storeCount > 0)
                                             selectedCount = selectedCount + storeCount;
 
-                                        if(selectedCount != 0)
-                                            this.AddReturnRow(goodID, detailID, (Guid)rows[0]["StoreID"], CalculateAmount(selectedCount, f, totalPrice), selectedCount, rows[0]["StoreName"].ToString(), row["GoodName"].ToString());
+                                        if(selectedCount > 0)
+                                            this.AddReturnRow(goodID, detailID, (Guid)rows[0]["StoreID"], CalculateAmount(selectedCount, lineCount, totalPrice), selectedCount, rows[0]["StoreName"].ToString(), row["GoodName"].ToString());
                                     }
 
                                     // This second pass runs only while part of f is still
@@ -432,10 +434,12 @@ namespace ValvoTo.Forms.Buy
                                     {
                                         for (int i = 0; i < dt.Rows.Count; i++)
                                         {
-                                            if ((Guid)dt.Rows[i]["StoreID"] != Classes.Global.BaseObjects.SaleStoreID)
+                                            if ((Guid)dt.Rows[i]["StoreID"] != Classes.Global.BaseObjects.SaleStoreID && (Guid)dt.Rows[i]["StoreID"] != selectedStoreID)
                                             {
                                                 decimal storeCount;
                                                 decimal.TryParse(dt.Rows[i]["Count"].ToString(), out storeCount);
+                                                if (storeCount <= 0)
+                                                    continue;
 
                                                 decimal currentCount;
                                                 if ((f - selectedCount) <= storeCount)
@@ -449,7 +453,7 @@ namespace ValvoTo.Forms.Buy
                                                     selectedCount = selectedCount + storeCount;
                                                 }
 
-                                                this.AddReturnRow(goodID, detailID, (Guid)dt.Rows[i]["StoreID"], CalculateAmount(currentCount, f, totalPrice), currentCount, dt.Rows[i]["StoreName"].ToString(), row["GoodName"].ToString());
+                                                this.AddReturnRow(goodID, detailID, (Guid)dt.Rows[i]["StoreID"], CalculateAmount(currentCount, lineCount, totalPrice), currentCount, dt.Rows[i]["StoreName"].ToString(), row["GoodName"].ToString());
 
                                                 if (selectedCount == f)
                                                     break;
@@ -882,12 +886,10 @@ namespace ValvoTo.Forms.Buy
         /// <summary>
         /// If queued return rows exist, asks the user first. Yes raises the save and keeps the
         /// screen. Cancel keeps the screen unchanged. Only No, or having no queued rows, clears the
-        /// form and binds ds. _ds is assigned before the question in every case.
+        /// form and binds ds. _ds is assigned only in that case.
         /// </summary>
         private void RefreshGridExDoc(DataSet ds)
         {
-            this._ds = ds;
-
             bool b = true;
             if (this._dtReturnGoods != null && this._dtReturnGoods.Rows.Count > 0)
             {
@@ -909,6 +911,8 @@ namespace ValvoTo.Forms.Buy
 
             if (b)
             {
+                this._ds = ds;
+
                 if (this._dtReturnGoods != null)
                     this._dtReturnGoods.Rows.Clear();
 
@@ -1130,9 +1134,13 @@ namespace ValvoTo.Forms.Buy
                                 ValvoTo.Classes.Moein.MoeinClass.Insert(fihristDescription, amount, 0, 1, this._supplierID, 5, result.InsertedRowID, 13, result2.InsertedRowID, Guid.Empty, false);
                                 ValvoTo.Classes.Moein.MoeinClass.Insert(fihristDescription, 0, amount, 10, BaseObjects.GetDocCheque, 5, result.InsertedRowID, 13, result2.InsertedRowID, Guid.Empty, false);
                                 // Each saved cheque gets two ledger entries and a link row to this
-                                // return document. A cheque whose Save fails is skipped without a
-                                // message.
+                                // return document. A cheque whose Save fails shows its message and
+                                // is skipped.
                                 ValvoTo.Classes.Buy.BuyReturnHeaderClass.InsertConChequeAndBuyReturnDoc(result2.InsertedRowID, result.InsertedRowID);
+                            }
+                            else
+                            {
+                                MyMessageBox.Show(result.Message, "خطا", MyMessageBoxIcon.Error);
                             }
                         }
                     }
