@@ -243,9 +243,10 @@ namespace ValvoTo.Forms.Buy
 
             goodTextBox.Focus();
 
-            // Save stays disabled until a good is added.
-            toolbar1.SaveButtonEnabled = false;
-            toolbar1.SaveAndPrintButtonEnabled = false;
+            // Save stays disabled until a good is added, and stays enabled while rows are kept.
+            var hasRows = dtDocDetails is DataTable && dtDocDetails.Rows.Count > 0;
+            toolbar1.SaveButtonEnabled = hasRows;
+            toolbar1.SaveAndPrintButtonEnabled = hasRows;
         }
 
         #endregion
@@ -1121,6 +1122,8 @@ namespace ValvoTo.Forms.Buy
                                         BuyReturnHeaderClass.InsertConChequeAndBuyReturnDoc(result.InsertedRowID,
                                                                                             chequeResult.InsertedRowID);
                                     }
+                                    else
+                                        MyMessageBox.Show(chequeResult.Message, "خطا", MyMessageBoxIcon.Warning);
                                 }
                             }
 
