@@ -532,11 +532,11 @@ namespace ValvoTo.Forms.Buy
                                 if (cmbStores.SelectedValue is Guid)
                                     storeID = (Guid)cmbStores.SelectedValue;
 
-                                // The header date is taken from DateTime.Now, and its description
-                                // is the fixed text for import from Excel.
+                                // The header date is taken from the invoice date picker, and its
+                                // description is the fixed text for import from Excel.
                                 MethodReturn result = BuyHeaderDocClass.Insert((long)nebManualDocNumber.Value,
                                     txtSupplier.SelectedID, marketerID, all,
-                                    0, 0, 0, DateTime.Now, cashID, branchID, payByCash, payByBranch,
+                                    0, 0, 0, pccManualDate.CurrentDate, cashID, branchID, payByCash, payByBranch,
                                     payByCheque, payByCredit, 0, "ورود از اکسل", storeID, rdoIsOrder.Checked,
                                     ref tranID, chequeIDs, bestankarGetOrPayDoc, payableChequeCollection,
                                     ref inserted);
@@ -652,8 +652,8 @@ namespace ValvoTo.Forms.Buy
                         DataTable dt = new DataTable();
                         oda.Fill(dt);
                         // The receipt table is rebuilt before the file is read, so earlier receipt
-                        // rows and any Amount column added for it are dropped, even when the file
-                        // is then rejected.
+                        // rows are dropped, even when the file is then rejected. The Amount column
+                        // is added again below while receipt-file mode is chosen.
                         CreateReciveStoreTable();
                         // A receipt file must have exactly the two columns "code" and "count". A
                         // third column such as a price makes the whole file be rejected.
@@ -686,6 +686,8 @@ namespace ValvoTo.Forms.Buy
                         {
                             MyMessageBox.Show("فایل اکسل درست نمیباشد، فایل باید شامل دو ستون به نام (کد کالا) و (تعداد) باشد", "خطا", MyMessageBoxIcon.Error);
                         }
+                        if (rdoStoreFile.Checked)
+                            rdoStoreFile_CheckedChanged(sender, e);
                         // The grid is unbound and bound again because _dtReciveStore is now a new
                         // table object.
                         gridEX2.DataSource = null;
