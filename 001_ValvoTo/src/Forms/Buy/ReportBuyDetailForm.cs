@@ -222,10 +222,9 @@ namespace ValvoTo.Forms.Buy
                     lblTotalAmount.Text = string.Format("{0:#,#}", amount);
                     if (lblTotalAmount.Text == string.Empty) lblTotalAmount.Text = "0";
 
-                    long discount = 0;
-                    // TryParse leaves discount at 0 when the text is not a whole number, e.g.
-                    // "12.50".
-                    long.TryParse(br.Tables[3].Rows[0][0].ToString(), out discount);
+                    decimal discount = 0;
+                    // TryParse leaves discount at 0 when the text is not a number.
+                    decimal.TryParse(br.Tables[3].Rows[0][0].ToString(), out discount);
                     lblTotalDiscount.Text = string.Format("{0:#,#}", discount);
                     if (lblTotalDiscount.Text == string.Empty) lblTotalDiscount.Text = "0";
 
@@ -593,6 +592,7 @@ namespace ValvoTo.Forms.Buy
         private void CreateConditionText()
         {
             txtPropConditions.Clear();
+            if (_dtPropsAndValues == null) return;
             for (int i = 0; i < _dtPropsAndValues.Rows.Count; i++)
             {
                 txtPropConditions.AppendText("(" + _dtPropsAndValues.Rows[i]["PropName"] + " = ");
