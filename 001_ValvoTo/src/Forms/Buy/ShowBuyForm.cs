@@ -764,8 +764,8 @@ namespace ValvoTo.Forms.Buy
 
         protected override void OnClosed(EventArgs e)
         {
-            // Releases the slot matching _isOrder so the next Constructor call for that mode
-            // builds a new form. Forms from the search and supplier constructors have _isOrder
+            // Releases the slot matching _isOrder, when this form holds it, so the next Constructor
+            // call for that mode builds a new form. Forms from the search and supplier constructors have _isOrder
             // false and take the else branch.
             if (_isOrder)
             {
@@ -779,12 +779,11 @@ namespace ValvoTo.Forms.Buy
             }
             else
             {
-                if (_showBuyFormInstance != null)
+                if (_showBuyFormInstance == this)
                 {
                     _showBuyFormInstance.Dispose(true);
+                    _showBuyFormInstance = null;
                 }
-
-                _showBuyFormInstance = null;
                 base.OnClosed(e);
             }
         }
