@@ -303,7 +303,7 @@ namespace ValvoTo.Forms.CS
 
                             if (haveAccount)
                             {
-                                var codeAcc = _dtExcell.Rows[i]["کد اشتراک"].ToString();
+                                var codeAcc = haveCode ? _dtExcell.Rows[i]["کد اشتراک"].ToString() : string.Empty;
                                 long.TryParse(_dtExcell.Rows[i]["مانده حساب"].ToString(), out var acc);
                                 // A balance above zero needs a status of exactly "0" or "1". Zero,
                                 // a negative number or non-numeric text stops the import unless
@@ -330,7 +330,7 @@ namespace ValvoTo.Forms.CS
                                             "مبلغ مانده حساب صحیح نیست(لطفا فقط عدد وارد نمایید): \n\n" +
                                             _dtExcell.Rows[i]["مانده حساب"] + "\n\n" +
                                             _dtExcell.Rows[i]["نام خانوادگی"] + "\n\nکد اشتراک: " +
-                                            _dtExcell.Rows[i]["کد اشتراک"], "",
+                                            codeAcc, "",
                                             MyMessageBoxNamespace.MyMessageBoxIcon.Error);
                                         execute = false;
                                         break;
@@ -495,9 +495,9 @@ namespace ValvoTo.Forms.CS
 
                             if (_dtExcell.Columns["امکان خرید نسیه - خاموش = 0 | روشن = 1"] != null)
                             {
-                                bool.TryParse(_dtExcell.Rows[i]["امکان خرید نسیه - خاموش = 0 | روشن = 1"].ToString(),
-                                    out nameCanCredit);
-                                nameCanCredit = !nameCanCredit;
+                                var canCreditCell = _dtExcell.Rows[i]["امکان خرید نسیه - خاموش = 0 | روشن = 1"].ToString().Trim();
+                                if (!bool.TryParse(canCreditCell, out nameCanCredit))
+                                    nameCanCredit = canCreditCell != "0";
                             }
 
                             var cswSupport = false;
