@@ -172,6 +172,8 @@ namespace ValvoTo.Forms.CS
                         // Opens the found row in Edit mode and returns at once, so the None mode
                         // set below does not replace it.
                         toolbar1.RaiseEditEvent();
+                        _showSentCustomer = false;
+                        _bRaiseEvent = true;
                         return;
                     }
                 }
@@ -652,11 +654,11 @@ namespace ValvoTo.Forms.CS
         {
             // Releases the shared instance so that the next Constructor() call builds a new form
             // instead of activating a disposed one.
-            if (_ManageAnotherSupplierFormInstance != null)
+            if (_ManageAnotherSupplierFormInstance == this)
             {
                 _ManageAnotherSupplierFormInstance.Dispose();
+                _ManageAnotherSupplierFormInstance = null;
             }
-            _ManageAnotherSupplierFormInstance = null;
             base.OnClosed(e);
         }
         ///<summary>
