@@ -626,6 +626,7 @@ namespace ValvoTo.Forms.CS
                 Janus.Windows.GridEX.GridEXRow selectedRow = null;
                 if (exgrxWithNavigationUserControl1.ExtendedGridEXView.CurrentRow == null || exgrxWithNavigationUserControl1.ExtendedGridEXView.CurrentRow.RowType != Janus.Windows.GridEX.RowType.Record)
                 {
+                    SelectedCustomerID = Guid.Empty;
                     return null;
                 }
 
@@ -1065,9 +1066,11 @@ namespace ValvoTo.Forms.CS
         /// </summary>
         protected override void OnClosed(EventArgs e)
         {
-            if (_manageCustomersFormInstance != null)
+            if (_manageCustomersFormInstance == this)
+            {
                 _manageCustomersFormInstance.Dispose(true);
-            _manageCustomersFormInstance = null;
+                _manageCustomersFormInstance = null;
+            }
             base.OnClosed(e);
         }
         protected override void Dispose(bool disposing)
