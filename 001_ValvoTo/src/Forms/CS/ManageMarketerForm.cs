@@ -48,7 +48,10 @@ namespace ValvoTo.Forms.CS
         {
             if (_manageMarketerFormInstance == null)
             {
-                _manageMarketerFormInstance = new ManageMarketerForm(supplierID, supplierName, marketerID);
+                ManageMarketerForm form = new ManageMarketerForm(supplierID, supplierName, marketerID);
+                if (form.IsDisposed)
+                    return form;
+                _manageMarketerFormInstance = form;
             }
             else
             {
