@@ -803,9 +803,11 @@ namespace ValvoTo.Forms.CS
 
         protected override void OnClosed(EventArgs e)
         {
-            if (_manageSupplierFormInstance != null)
+            if (_manageSupplierFormInstance != null && _manageSupplierFormInstance == this)
+            {
                 _manageSupplierFormInstance.Dispose();
-            _manageSupplierFormInstance = null;
+                _manageSupplierFormInstance = null;
+            }
             base.OnClosed(e);
         }
 
