@@ -97,8 +97,8 @@ namespace ValvoTo.Forms.CS
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // Only the last-name box is checked here, whichever person type is selected.
-            if (this.txtLName.Text.Trim() == String.Empty)
+            // The required box is checked: the last name for a natural person, the company name for a legal one.
+            if ((this.rdoPerson.Checked ? this.txtLName.Text : this.txtName.Text).Trim() == String.Empty)
             {
                 MyMessageBoxNamespace.MyMessageBox.Show("لطفا نام مشتری را وارد نمایید", "هشدار", MyMessageBoxNamespace.MyMessageBoxIcon.Warning);
                 return;
