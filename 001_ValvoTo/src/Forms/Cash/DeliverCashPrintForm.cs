@@ -18,6 +18,8 @@ namespace ValvoTo.Forms.Cash
 {
     public partial class DeliverCashPrintForm : ForInheritForm
     {
+        private bool reportPrinted;
+
         public DeliverCashPrintForm()
         {
             InitializeComponent();
@@ -55,10 +57,12 @@ namespace ValvoTo.Forms.Cash
                 // Filling and printing happen in this handler, so it has to be attached before
                 // Load.
                 deliverCashReport.InitReport += new EventHandler(deliverCashReport_InitReport);
+                reportPrinted = false;
                 deliverCashReport.Load();
-                // Reached only if Load did not throw. The next time the form loads, it reads this
-                // value to prefill the start time.
-                GlobalSettingsClass.LastDeliverCashPrintTime = DateTime.Now;
+                // Saved only when the report was actually sent to the printer. The next time the
+                // form loads, it reads this value to prefill the start time.
+                if (reportPrinted)
+                    GlobalSettingsClass.LastDeliverCashPrintTime = DateTime.Now;
             }
             catch (Exception ex)
             {
@@ -137,6 +141,7 @@ namespace ValvoTo.Forms.Cash
                         }
                         // One copy, not collated, pages 1 through 100.
                         deliverCashReport.PrintToPrinter(1, false, 1, 100);
+                        reportPrinted = true;
                         deliverCashReport.Dispose();
                     }
                 }
@@ -161,7 +166,10 @@ namespace ValvoTo.Forms.Cash
         private void btnShow_Click(object sender, EventArgs e)
         {
             DataSet ds = GetReport();
-            ShowReport(ds);
+            if (ds != null)
+            {
+                ShowReport(ds);
+            }
         }
         private DataSet GetReport()
         {
