@@ -16,6 +16,8 @@ namespace ValvoTo.Forms.Cash
 {
     public partial class PrintUsersFunctionForm : ForInheritForm
     {
+        private bool reportPrinted;
+
         public PrintUsersFunctionForm()
         {
             InitializeComponent();
@@ -60,10 +62,12 @@ namespace ValvoTo.Forms.Cash
                 // Printing happens inside this handler, so it has to be attached before Load is
                 // called.
                 deliverUserReport.InitReport += new EventHandler(deliverUserReport_InitReport);
+                reportPrinted = false;
                 deliverUserReport.Load();
-                // This time is saved only when Load returns without throwing. It becomes the next
-                // start time if the form is opened again on the same day.
-                GlobalSettingsClass.LastDeliverCashPrintTime = DateTime.Now;
+                // This time is saved only when the report was actually sent to the printer. It
+                // becomes the next start time if the form is opened again on the same day.
+                if (reportPrinted)
+                    GlobalSettingsClass.LastDeliverCashPrintTime = DateTime.Now;
             }
             catch (Exception ex)
             {
@@ -168,6 +172,7 @@ namespace ValvoTo.Forms.Cash
 
                     // This prints one uncollated copy of pages 1 to 100.
                     localReport.PrintToPrinter(1, false, 1, 100);
+                    reportPrinted = true;
                     localReport.Dispose();
                 }
             }
