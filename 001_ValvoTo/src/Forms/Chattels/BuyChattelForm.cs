@@ -169,10 +169,10 @@ namespace ValvoTo.Forms.Chattels
                 supplierID = txtSupplier.SelectedID;
             }
 
-            // The total is the whole-number count times the price, cast to long. For example, 3
+            // The total is the count times the whole-number price, cast to long. For example, 3
             // items at 12500 give 37500. The same amount is posted by InsertMoein below.
             PayMethodForm pm = new PayMethodForm(branchID, cheqIss, payByCash, payByBranch, payByCredit,
-                (long)((long)nebCount.Value * nebPrice.Value), UserControls.Cheque.PayChequeUserControl.CalledBy.Buy, Guid.Empty,
+                (long)((long)nebPrice.Value * nebCount.Value), UserControls.Cheque.PayChequeUserControl.CalledBy.Buy, Guid.Empty,
                 "خرید اموال (" + _selectedGood.GoodName + ")", supplierID, Guid.Empty, Guid.Empty, rcs, bestankarorBed);
             pm.ShowCredit = false;
             // Closing the payment dialog without OK abandons the save before anything is written.
