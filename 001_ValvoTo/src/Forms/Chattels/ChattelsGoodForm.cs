@@ -303,7 +303,11 @@ namespace ValvoTo.Forms.Chattels
 										firstCountMethodReturn.InsertedRowID,
 										null, null, null, txtChattelName.Text, beginningBalanceMoeinCode.ToString(), Guid.Empty, true);
 						}
-						else return;
+						else
+						{
+							ChattelsGoodClass.Delete(methodReturn.InsertedRowID);
+							methodReturn = firstCountMethodReturn;
+						}
 					}
 
 
