@@ -542,6 +542,8 @@ namespace ValvoTo.Forms.Courier
                     extendedGridEXView1.MainGridEX.CurrentRow.Cells[CourierClass.Fields.Address.ToString()].Value.
                         ToString();
 
+                var raiseEvent = _bRaisEvent;
+                _bRaisEvent = false;
                 nudPayByPercent.Text =
                     extendedGridEXView1.MainGridEX.CurrentRow.Cells[CourierClass.Fields.PayByPercent.ToString()].Value.
                         ToString();
@@ -549,6 +551,7 @@ namespace ValvoTo.Forms.Courier
                 nebPayByRial.Text =
                     extendedGridEXView1.MainGridEX.CurrentRow.Cells[CourierClass.Fields.PayByRial.ToString()].Value.
                         ToString();
+                _bRaisEvent = raiseEvent;
 
                 var personImage = ValvoToUtilityClass.GetImage(extendedGridEXView1.MainGridEX.CurrentRow.Cells[CourierClass.Fields.PersonImage.ToString()].Value.ToString());
                 if (personImage != null)
