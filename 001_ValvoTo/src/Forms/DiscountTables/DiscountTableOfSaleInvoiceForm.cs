@@ -337,7 +337,7 @@ namespace ValvoTo.Forms.DiscountTables
                 long.TryParse(item.Cells[CustomerGroupsClass.DiscountTableFields.FromAmount.ToString()].Value.ToString(), out FromAmount);
                 long.TryParse(item.Cells[CustomerGroupsClass.DiscountTableFields.ToAmount.ToString()].Value.ToString(), out ToAmount);
 
-                if (nebFrom.Value < ToAmount && nebFrom.Value > FromAmount)
+                if (nebFrom.Value < (ToAmount == 0 ? long.MaxValue : ToAmount) && (nebTo.Value == 0 || nebTo.Value > FromAmount))
                 {
                     MyMessageBox.Show("تداخل محدوده قیمت", "خطا", MyMessageBoxIcon.Information);
                     return;
