@@ -52,7 +52,7 @@ namespace ValvoTo.Forms.Engin
                                "dbo.tblGoodPosition ON dbo.tblStores.StoreID = dbo.tblGoodPosition.StoreID LEFT OUTER JOIN " +
                                "dbo.tblGroups INNER JOIN " +
                                "dbo.tblGoods ON dbo.tblGroups.GroupID = dbo.tblGoods.GroupID ON dbo.tblGoodPosition.GoodID = dbo.tblGoods.GoodID " +
-                               "WHERE dbo.tblGoods.IsGood = 'True' AND " + grouWhere;
+                               "WHERE dbo.tblGoods.IsGood = 'True' AND (" + grouWhere + ")";
             SqlConnection sqlcn = new SqlConnection(DataBaseClass.ConnectionString);
             SqlDataAdapter sqlda = new SqlDataAdapter(selectCmd, sqlcn);
             DataTable dt = new DataTable();
