@@ -1428,9 +1428,11 @@ namespace ValvoTo.Forms.Engin
         protected override void OnClosed(EventArgs e)
         {
             // The shared instance is cleared on close so Constructor creates a new form next time.
-            if (_manageGoodsFormInstance != null)
+            if (_manageGoodsFormInstance == this)
+            {
                 _manageGoodsFormInstance.Dispose(true);
-            _manageGoodsFormInstance = null;
+                _manageGoodsFormInstance = null;
+            }
 
             base.OnClosed(e);
         }
