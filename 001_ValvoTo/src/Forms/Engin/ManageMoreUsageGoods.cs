@@ -242,8 +242,8 @@ namespace ValvoTo.Forms.Engin
 
         /// <summary>
         /// With nothing pending, the mode is reset to None before AllowExit is read. Otherwise the
-        /// toolbar's exit event decides, using the close reason. RefreshTable runs even when the
-        /// close is then cancelled.
+        /// toolbar's exit event decides, using the close reason. RefreshTable runs only when the
+        /// close goes ahead.
         /// </summary>
         private void ManageMoreUsageGoods_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -255,8 +255,9 @@ namespace ValvoTo.Forms.Engin
             {
                 toolbar1.RaiseExitEvent(e.CloseReason);
             }
-            Classes.OtherTables.MoreUsageGoodsClass.RefreshTable();
             e.Cancel = (toolbar1.AllowExit == false);
+            if (!e.Cancel)
+                Classes.OtherTables.MoreUsageGoodsClass.RefreshTable();
         }
 
         /// <summary>
