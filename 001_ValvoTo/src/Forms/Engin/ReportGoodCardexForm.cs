@@ -735,13 +735,13 @@ namespace ValvoTo.Forms.Engin
 
         protected override void OnClosed(EventArgs e)
         {
-            // Disposes the shared instance and clears the field, so Constructor() creates a fresh
-            // form after a close.
-            if (_reportGoodCardexFormInstance != null)
+            // When this form is the shared instance, disposes it and clears the field, so
+            // Constructor() creates a fresh form after a close.
+            if (_reportGoodCardexFormInstance == this)
             {
                 _reportGoodCardexFormInstance.Dispose(true);
+                _reportGoodCardexFormInstance = null;
             }
-            _reportGoodCardexFormInstance = null;
             base.OnClosed(e);
         }
 
