@@ -224,7 +224,7 @@ namespace ValvoTo.Forms.Engin
                 Int64 TotalPrice = 0;
                 decimal TotalTaxAndToll = 0;
 
-                foreach (var item in extendedGridEXView1.MainGridEX.GetRows())
+                foreach (var item in extendedGridEXView1.MainGridEX.GetDataRows())
                 {
                     bool IsSelect = false;
                     if (item.Cells["Select"].Value != null)
@@ -345,7 +345,7 @@ namespace ValvoTo.Forms.Engin
 
                     // Ticks are cleared only after the header and every detail were inserted. An
                     // early return above leaves them ticked.
-                    foreach (var item in extendedGridEXView1.MainGridEX.GetRows())
+                    foreach (var item in extendedGridEXView1.MainGridEX.GetDataRows())
                     {
                         item.BeginEdit();
                         item.Cells["Select"].Value = false;
