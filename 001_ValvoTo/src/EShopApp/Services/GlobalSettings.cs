@@ -49,9 +49,9 @@ namespace EShopApp.Services
             }
         }
         /// <summary>
-        /// async void, so callers cannot await this or observe failures beyond the message box.
+        /// Failures are shown in a message box and are not passed on to the caller.
         /// </summary>
-        public async void SaveAsync(GlobalSettingsModel globalSettings)
+        public async Task SaveAsync(GlobalSettingsModel globalSettings)
         {
             try
             {

@@ -172,7 +172,7 @@ namespace ValvoTo.Forms.Eshop
                     globalSettings.PriceType = 2;
                 }
 
-                _globalSettings.SaveAsync(globalSettings);
+                await _globalSettings.SaveAsync(globalSettings);
 
                 MyMessageBoxNamespace.MyMessageBox.Show("عملیات ذخیره انجام شد", "Save Banner", MyMessageBoxNamespace.MyMessageBoxIcon.Info);
             }
