@@ -21,7 +21,7 @@ namespace ValvoTo.Forms.Global
             {
                 // Each option goes to the stored procedure as its bool text, "True" or "False".
                 // The message shows only when RunAnScript returns true.
-                if (DataBaseClass.RunAnScript("EXEC ZDELETEALLDB @Password = 'PASSWORD_PLACEHOLDER', @JustDocs = '" + true.ToString()
+                if (DataBaseClass.RunAnScript("EXEC ZDELETEALLDB @Password = 'PASSWORD_PLACEHOLDER', @JustDocs = '" + rdoJustDocs.Checked.ToString()
                     + "', @Goods = '" + chkGoods.Checked.ToString()
                     + "', @GoodsCounts = '" + chkGoodsAndCount.Checked.ToString()
                     + "', @BaseInfo = '" + chkBaseInfo.Checked.ToString() + "'", true) == true)
