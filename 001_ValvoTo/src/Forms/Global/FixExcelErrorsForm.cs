@@ -196,6 +196,7 @@ namespace ValvoTo.Forms.Global
                                         if (!System.Guid.TryParse(value2, out System.Guid goodID))
                                         {
                                             var isSaved = false;
+                                            property.Value = good.Properties[property.PropertyID].Value;
                                             var refGoods = Good.Load(value2, false);
                                             if (refGoods != null && refGoods.Count > 0 && property.RefrenceToGroupID == refGoods[0].GroupID)
                                             {
@@ -205,7 +206,7 @@ namespace ValvoTo.Forms.Global
 
                                             // A warning is raised only when the property is
                                             // optional and the text is not empty. Otherwise the
-                                            // property keeps the Value it already had.
+                                            // property keeps this row's new good's default Value.
                                             if (!isSaved && !property.IsForce && value != string.Empty)
                                             {
                                                 MyMessageBox.Show("شناسه مقدار این ویژگی نادرست است" + System.Environment.NewLine
