@@ -413,12 +413,14 @@ namespace ValvoTo.Forms.Global
             // forced back to 0.
             long totalDiscountAccount;
             long.TryParse(lblDiscountAccount.Text.Replace(",", ""), out totalDiscountAccount);
+            long totalDiscount;
+            long.TryParse(lblDiscount.Text.Replace(",", ""), out totalDiscount);
             if (totalDiscountAccount < 0)
                 nebDiscountAccount.Value = 0;
-            else if (nebDiscountAccount.Value > totalDiscountAccount)
+            else if (nebDiscountAccount.Value > totalDiscountAccount + totalDiscount)
             {
                 MyMessageBoxNamespace.MyMessageBox.Show("مبلغ بیشتر از مانده تخفیفات میباشد", "هشدار", MyMessageBoxNamespace.MyMessageBoxIcon.Error);
-                nebDiscountAccount.Value = totalDiscountAccount;
+                nebDiscountAccount.Value = totalDiscountAccount + totalDiscount;
             }
 
             CalculateReminder();
@@ -530,9 +532,9 @@ namespace ValvoTo.Forms.Global
                     else
                         btnAddBank.Enabled = false;
 
-                    // This runs on every change while the card amount is positive. Each keystroke
-                    // resets the bank and account to the last saved account.
-                    if (GlobalSettingsClass.LastSelectedBankGive != System.Guid.Empty)
+                    // This runs on every change while the card amount is positive. The bank and
+                    // account are set to the last saved account only while no bank is chosen.
+                    if (!(cmbBanks.SelectedValue is System.Guid) && GlobalSettingsClass.LastSelectedBankGive != System.Guid.Empty)
                     {
                         Guid bankId = BranchClass.GetBank(GlobalSettingsClass.LastSelectedBankGive);
                         this.cmbBanks.SelectedValue = bankId;
