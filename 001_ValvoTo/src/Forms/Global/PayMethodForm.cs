@@ -847,25 +847,28 @@ namespace ValvoTo.Forms.Global
             {
                 rdoCart.Checked = true;
 
-                if (cmbBanks.Items.Count == 1)
+                if (!(cmbBanks.SelectedValue is Guid))
                 {
-                    cmbBanks.SelectedIndex = 0;
-                    RefreshAccounts(true);
-                }
-                else if (GlobalSettingsClass.LastSelectedBankPay != Guid.Empty)
-                    try
+                    if (cmbBanks.Items.Count == 1)
                     {
-                        Guid bankID = BranchClass.GetBank(GlobalSettingsClass.LastSelectedBankPay);
-                        cmbBanks.SelectedValue = bankID;
-                        cmbAccountNumbers.SelectedValue = GlobalSettingsClass.LastSelectedBankPay;
+                        cmbBanks.SelectedIndex = 0;
+                        RefreshAccounts(true);
                     }
-                    catch
+                    else if (GlobalSettingsClass.LastSelectedBankPay != Guid.Empty)
+                        try
+                        {
+                            Guid bankID = BranchClass.GetBank(GlobalSettingsClass.LastSelectedBankPay);
+                            cmbBanks.SelectedValue = bankID;
+                            cmbAccountNumbers.SelectedValue = GlobalSettingsClass.LastSelectedBankPay;
+                        }
+                        catch
+                        {
+                        }
+                    else
                     {
+                        cmbBanks.SelectedIndex = -1;
+                        cmbAccountNumbers.DataSource = null;
                     }
-                else
-                {
-                    cmbBanks.SelectedIndex = -1;
-                    cmbAccountNumbers.DataSource = null;
                 }
             }
             else
@@ -1080,8 +1083,8 @@ namespace ValvoTo.Forms.Global
                         btnOk.PerformClick();
                         break;
                     case Keys.F5:
-                        // Cash and bank shortcuts check Enabled; the credit, discount and cheque
-                        // shortcuts below check Visible.
+                        // Cash and bank shortcuts check Enabled; the credit shortcut checks
+                        // Visible and Enabled; the discount and cheque shortcuts below check Visible.
                         if (nebPayByCash.Enabled)
                         {
                             rdoCash.Checked = true;
@@ -1096,7 +1099,7 @@ namespace ValvoTo.Forms.Global
                         }
                         break;
                     case Keys.F7:
-                        if (nebCredit.Visible)
+                        if (nebCredit.Visible && nebCredit.Enabled)
                         {
                             rdoCredit.Checked = true;
                             rdoCredit_Click(new object(), new EventArgs());
