@@ -164,6 +164,7 @@ namespace ValvoTo.Forms.Global
 			if(DateTime.Now.Second == 1)
 			{
 				RefreshDate();
+				tmrRefreshTime.Stop();
 				tmrRefreshTime.Start();
 				tmrStartTimer.Stop();
 			}

@@ -106,7 +106,7 @@ namespace ValvoTo.Forms.Global
                 RemembersClass.ShowRemembers();
 
                 // The tick handler is called once directly so the time shows at once. The timer is
-                // stopped again at the end of loading.
+                // started at the end of loading.
                 tmrRefreshTime_Tick(sender, e);
 
                 ValvoToUtilityClass.ShowProgressBarForm("به روز رسانی مبلغ صندوق ها و بانک ها، لطفا صبر کنید...");
@@ -169,7 +169,7 @@ namespace ValvoTo.Forms.Global
                 _tmrOpenQuickSale.Start();
             }
 
-            tmrRefreshTime.Stop();
+            tmrRefreshTime.Start();
         }
     }
 }
