@@ -2219,11 +2219,14 @@ namespace ValvoTo.Forms.Global
         }
 
         /// <summary>
-        /// The level moves first, then NextPrevious runs with save set. Any save depends on the new
-        /// _level, not the page that was being shown.
+        /// The settings page being shown is saved first, and the level moves only if that save
+        /// succeeds. Then NextPrevious runs with save set, and its own save depends on the new
+        /// _level.
         /// </summary>
         private void btnSaveNext_Click(object sender, EventArgs e)
         {
+            if (!SaveCurrentPage())
+                return;
             if ((_level + 1) < uiTabControl.TabPages.Count)
             {
                 _level++;
@@ -2234,6 +2237,8 @@ namespace ValvoTo.Forms.Global
 
         private void btnSavePrevious_Click(object sender, EventArgs e)
         {
+            if (!SaveCurrentPage())
+                return;
             if ((_level - 1) >= 0)
             {
                 _level--;
@@ -2258,7 +2263,7 @@ namespace ValvoTo.Forms.Global
         /// <summary>
         /// Maps _level to a tab. At level 3 it selects tab 3 or tab 4 depending on
         /// RV2.Maduls.Store. Only that branch reads the save flag: it calls
-        /// _salesroomInfoUserControl.Save() and moves only if Save returns true.
+        /// salesroomInfoUserControl1.Save() and moves only if Save returns true.
         /// </summary>
         private void NextPrevious(bool save)
         {
@@ -2266,7 +2271,7 @@ namespace ValvoTo.Forms.Global
             {
                 if (save)
                 {
-                    if (_salesroomInfoUserControl.Save())
+                    if (salesroomInfoUserControl1.Save())
                     {
                         if (RV2.Maduls.Store)
                         {
@@ -2391,7 +2396,7 @@ namespace ValvoTo.Forms.Global
             GlobalSettingsClass.AdminCanSelectCash =
                 chkAdminCanSelectCash.Checked;
 
-            return false;
+            return true;
         }
 
         /// <summary>
@@ -2654,6 +2659,30 @@ namespace ValvoTo.Forms.Global
             GlobalSettingsClass.SelectedPrinter = cmbPrinterA4.Text;
 
             return true;
+        }
+
+        /// <summary>
+        /// Saves the settings page being shown. Pages without a save method report true.
+        /// </summary>
+        private bool SaveCurrentPage()
+        {
+            switch (uiTabControl.SelectedIndex)
+            {
+                case 4:
+                    return SaveGlobalSettings();
+                case 5:
+                    return SaveSaleSettings();
+                case 6:
+                    return SaveAlarmSettings();
+                case 7:
+                    return SaveSMSSettings();
+                case 8:
+                    return SaveSpecialMessageSettings();
+                case 9:
+                    return SavePrinters();
+                default:
+                    return true;
+            }
         }
 
         #endregion Events
