@@ -217,7 +217,7 @@ namespace ValvoTo.Forms.GoodTag
                             double diss = 0.0;
                             // Guards the division, so a zero or unparsed sale price leaves the
                             // percent at "0 %".
-                            if (priceValue > 0 && priceValue > 0)
+                            if (priceValue > 0 && priceWithDiscount > 0)
                             {
                                 diss = (double)(priceValue - priceWithDiscount) * 100.0 / (double)priceValue;
                             }
