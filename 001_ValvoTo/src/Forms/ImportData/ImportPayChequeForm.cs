@@ -31,7 +31,9 @@ namespace ValvoTo.Forms.ImportData
             // message. Cheques inserted before it stay, because no transaction wraps the inserts.
             try
             {
-                SqlConnection oSqlConn = new SqlConnection("Data Source=" + DataBaseClass.ServerIP + ";DataBase=" + txtDBName.Text + ";Persist Security Info=True;User ID=sa;Password=" + DataBaseClass.SQLPass + ";Connection Timeout= 1000000");
+                SqlConnectionStringBuilder oConnBuilder = new SqlConnectionStringBuilder("Data Source=" + DataBaseClass.ServerIP + ";Persist Security Info=True;User ID=sa;Password=" + DataBaseClass.SQLPass + ";Connection Timeout= 1000000");
+                oConnBuilder.InitialCatalog = txtDBName.Text;
+                SqlConnection oSqlConn = new SqlConnection(oConnBuilder.ConnectionString);
                 SqlDataAdapter oSqlAdp = new SqlDataAdapter("SELECT * FROM tblPayCheque", oSqlConn);
                 DataTable _dt = new DataTable();
                 oSqlAdp.Fill(_dt);
