@@ -31,7 +31,9 @@ namespace ValvoTo.Forms.ImportData
             {
                 // The same connection is reused for the detail queries, and each Fill opens and
                 // closes it.
-                SqlConnection oSqlConn = new SqlConnection("Data Source=" + ValvoTo.Classes.Global.DataBaseClass.ServerIP + ";DataBase=" + txtDBName.Text + ";Persist Security Info=True;User ID=sa;Password=" + ValvoTo.Classes.Global.DataBaseClass.SQLPass + ";Connection Timeout= 1000000");
+                SqlConnectionStringBuilder oConnBuilder = new SqlConnectionStringBuilder("Data Source=" + ValvoTo.Classes.Global.DataBaseClass.ServerIP + ";Persist Security Info=True;User ID=sa;Password=" + ValvoTo.Classes.Global.DataBaseClass.SQLPass + ";Connection Timeout= 1000000");
+                oConnBuilder.InitialCatalog = txtDBName.Text;
+                SqlConnection oSqlConn = new SqlConnection(oConnBuilder.ConnectionString);
                 SqlDataAdapter oSqlAdp = new SqlDataAdapter("SELECT * FROM tblSaleHeaderDocs", oSqlConn);
                 DataTable _dt = new DataTable();
                 oSqlAdp.Fill(_dt);
@@ -100,7 +102,7 @@ namespace ValvoTo.Forms.ImportData
 
                     // Example: a total of 1000, a discount of 100, tax of 90, a decrease of 40 and
                     // no increase give 950.
-                    long nebTotalPaybleAmount = (_nebTotalAmount - _nebTotalDiscount) + _nebTotalTax - _nebDecrease - _nebIncrease;
+                    long nebTotalPaybleAmount = (_nebTotalAmount - _nebTotalDiscount) + _nebTotalTax - _nebDecrease + _nebIncrease;
 
 
                     // Lines are matched on the header row's HeaderID column.
