@@ -294,7 +294,7 @@ namespace ValvoTo.Forms.Labeling
             {
                 // A manual drag drops the alignment to 0, so ApplySide will not snap the field
                 // back.
-                SelectedControl.Side = 0;
+                ((FieldsUserControl)sender).Side = 0;
                 var p = ((UserControl)sender);
                 // Moves by the mouse delta since the press. If it was grabbed at (10,5) and the
                 // mouse is now at (14,5), the control shifts 4 pixels right.
@@ -562,13 +562,13 @@ namespace ValvoTo.Forms.Labeling
         {
             if (!_saved)
             {
-                // Yes saves, then closes. No closes without saving. Cancel keeps the form open.
+                // Yes saves, then closes if the save succeeded. No closes without saving. Cancel keeps the form open.
                 var result = MyMessageBox.Show("تغییرات ذخیره شوند؟", "ذخیره تغییرات", MyMessageBoxButton.YesNoCancel,
                     MyMessageBoxDefaultButton.Button1,
                     MyMessageBoxIcon.Warning);
                 if (result == DialogResult.Yes)
                     btnSave.PerformClick();
-                if (result == DialogResult.Cancel)
+                if (result == DialogResult.Cancel || (result == DialogResult.Yes && !_saved))
                     e.Cancel = true;
 
             }
