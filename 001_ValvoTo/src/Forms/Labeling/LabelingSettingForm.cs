@@ -207,7 +207,9 @@ namespace ValvoTo.Forms.Labeling
         {
             if (MyMessageBox.Show("از حذف طرح اطمینان دارید؟", "حذف طرح", MyMessageBoxButton.YesNo, MyMessageBoxDefaultButton.Button1, MyMessageBoxIcon.Question) == DialogResult.No)
                 return;
-            // Expects a design to be selected, because SelectedValue is cast to Guid.
+            // With no design selected, SelectedValue is not a Guid and nothing is deleted.
+            if (!(cmbDesignNames.SelectedValue is Guid))
+                return;
             MethodReturn result = LabelDesignClass.Delete((Guid)cmbDesignNames.SelectedValue);
             // The list is reloaded even when deletion fails, before the error is shown.
             RefreshDesighnNames(true);
