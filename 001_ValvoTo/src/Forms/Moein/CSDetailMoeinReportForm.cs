@@ -56,6 +56,7 @@ namespace ValvoTo.Forms.Moein
             chkDate.Checked = date;
             txtCustomers.SelectedID = csID;
             txtCustomers.Text = CSClass.GetCSName(csID);
+            pccFrom.CurrentDate = pccTo.CurrentDate = DateTime.Now;
             // Loads the ledger at once, before the form is shown, for callers that open the screen
             // on a known party.
             toolbarUserControl1.RaiseRefreshEvent();
