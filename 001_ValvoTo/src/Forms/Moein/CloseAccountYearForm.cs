@@ -160,8 +160,8 @@ namespace ValvoTo.Forms.Moein
                         this.UpdateTable("tblProperties", Property.PropertyFields.PropertyType.ToString(), Property.PropertyFields.PropertyID.ToString());
                         this.UpdateTable("tblProperties", Property.PropertyFields.RefrenceToGroupID.ToString(), Property.PropertyFields.PropertyID.ToString());
                         this.UpdateTable("tblProperties", Property.PropertyFields.Row.ToString(), Property.PropertyFields.PropertyID.ToString());
-                        this.UpdateTable("tblProperties", Property.PropertyFields.GroupID.ToString(), Property.PropertyFields.GroupID.ToString());
-                        this.UpdateTable("tblProperties", Property.PropertyFields.MultiValue.ToString(), Property.PropertyFields.MultiValue.ToString());
+                        this.UpdateTable("tblProperties", Property.PropertyFields.GroupID.ToString(), Property.PropertyFields.PropertyID.ToString());
+                        this.UpdateTable("tblProperties", Property.PropertyFields.MultiValue.ToString(), Property.PropertyFields.PropertyID.ToString());
                         //ارتباط با نوع گیمت
                         this.TransferData("tblPriceProperties", Property.PropertyFields.PropertyID.ToString(), true, string.Empty, string.Empty);
                         //انتقال کالاها به دیتابیس جدید
@@ -298,7 +298,7 @@ namespace ValvoTo.Forms.Moein
                         #endregion
                         //انتقال تراز ها
                         this.TransferData("tblCashLSGIPs", string.Empty, true, "ID", "ترازوی LSG");
-                        this.TransferData("tblPLUGoodsList", string.Empty, true, string.Empty, "ترازوی LSG کالاها");
+                        this.TransferData("tblPLUGoodsList", string.Empty, true, true, string.Empty, "ترازوی LSG کالاها");
                         // ID is left out of the scale tables, so the new database gives these rows
                         // their own ID values.
                         this.TransferData("tblCashDibalIPs", string.Empty, true, "ID", "ترازوی دیبال");
@@ -455,13 +455,14 @@ namespace ValvoTo.Forms.Moein
             {
                 string tblNames;
                 // CSDiscounts entries are chosen by link, not by date. Every tblMoein row named in
-                // the old link table is brought over, whatever its date, before the link rows are
-                // matched.
+                // the old link table and not yet in the new tblMoein is brought over, whatever its
+                // date, before the link rows are matched.
                 if (conTableName == "tblConMoeinAndCSDiscounts")
                 {
                     tblNames = this.GetTableNames("tblMoein", "MoeinDocNumber");
                     DataBaseClass.RunAnScript("INSERT INTO " + newDBName + ".dbo.tblMoein" + tblNames.Replace("*", "")
-                        + " SELECT " + tblNames.Replace("(", "").Replace(")", "") + " FROM " + oldDBName + ".dbo.tblMoein WHERE MoeinID IN (SELECT MoeinID FROM " + oldDBName + ".dbo.tblConMoeinAndCSDiscounts)");
+                        + " SELECT " + tblNames.Replace("(", "").Replace(")", "") + " FROM " + oldDBName + ".dbo.tblMoein WHERE MoeinID IN (SELECT MoeinID FROM " + oldDBName + ".dbo.tblConMoeinAndCSDiscounts)"
+                        + " AND MoeinID NOT IN (SELECT MoeinID FROM " + newDBName + ".dbo.tblMoein)");
                 }
                 tblNames = this.GetTableNames(conTableName, string.Empty);
                 // The NOT IN on MoeinID stops a repeat call from inserting the same link rows
@@ -634,7 +635,8 @@ namespace ValvoTo.Forms.Moein
                 tblNames = this.GetTableNames("tblConMoeinConsAndDocs", ignorFields);
                 //با این فرمان و فرمانهای بالا تمام ارتباطات سند انبار و تمام اسناد هزینه و rtmکالا ببازیافت میشوند
                 DataBaseClass.RunAnScript("INSERT INTO " + newDBName + ".dbo.tblConMoeinConsAndDocs " + tblNames.Replace("*", "")
-                + "SELECT " + tblNames.Replace("(", "").Replace(")", "") + " FROM " + oldDBName + ".dbo.tblConMoeinConsAndDocs WHERE ConID IN (SELECT ConID FROM " + newDBName + ".dbo." + conTableName + ")", false);
+                + "SELECT " + tblNames.Replace("(", "").Replace(")", "") + " FROM " + oldDBName + ".dbo.tblConMoeinConsAndDocs WHERE ConID IN (SELECT ConID FROM " + newDBName + ".dbo." + conTableName + ")"
+                + " AND ConID NOT IN (SELECT ConID FROM " + newDBName + ".dbo.tblConMoeinConsAndDocs)", false);
             }
             catch (Exception Ex)
             {
@@ -1077,7 +1079,7 @@ namespace ValvoTo.Forms.Moein
         {
             try
             {
-                string tblNames = this.GetTableNames("tblCashDocs", GetMoneyClass.Fields.MoneyNumber.ToString());
+                string tblNames = this.GetTableNames("tblCashDocs", "CashDocNumber");
                 DataBaseClass.RunAnScript("INSERT INTO " + newDBName + ".dbo.tblCashDocs " + tblNames.Replace("*", "")
                     + "SELECT " + tblNames.Replace("(", "").Replace(")", "") + " FROM " + oldDBName + ".dbo.tblCashDocs WHERE CashDocID IN " +
                     "(SELECT CashDocID FROM " + oldDBName + ".dbo.tblGetMoney WHERE [Date] > '" + pccEndDate.CurrentDate.ToString("yyyy/MM/dd 23:59:59") + "')");
@@ -1524,7 +1526,7 @@ namespace ValvoTo.Forms.Moein
                 DataBaseClass.RunAnScript("INSERT INTO " + newDBName + ".dbo.tblPersonnelReturnSaleDoc " + tblNames.Replace("*", "")
                     + "SELECT " + tblNames.Replace("(", "").Replace(")", "") + " FROM " + oldDBName + ".dbo.tblPersonnelReturnSaleDoc WHERE RSaleDocHeaderID " +
                     " IN (SELECT SaleReturnHID FROM " + newDBName + ".dbo.tblSaleReturnHeaderDocs)" +
-                    " AND [RSaleDocDetailID] IN (SELECT DetailID FROM " + newDBName + ".dbo.tblSaleDetailDocs)");
+                    " AND [RSaleDocDetailID] IN (SELECT SaleReturnDID FROM " + newDBName + ".dbo.tblSaleReturnDetailDocs)");
             }
             catch (Exception Ex)
             {
