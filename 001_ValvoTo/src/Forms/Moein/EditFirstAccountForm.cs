@@ -124,7 +124,7 @@ namespace ValvoTo.Forms.Moein
                 }
                 if (id != Guid.Empty)
                 {
-                    this.listTextBoxUserControl1.ItemType = ListTextBoxUserControl.ItemTypeEnum.Customers;
+                    this.listTextBoxUserControl1.ItemType = this._callBy == CallBy.Supplier ? ListTextBoxUserControl.ItemTypeEnum.Suppliers : ListTextBoxUserControl.ItemTypeEnum.Customers;
                     this.listTextBoxUserControl1.SelectedID = id;
                     this.listTextBoxUserControl1.Text = CSClass.GetCSName(id);
                     this.listTextBoxUserControl1_SelectedIDChanged(id, this.nebCode.Text);
@@ -304,8 +304,11 @@ namespace ValvoTo.Forms.Moein
                 this.lblState.Text = "---";
                 this._bRaiseEvent = true;
             }
-            catch(Exception)
-            {}
+            catch(Exception ex)
+            {
+                this._bRaiseEvent = true;
+                MyMessageBox.Show(ex.Message, "خطا", MyMessageBoxIcon.Error);
+            }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
