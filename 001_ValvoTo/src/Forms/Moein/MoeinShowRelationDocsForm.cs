@@ -529,8 +529,8 @@ namespace ValvoTo.Forms.Moein
         private void Add(string headerText, Label lblPermission, ExtendedGridEX.ExtendedGridEXView exView)
         {
             base.Controls.Add(GetSplitter());
-            // The permission label is checked before the matching SetGrid call runs in every Show
-            // method.
+            // The matching SetGrid call runs after this in every Show method, so the grid is added
+            // first and the permission label takes its place if SetGrid later shows the label.
             if (lblPermission.Visible)
             {
                 base.Controls.Add(lblPermission);
@@ -538,6 +538,16 @@ namespace ValvoTo.Forms.Moein
             else
             {
                 base.Controls.Add(exView);
+                lblPermission.VisibleChanged += delegate
+                {
+                    if (lblPermission.Visible && Controls.Contains(exView))
+                    {
+                        int index = Controls.GetChildIndex(exView);
+                        Controls.Remove(exView);
+                        Controls.Add(lblPermission);
+                        Controls.SetChildIndex(lblPermission, index);
+                    }
+                };
             }
             base.Controls.Add(GetTextLabel(headerText));
         }
