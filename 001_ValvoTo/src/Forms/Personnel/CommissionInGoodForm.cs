@@ -217,9 +217,25 @@ namespace ValvoTo.Forms.Personnel
                 // Save replaces the whole list: all stored goods of this salesperson are deleted,
                 // then the local table is inserted. If the insert does not work properly, _saved
                 // stays false and the form stays in edit mode.
-                PersonelGoodGroupsClass.DeleteGoods((Guid)cmbPersonnels.SelectedValue);
+                // The stored list is read first and written back if the insert does not complete.
+                Guid personnelId = (Guid)cmbPersonnels.SelectedValue;
+                DataTable dtStored = PersonelGoodGroupsClass.GetPersonnelGood(personnelId);
+                bool inserted = false;
+                try
+                {
+                    PersonelGoodGroupsClass.DeleteGoods(personnelId);
+                    inserted = PersonelGoodGroupsClass.InsertGoods(personnelId, _dtSallerGoods).WorkProperly;
+                }
+                finally
+                {
+                    if (!inserted && dtStored != null)
+                    {
+                        PersonelGoodGroupsClass.DeleteGoods(personnelId);
+                        PersonelGoodGroupsClass.InsertGoods(personnelId, dtStored);
+                    }
+                }
 
-                if (PersonelGoodGroupsClass.InsertGoods((Guid)cmbPersonnels.SelectedValue, _dtSallerGoods).WorkProperly)
+                if (inserted)
                 {
                     _saved = true;
                     pnlMain.Enabled = false;
