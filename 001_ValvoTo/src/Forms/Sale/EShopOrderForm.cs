@@ -188,7 +188,7 @@ namespace ValvoTo.Forms.Sale
         }
         /// <summary>
         /// Handler for the Details link. It is async void, so the catch below is the only place its
-        /// exceptions end. Any failure, including a failed lookup, leaves the items grid as it was.
+        /// exceptions end. Any failure, including a failed lookup, empties the items grid and is shown to the user.
         /// </summary>
         private async void exgOrdersMainGridEX_LinkClickedAsync(object sender, ColumnActionEventArgs e)
         {
@@ -223,7 +223,7 @@ namespace ValvoTo.Forms.Sale
                     dr["AdvertiseId"] = ot.AdvertiseId;
                     dr["Quantity"] = ot.Quantity;
                     // Each item's AdvertiseId must exist in the fetched advertises. First throws
-                    // otherwise, and the catch below swallows it.
+                    // otherwise, and the catch below reports it.
                     var ads = advertises.First(ar => ar.AdvertiseId == ot.AdvertiseId);
                     dr["AdvertiseTitle"] = ads.AdvertiseTitle;
                     dr["GroupId"] = ads.GroupId;
@@ -265,8 +265,10 @@ namespace ValvoTo.Forms.Sale
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                this.exgItems.SetDataSource(new DataTable(), true);
+                MyMessageBoxNamespace.MyMessageBox.Show(ex.Message, "خطا", MyMessageBoxNamespace.MyMessageBoxIcon.Error);
             }
 
         }
