@@ -30,8 +30,7 @@ namespace ValvoTo.Forms.Sale
         /// </summary>
         private void Print8CMSettingsForm_Load(object sender, EventArgs e)
         {
-            // The time option is shown and loaded only for the admin user, but it is saved for
-            // every user.
+            // The time option is shown, loaded and saved only for the admin user.
             if (ValvoToUtilityClass.CurrentUserID == BaseObjects.AdminUserID)
             {
                 chkTime.Visible = true;
@@ -97,6 +96,7 @@ namespace ValvoTo.Forms.Sale
             {
                 rdoStyle4.Checked = true;
                 grpStyle4.Enabled = true;
+                chkStyle4GoodInRow.Checked = style == 6;
             }
 
             if (style == 5)
@@ -155,7 +155,10 @@ namespace ValvoTo.Forms.Sale
             SaleSettingsClass.PrintlblBackColor = (System.Drawing.Color)btnBackColor.Tag;
             SaleSettingsClass.P8PrintRowDesc = chkPrintRowDesc.Checked;
 
-            SaleSettingsClass.DontPrintTimeWithDate8cm = chkTime.Checked;
+            if (ValvoToUtilityClass.CurrentUserID == BaseObjects.AdminUserID)
+            {
+                SaleSettingsClass.DontPrintTimeWithDate8cm = chkTime.Checked;
+            }
             SaleSettingsClass.PrintStyle3PrintDiscountPercent = chkStyle3DiscountPercent.Checked;
 
             if (btnProp1.Tag != null)
