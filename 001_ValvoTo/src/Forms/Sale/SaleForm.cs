@@ -63,6 +63,7 @@ namespace ValvoTo.Forms.Sale
             {
                 this.Text = "فروش Pos Scale";
             }
+            tmrCheckDibalSale.Stop();
             if (ScaleSettingsClass.CashHaseRelationWithBalance)
             {
                 // Any failure here, such as a non-numeric ScaleNumber, shows a message and skips
