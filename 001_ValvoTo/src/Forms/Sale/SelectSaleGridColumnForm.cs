@@ -124,7 +124,9 @@ namespace ValvoTo.Forms.Sale
                 try
                 {
                     // Any failure here is ignored and leaves the combo on its current selection.
-                    cmbSalePrices2.SelectedValue = SaleSettingsClass.DefaultSalePrice;
+                    cmbSalePrices2.SelectedValue = cmbSalePrices2.Tag is Guid && (Guid)cmbSalePrices2.Tag != Guid.Empty
+                        ? cmbSalePrices2.Tag
+                        : SaleSettingsClass.DefaultSalePrice;
                 }
                 catch
                 {
