@@ -305,8 +305,9 @@ namespace ValvoTo.Forms.Scale
         {
             try
             {
-                // Each test creates a new device and replaces _posScale. Only the device held last
-                // is disconnected when the form closes.
+                // Each test disconnects the previous device, then creates a new one and replaces
+                // _posScale. The device held last is disconnected when the form closes.
+                _posScale?.DisconnectFromScale();
                 _posScale = new PosScaleDevice(cmbPosScalePort.Text, 9600);
                 _posScale.ConnectToScale();
                 _posScale.DeviceConnected += MainForm_DeviceConnected;
