@@ -536,6 +536,12 @@ namespace ValvoTo.Forms.Scale
         private void LoadGoods()
         {
             int cashDibalID;
+            if (cmbIPs.SelectedValue == null)
+            {
+                _dtGoods = null;
+                MyMessageBox.Show("لطفا IP ترازو را مشخص نمایید", "IP ترازو", MyMessageBoxIcon.Warning);
+                return;
+            }
             // The list is loaded for the scale selected in cmbIPs. An unparsable value gives ID 0.
             int.TryParse(cmbIPs.SelectedValue.ToString(), out cashDibalID);
             _dtGoods = CreateDibalPLUGoodsListClass.GetAllGoods(cashDibalID);
