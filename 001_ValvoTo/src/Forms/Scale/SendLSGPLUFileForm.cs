@@ -311,7 +311,7 @@ namespace ValvoTo.Forms.Scale
 					if (drArr.Length != 0)
 					{
 						// Remaining Row values are not renumbered. With rows 1, 2, 3, removing 2
-						// leaves 1 and 3, and the next AddGood gives Row 3 again.
+						// leaves 1 and 3, and the next AddGood gives Row 4.
 						_dtGoods.Rows.Remove(drArr[0]);
 					}
 				}
@@ -474,7 +474,7 @@ namespace ValvoTo.Forms.Scale
 
 		#region AddGood
 		/// <summary>
-		/// Appends a good with Row = count + 1. Returns false only when the good is already listed
+		/// Appends a good with Row = highest Row + 1. Returns false only when the good is already listed
 		/// and the user answers No, which callers treat as stop. Answering Yes skips it and returns
 		/// true. A null table adds nothing and returns true.
 		/// </summary>
@@ -499,7 +499,14 @@ namespace ValvoTo.Forms.Scale
 					else
 					{
 						DataRow dr = _dtGoods.NewRow();
-						dr["Row"] = _dtGoods.Rows.Count + 1;
+						int maxRow = 0;
+						foreach (DataRow existing in _dtGoods.Rows)
+						{
+							int existingRow;
+							if (int.TryParse(existing["Row"].ToString(), out existingRow) && existingRow > maxRow)
+								maxRow = existingRow;
+						}
+						dr["Row"] = maxRow + 1;
 						dr["GoodID"] = g.GoodID;
 						dr["GroupName"] = g.Group.GroupName;
 						dr["GoodCode"] = g.GoodCode;
@@ -585,13 +592,17 @@ namespace ValvoTo.Forms.Scale
 				string ip = dtScale.Rows[0]["IPs"].ToString();
 				bool isOnline = false;
 				bool.TryParse(dtScale.Rows[0]["isOnline"].ToString(), out isOnline);
-				// This runs before the connection check, so any return after it leaves this
-				// scale's stored list empty.
-				CreateLSGPLUGoodsListClass.DeleteAll(scaleID);
-				// A new connection is made only when no scale is connected yet. The loop below
-				// sends only to the connected scale whose IP equals ip; if none matches, nothing
-				// is sent and true is still returned.
-				if (LSGClass.Scales.Count == 0)
+				// A new connection is made only when no connected scale has this IP. The loop below
+				// sends only to the connected scale whose IP equals ip.
+				bool isConnected = false;
+				foreach (CyveVel.ScaleConnector connected in LSGClass.Scales)
+				{
+					if (connected.IP.ToString() == ip)
+					{
+						isConnected = true;
+					}
+				}
+				if (!isConnected)
 				{
 					if (!LSGClass.ConnectToScale(ip, scaleNumber, txtScaleName.Text, isOnline))
 					{
@@ -600,6 +611,9 @@ namespace ValvoTo.Forms.Scale
 						return false;
 					}
 				}
+				// This runs after the connection check, so the stored list is kept when the
+				// scale cannot be connected.
+				CreateLSGPLUGoodsListClass.DeleteAll(scaleID);
 				#endregion
 				ValvoToUtilityClass.CloseProgressBarForm();
                 ValvoToUtilityClass.ShowProgressBarForm("ارسال کالاها...");
@@ -668,7 +682,7 @@ namespace ValvoTo.Forms.Scale
 								kiDetail.Text1 = good.Group.GroupName;
                                 int unitPrice = 0;
                                 Guid salePricePropID;
-                                Guid.TryParse(cmbSalePrices.SelectedValue.ToString(), out salePricePropID);
+                                Guid.TryParse(Convert.ToString(cmbSalePrices.SelectedValue), out salePricePropID);
                                 // With no price list chosen, or a value that is not a Guid, the
                                 // goods' unit price property is used.
                                 if (salePricePropID == Guid.Empty)
