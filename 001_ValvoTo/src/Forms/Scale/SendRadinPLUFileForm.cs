@@ -223,7 +223,7 @@ namespace ValvoTo.Forms.Scale
         {
             // Ids are gathered first and removed afterwards, because removing rows rebinds the
             // grid and changes SelectedItems. Removal leaves gaps in the Row numbers, which
-            // AddGood fills later. It does not mark the list unsaved.
+            // AddGood fills later. It marks the list unsaved.
             System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
 
             for (int index = 0; index < this.gridEXSelectedGoods.MainGridEX.SelectedItems.Count; ++index)
@@ -243,6 +243,9 @@ namespace ValvoTo.Forms.Scale
                 }
             }
             RefreshGrid();
+            toolbar1.Mode = ToolbarMode.Edit;
+            toolbar1.EditButtonEnabled = false;
+            _saved = false;
         }
 
         private void toolbarUserControl1_SaveButtonClick(object obj, EventArgs e)
@@ -315,6 +318,9 @@ namespace ValvoTo.Forms.Scale
                             break;
                         }
                         RefreshGrid();
+                        toolbar1.Mode = ToolbarMode.Edit;
+                        toolbar1.EditButtonEnabled = false;
+                        _saved = false;
                     }
                 }
             }
@@ -352,6 +358,9 @@ namespace ValvoTo.Forms.Scale
                         _rows[0]["Row"] = _row + 1;
                     }
                     RefreshGrid();
+                    toolbar1.Mode = ToolbarMode.Edit;
+                    toolbar1.EditButtonEnabled = false;
+                    _saved = false;
                 }
             }
             catch (Exception)
@@ -360,12 +369,19 @@ namespace ValvoTo.Forms.Scale
         }
 
         /// <summary>
-        /// Throws if no scale is selected. An unparsable id loads the list for 0. The table must
-        /// have the Row, GoodID, GroupName, GoodCode and GoodName columns that AddGood fills.
+        /// With no scale selected, a warning is shown and no list is loaded. An unparsable id loads
+        /// the list for 0. The table must have the Row, GoodID, GroupName, GoodCode and GoodName
+        /// columns that AddGood fills.
         /// </summary>
         private void LoadGoods()
         {
             int _scaleID;
+            if (cmbIPs.SelectedValue == null)
+            {
+                _dtGoods = null;
+                MyMessageBox.Show("لطفا IP ترازو را مشخص نمایید", "IP ترازو", MyMessageBoxIcon.Warning);
+                return;
+            }
             int.TryParse(cmbIPs.SelectedValue.ToString(), out _scaleID);
             _dtGoods = CreateRadinPLUGoodsListClass.GetAllGoods(_scaleID);
         }
@@ -462,8 +478,7 @@ namespace ValvoTo.Forms.Scale
         }
 
         /// <summary>
-        /// The memory number sent and stored is the row's position in the table (i + 1), not its
-        /// Row column.
+        /// The memory number sent and stored is the row's Row column.
         /// </summary>
         private void Save(int cashRadinID)
         {
@@ -509,13 +524,14 @@ namespace ValvoTo.Forms.Scale
                     // A good code that is not an integer gives prod_id 0.
                     int.TryParse(good.GoodCode, out _prodID);
                     _pluInfo.prod_id = _prodID;
-                    _pluInfo.plu_index = i + 1;
-                    _pluInfo.memory = i + 1;
+                    int _memory = Convert.ToInt32(_dtGoods.Rows[i]["Row"]);
+                    _pluInfo.plu_index = _memory;
+                    _pluInfo.memory = _memory;
                     pluS.Add(_pluInfo);
 
                     // Each good is written to storage as it is built, before anything is sent. The
                     // stored list therefore changes even when the send fails.
-                    CreateRadinPLUGoodsListClass.Insert(i + 1, _goodID, cashRadinID);
+                    CreateRadinPLUGoodsListClass.Insert(_memory, _goodID, cashRadinID);
                 }
                 // Invoice reading is stopped for the send and restarted after it. If SendPLUAll
                 // throws, StartReadingInvoice is not reached.
