@@ -416,8 +416,15 @@ namespace ValvoTo.Forms.StokTaking
 					((TextObject) stokTakingFormCr.ReportDefinition.ReportObjects["txtDate"]).Text = sShamsi;
 
 					((TextObject) stokTakingFormCr.ReportDefinition.ReportObjects["txtStore"]).Text = cmbStores.Text;
-					((TextObject) stokTakingFormCr.ReportDefinition.ReportObjects["txtGroup"]).Text =
-						showGoodGroupsUserControl1.SelectedGroup.GroupName;
+					// With an open count the sheet lists that count's levels, so its group is shown.
+					var groupName = showGoodGroupsUserControl1.SelectedGroup?.GroupName ?? string.Empty;
+					if (_openStokTakingDocID != Guid.Empty)
+					{
+						var dtOpen = StokTakingClass.GetOpenStokTaking(CashClass.SelectedCash);
+						if (dtOpen != null && dtOpen.Rows.Count > 0 && dtOpen.Rows[0][StokTakingClass.Fields.GoodGroupID.ToString()] is Guid)
+							groupName = Group.GetGroupName((Guid) dtOpen.Rows[0][StokTakingClass.Fields.GoodGroupID.ToString()]);
+					}
+					((TextObject) stokTakingFormCr.ReportDefinition.ReportObjects["txtGroup"]).Text = groupName;
 					((TextObject) stokTakingFormCr.ReportDefinition.ReportObjects["txtCounterUer"]).Text =
 						cmbCounterUser.Text;
 					((TextObject) stokTakingFormCr.ReportDefinition.ReportObjects["txtRegUser"]).Text =
