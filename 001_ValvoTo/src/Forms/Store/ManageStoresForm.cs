@@ -179,6 +179,7 @@ namespace ValvoTo.Forms.Store
                             if (extendedGridEXView1.MainGridEX.GetRow(i).Cells[StoreClass.Fields.StoreID.ToString()].Value.ToString().ToUpper() == SelectedStore.ToString().ToUpper())
                             {
                                 extendedGridEXView1.MainGridEX.MoveToRowIndex(i);
+                                _bRaiseEvent = true;
                                 toolbar1.RaiseEditEvent();
                                 return;
                             }
@@ -230,11 +231,11 @@ namespace ValvoTo.Forms.Store
                 if (mr.WorkProperly)
                 {
                     SetMode(ToolbarMode.Delete);
-                    toolbar1.RaiseRefreshEvent();
-                    // Both IDs are cleared after the refresh, so later refreshes do not try to
-                    // reselect the removed store.
-                    SelectedRowID = Guid.Empty;
+                    // The saved-store ID is cleared before the refresh and the row ID after it, so
+                    // refreshes do not try to reselect an earlier or removed store.
                     SelectedStore = Guid.Empty;
+                    toolbar1.RaiseRefreshEvent();
+                    SelectedRowID = Guid.Empty;
                 }
                 else
                 {
