@@ -355,7 +355,7 @@ public class StoreToStoreForm : BaseInfoForInheritForm
 
     private void toolbar1_ExitButtonClick(object obj, EventArgs e)
     {
-        if (_dtTransferGoods.Rows.Count == 0)
+        if (_dtTransferGoods == null || _dtTransferGoods.Rows.Count == 0)
         {
             toolbar1.Mode = ToolbarMode.None;
         }
