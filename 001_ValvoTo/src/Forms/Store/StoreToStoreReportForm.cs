@@ -313,9 +313,11 @@ namespace ValvoTo.Forms.Store
         /// </summary>
         protected override void OnClosed(EventArgs e)
         {
-            if (_storeToStoreReportFormInstance != null)
+            if (_storeToStoreReportFormInstance == this)
+            {
                 _storeToStoreReportFormInstance.Dispose(true);
-            _storeToStoreReportFormInstance = null;
+                _storeToStoreReportFormInstance = null;
+            }
             base.OnClosed(e);
         }
 
