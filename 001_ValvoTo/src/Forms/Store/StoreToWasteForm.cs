@@ -193,7 +193,11 @@ namespace ValvoTo.Forms.Store
             // chosen. Otherwise the store stock and the quantity are both zeroed, so no amount is
             // kept against an unknown store.
             if (cmbStores.SelectedValue != null && cmbStores.SelectedValue is Guid && _selectedGood != null && _selectedGood.GoodID != Guid.Empty)
+            {
                 nebStoreCount.Value = Classes.Goods.Good.GetStoreCount(this._selectedGood.GoodID, (Guid)this.cmbStores.SelectedValue);
+                if (nebCount.Value > nebStoreCount.Value)
+                    nebCount.Value = nebStoreCount.Value;
+            }
             else
             {
                 nebStoreCount.Value = 0;
