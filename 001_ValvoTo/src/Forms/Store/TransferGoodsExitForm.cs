@@ -326,6 +326,7 @@ namespace ValvoTo.Forms.Store
                     // table at index 1. The later lookups use the names given here.
                     _ds.Tables[0].TableName = "Header";
                     _ds.Tables[1].TableName = "Detail";
+                    _getLastBuyPrice = false;
                     // Only added when the source documents carry no price column. The flag then
                     // fills the column from the last buy price for every detail row with a Guid
                     // GoodID.
@@ -435,9 +436,14 @@ namespace ValvoTo.Forms.Store
                             MyMessageBox.Show("عملیات ساخت فایل انتقال با موفقیت انجام شد", "انتقال", MyMessageBoxIcon.Information);
                         }
                     }
+                    else
+                    {
+                        ValvoToUtilityClass.CloseProgressBarForm();
+                    }
                 }
                 else
                 {
+                    ValvoToUtilityClass.CloseProgressBarForm();
                     MyMessageBox.Show("فاکتوری جهت انتقال انتخاب نشده است", "هشدار", MyMessageBoxIcon.Warning);
                 }
 
