@@ -199,7 +199,7 @@ namespace ValvoTo.Forms.TransferAccount
 
                 if (lstDestinationCS.ItemType == UserControls.Global.SelectTarafHesabUserControl.ItemTypeEnum.Outlays)
                 {
-                    MoeinClass.GetReminderAccount(DBTables.Outlay, lstDestinationCS.SelectedItemID, ref reminder, ref reminderType, false);
+                    MoeinClass.GetReminderAccount(DBTables.Outlays, lstDestinationCS.SelectedItemID, ref reminder, ref reminderType, false);
                 }
 
                 nebReminderDestinationCS.Text = Math.Abs(reminder).ToString();
