@@ -269,8 +269,8 @@ namespace ValvoTo
                                 #region Check Date
                                 DateTime serverDate = ValvoTo.Classes.Global.ValvoToUtilityClass.GetServerDateTime();
                                 DateTime compDate = DateTime.Now;
-                                // Both times become yyyyMMddHHmm numbers that are compared as
-                                // decimals. For example, 10:02 against 10:08 differs by 6, which
+                                // Both times are cut to whole minutes and compared by the minutes
+                                // between them. For example, 10:02 against 10:08 differs by 6, which
                                 // is more than 5 and triggers the warning; 10:02 against 10:06
                                 // differs by 4 and passes.
                                 string svrDate = serverDate.ToString("yyyy/MM/dd HH:mm");
@@ -283,7 +283,7 @@ namespace ValvoTo
                                 // If either parse fails, its value stays 0 and the check is
                                 // skipped. If GetServerDateTime throws, checkDate stays true and
                                 // the main form still opens.
-                                if (svrDecimal > 0 && compDecimal > 0 && Math.Abs(svrDecimal - compDecimal) > 5)
+                                if (svrDecimal > 0 && compDecimal > 0 && Math.Abs((serverDate.AddTicks(-(serverDate.Ticks % TimeSpan.TicksPerMinute)) - compDate.AddTicks(-(compDate.Ticks % TimeSpan.TicksPerMinute))).TotalMinutes) > 5)
                                 {
                                     MyMessageBox.Show("تاریخ و ساعت سیستم با تاریخ و ساعت سرور یکی نمیباشد لطفا تاریخ و ساعت درست را برای هر دو سیستم تنظیم نمایید" + Environment.NewLine + Environment.NewLine + "تاریخ و ساعت سرور:     " + serverDate.ToString("yyyy/MM/dd HH:mm") + Environment.NewLine + "تاریخ و ساعت سیستم: " + compDate.ToString("yyyy/MM/dd HH:mm"), "هشدار", MyMessageBoxIcon.Warning);
                                     // A clock mismatch skips the main form, and the loop then
