@@ -226,9 +226,12 @@ namespace ValvoTo.UserControls.Engin
                 pnlControl.Controls.Add(ctl);
                 // The input is the panel width minus 20, placed at x = 18. With the designer width
                 // of 168 it is 148 wide and ends at 166.
-                ctl.Size = new Size(pnlControl.Size.Width - 20, ctl.Size.Height);
-                ctl.Location = new Point(18, 0);
-                ctl.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+                if (ctl.Dock != DockStyle.Fill)
+                {
+                    ctl.Size = new Size(pnlControl.Size.Width - 20, ctl.Size.Height);
+                    ctl.Location = new Point(18, 0);
+                    ctl.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+                }
                 // Combo boxes get their own KeyDown handler and return early, so ctl_KeyDown is
                 // never attached to them as well.
                 if (ctl is MyComboBoxUserControl)
