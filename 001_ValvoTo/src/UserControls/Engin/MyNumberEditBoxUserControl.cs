@@ -320,6 +320,8 @@ namespace ValvoTo.UserControls.Engin
                     format = "{0:#,#.00}";
                 if (length == 3)
                     format = "{0:#,#.000}";
+                if (length > 3)
+                    format = "{0:#,#." + new string('0', length) + "}";
                 // IsNumber boxes, such as codes, skip the thousands separator.
                 if (this.IsNumber)
                 {
@@ -330,6 +332,8 @@ namespace ValvoTo.UserControls.Engin
                         format = "{0:#.00}";
                     if (length == 3)
                         format = "{0:#.000}";
+                    if (length > 3)
+                        format = "{0:#." + new string('0', length) + "}";
                 }
                 string str2 = string.Format(format, (object)result);
                 // Format "#" writes no leading zero, so 0.5 becomes ".5"; it is shown as "0.5".
@@ -455,10 +459,10 @@ namespace ValvoTo.UserControls.Engin
         private void MyNumberEditBoxUserControl_KeyDown(object sender, KeyEventArgs e)
         {
             // While a copy, cut, paste or undo key is down, the KeyPress filtering is skipped.
-            if (e.KeyCode == Keys.ControlKey | e.KeyCode == Keys.C ||
-                e.KeyCode == Keys.ControlKey | e.KeyCode == Keys.X ||
-                e.KeyCode == Keys.ControlKey | e.KeyCode == Keys.V ||
-                 e.KeyCode == Keys.ControlKey | e.KeyCode == Keys.Z)
+            if (e.KeyCode == Keys.ControlKey || e.Control && (e.KeyCode == Keys.C ||
+                e.KeyCode == Keys.X ||
+                e.KeyCode == Keys.V ||
+                 e.KeyCode == Keys.Z))
                 _bRaiseKeyPress = false;
             else
                 _bRaiseKeyPress = true;
