@@ -37,7 +37,8 @@ namespace ValvoTo.UserControls.Engin
                 if (value != null)
                 {
                     // The setter stores the property after the text is set, so the TextChanged
-                    // raised here still sees the previous property.
+                    // raised here sees no property.
+                    _property = null;
                     Text = value.Value.ToString();
                 }
                 _property = value;
