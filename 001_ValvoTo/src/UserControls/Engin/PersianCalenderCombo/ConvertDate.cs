@@ -44,16 +44,19 @@ namespace ValvoTo.UserControls.Engin.PersianCalenderCombo
                 int min = System.DateTime.Now.Minute;
                 // Seconds always come from the current time, even when a time is given.
                 int second = System.DateTime.Now.Second;
-                // Fixed offsets 11 and 14 assume a four-digit year and two-digit month and day. If
-                // the text is too short, the inner catch keeps the current time.
+                // The time is read from either side of the colon. If there is no colon or a part
+                // does not parse, the current time is kept.
                 if (persianDate.Length > 10)
                 {
                     try
                     {
-                        string strTime = persianDate.Substring(11, 2);
-                        string strMin = persianDate.Substring(14, 2);
-                        int.TryParse(strTime, out hour);
-                        int.TryParse(strMin, out min);
+                        int colon = persianDate.IndexOf(':');
+                        string strTime = persianDate.Substring(0, colon).Trim();
+                        strTime = strTime.Substring(strTime.LastIndexOf(' ') + 1);
+                        string strMin = persianDate.Substring(colon + 1).Trim().Split(' ', ':')[0];
+                        int parsed;
+                        if (int.TryParse(strTime, out parsed)) hour = parsed;
+                        if (int.TryParse(strMin, out parsed)) min = parsed;
                     }
                     catch
                     {
