@@ -62,10 +62,9 @@ namespace ValvoTo.UserControls.Engin.PersianCalenderCombo
             {
                 if (value != null)
                 {
-                    // If parsing fails, the out parameter leaves currentDate at DateTime.MinValue,
-                    // not now.
-                    if (value.Value.ToString() != string.Empty) DateTime.TryParse(value.Value.ToString(), out currentDate);
-                    else currentDate = System.DateTime.Now;
+                    // If the value is empty or parsing fails, currentDate falls back to now.
+                    if (value.Value.ToString() == string.Empty || !DateTime.TryParse(value.Value.ToString(), out currentDate))
+                        currentDate = System.DateTime.Now;
                     CurrentDate = currentDate;
                 }
                 _property = value;
