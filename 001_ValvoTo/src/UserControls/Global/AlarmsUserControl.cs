@@ -33,6 +33,7 @@ namespace ValvoTo.UserControls.Global
         #region Fields
 
         private static DataSet _dsAlarms = new DataSet();
+        private static readonly object _dsAlarmsLock = new object();
         private delegate void SetTextCallback(DataSet ds);
         List<PhoneAndMessage> _phoneAndMessage;
         private bool _raiseLoad = true;
@@ -391,6 +392,8 @@ namespace ValvoTo.UserControls.Global
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 // The field is static, so every instance shares one set. A refresh drops the
                 // previous set and builds a new one rather than refilling it.
+                lock (_dsAlarmsLock)
+                {
                 if (_dsAlarms != null)
                     _dsAlarms.Dispose();
                 _dsAlarms = new DataSet();
@@ -401,6 +404,7 @@ namespace ValvoTo.UserControls.Global
                 _dsAlarms.BeginInit();
                 da.Fill(_dsAlarms);
                 _dsAlarms.EndInit();
+                }
             }
             catch (Exception ee)
             {
