@@ -546,7 +546,10 @@ namespace ValvoTo.UserControls.Global
             {
                 Mode = ToolbarMode.None;
                 AllowExit = true;
-                ExitButtonClick(btnExit, e);
+                if (ExitButtonClick != null)
+                {
+                    ExitButtonClick(btnExit, e);
+                }
                 return;
             }
 
