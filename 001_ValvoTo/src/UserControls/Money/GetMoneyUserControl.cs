@@ -220,7 +220,11 @@ namespace ValvoTo.UserControls.Money
             {
                 if (exgrxWithNavigationUserControl1.ExtendedGridEXView.CurrentRow.Table.Columns[GetMoneyClass.Fields.GetMoneyID.ToString()] != null)
                     SelectedRowID = new Guid(exgrxWithNavigationUserControl1.ExtendedGridEXView.CurrentRow.Cells[GetMoneyClass.Fields.GetMoneyID.ToString()].Value.ToString());
+                else
+                    SelectedRowID = Guid.Empty;
             }
+            else
+                SelectedRowID = Guid.Empty;
 
             if (SelectedRowID != Guid.Empty)
             {
@@ -244,6 +248,9 @@ namespace ValvoTo.UserControls.Money
 
                 // The amount and description come from the entry fields, which DoEdit fills from
                 // the selected row.
+                _showSelectMoneyDocMessage = false;
+                DoEdit(false);
+                _showSelectMoneyDocMessage = true;
                 string refrenceString = "مبلغ (" +
                     nebAmount.RealText + ") ریال نقدی در تاریخ (" + date + ") دریافت گردید.";
                 
