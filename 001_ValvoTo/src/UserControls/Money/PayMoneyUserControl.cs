@@ -220,7 +220,11 @@ namespace ValvoTo.UserControls.Money
                 {
                     SelectedRowID = new Guid(exgrxWithNavigationUserControl1.ExtendedGridEXView.CurrentRow.Cells[PayMoneyClass.Fields.PayMoneyID.ToString()].Value.ToString());
                 }
+                else
+                    SelectedRowID = Guid.Empty;
             }
+            else
+                SelectedRowID = Guid.Empty;
 
             //get information to print
             if (SelectedRowID != Guid.Empty)
@@ -252,6 +256,11 @@ namespace ValvoTo.UserControls.Money
                 if(dateSplit.Length==3)
                     date = dateSplit[2].PadLeft(2,'0') +"/"+ dateSplit[1].PadLeft(2, '0') + "/" + dateSplit[0];
 
+                // The amount and description come from the entry fields, which DoEdit fills from
+                // the selected row.
+                _showSelectMoneyDocMessage = false;
+                DoEdit(false);
+                _showSelectMoneyDocMessage = true;
                 string text = "مبلغ (" + nebAmount.RealText + ") ریال نقدی در تاریخ (" + date + ") پرداخت گردید.";
                 // The receipt wording follows the configured price unit.
                 if(SaleSettingsClass.PriceType==SaleSettingsClass.PriceTypeEnum.Toman)
@@ -402,7 +411,7 @@ namespace ValvoTo.UserControls.Money
                     // Only the change from the amount loaded in DoEdit is checked against the
                     // register, because the old amount has already left it. For example, old 500
                     // and new 800 need 300 available.
-                    if ((decimal)Math.Abs((long)nebAmount.Value - _oldAmount) > nebAccount.Value)
+                    if ((long)nebAmount.Value - _oldAmount > 0 && (decimal)((long)nebAmount.Value - _oldAmount) > nebAccount.Value)
                     {
                         MyMessageBox.Show("موجودی صندوق کافی نمیباشد", "خطا", MyMessageBoxIcon.Information);
                         return;
