@@ -223,7 +223,11 @@ namespace ValvoTo.UserControls.Order
             {
                 if (exgrxWithNavigationUserControl1.ExtendedGridEXView.CurrentRow.Table.Columns[GetOrderClass.Fields.GetOrderID.ToString()] != null)
                     SelectedRowID = new Guid(exgrxWithNavigationUserControl1.ExtendedGridEXView.CurrentRow.Cells[GetOrderClass.Fields.GetOrderID.ToString()].Value.ToString());
+                else
+                    SelectedRowID = Guid.Empty;
             }
+            else
+                SelectedRowID = Guid.Empty;
             #endregion
 
             // If no row is selected, reading SelectedRowID shows the warning and nothing is
@@ -260,9 +264,8 @@ namespace ValvoTo.UserControls.Order
                     currentDateString = items[2].PadLeft(2, '0') + "/" + items[1].PadLeft(2, '0') + "/" + items[0];
                 }
 
-                // The amount and description come from the edit panel, which DoEdit fills from the
-                // current row. They do not come from the grid cells.
-                string txt = "مبلغ (" + nebAmount.RealText + ") ریال نقدی در تاریخ (" + currentDateString + ") دریافت گردید.";
+                // The amount and description come from the grid cells of the current row.
+                string txt = "مبلغ (" + exgrxWithNavigationUserControl1.ExtendedGridEXView.MainGridEX.CurrentRow.Cells[GetOrderClass.Fields.Amount.ToString()].Text + ") ریال نقدی در تاریخ (" + currentDateString + ") دریافت گردید.";
                 // In Toman pricing, only the currency word changes. The number is printed as
                 // entered.
                 if (SaleSettingsClass.PriceType == SaleSettingsClass.PriceTypeEnum.Toman)
@@ -278,7 +281,7 @@ namespace ValvoTo.UserControls.Order
                                                     PersonnelID,
                                                     CourierID,
                                                     txt,
-                                                    txtDescription.Text);
+                                                    exgrxWithNavigationUserControl1.ExtendedGridEXView.MainGridEX.CurrentRow.Cells[GetOrderClass.Fields.Description.ToString()].Text);
             }
 
             // The toolbar returns to None without clearing the form.
