@@ -68,8 +68,8 @@ namespace ValvoTo.UserControls.Sale
                             break;
                         }
                     }
-                    // The stock check here is passed the current count plus one.
-                    if (CheckCount((double)mCount + 1, _negativCount, _totalCount, _selectedGood))
+                    // The stock check here is passed the current count plus the typed count.
+                    if (CheckCount((double)(mCount + goodTextBox.Count), _negativCount, _totalCount, _selectedGood))
                     {
                         mCount += goodTextBox.Count;
                         drs[0][GridColumnsName.MainCount.ToString()] = mCount;
@@ -141,8 +141,11 @@ namespace ValvoTo.UserControls.Sale
                             // A new row is priced for a quantity of 1. If the list gives -1, the
                             // default sale price property is used instead.
                             price = GetPriceOfList(unitID, 1);
-                            newRow[GridColumnsName.UnitPrice.ToString()] = price;
-                            newRow[GridColumnsName.BaseUnitPrice.ToString()] = price;
+                            if (price != -1)
+                            {
+                                newRow[GridColumnsName.UnitPrice.ToString()] = price;
+                                newRow[GridColumnsName.BaseUnitPrice.ToString()] = price;
+                            }
                         }
                         if (price == -1)
                         {
