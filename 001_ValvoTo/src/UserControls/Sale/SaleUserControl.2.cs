@@ -183,9 +183,9 @@ namespace ValvoTo.UserControls.Sale
                             // count checks during the load run with negative-count handling turned
                             // on.
                             this._negativCount = true;
-                            // The entered text is placed inside the filter string as it is, so a
-                            // quote in it changes the filter expression.
-                            DataRow[] cartRows = this._dtBarcodeScanerCartIDs.Select(BarcodeScanerIDCartsClass.Fields.Pony.ToString() + " = '" + this.goodTextBox.Text + "'");
+                            // Quotes in the entered text are doubled so they stay part of the
+                            // filter value.
+                            DataRow[] cartRows = this._dtBarcodeScanerCartIDs.Select(BarcodeScanerIDCartsClass.Fields.Pony.ToString() + " = '" + this.goodTextBox.Text.Replace("'", "''") + "'");
                             if (cartRows.Length != 0)
                             {
                                 this._cartIDForPony = (Guid)cartRows[0][BarcodeScanerIDCartsClass.Fields.ID.ToString()];
@@ -664,6 +664,7 @@ namespace ValvoTo.UserControls.Sale
                     // The count is first reset to the main-unit count, so the chosen unit's
                     // equivalent is applied to the base amount and not to an already converted
                     // one.
+                    object previousCount = dataRows[0][GridColumnsName.Count.ToString()];
                     dataRows[0][GridColumnsName.Count.ToString()] = dataRows[0][GridColumnsName.MainCount.ToString()];
                     if (e.Column.DropDown != null && e.Column.DropDown.SelectedItems.Count > 0)
                     {
@@ -694,7 +695,10 @@ namespace ValvoTo.UserControls.Sale
                                                 // If the converted count fails the stock check, this
                                                 // unit is skipped and the row is left as it was.
                                                 if (!this.CheckCount(equivalent * doubleCount, this._negativCount, this._totalCount, this._selectedGood))
+                                                {
+                                                    dataRows[0][GridColumnsName.Count.ToString()] = previousCount;
                                                     continue;
+                                                }
                                                 double resCount = equivalent * doubleCount;
                                                 dataRows[0][GridColumnsName.MainCount.ToString()] = resCount;
                                                 dataRows[0][GridColumnsName.Unit.ToString()] = unit.ObjectValue.GoodName;
@@ -712,6 +716,7 @@ namespace ValvoTo.UserControls.Sale
                                                 this.cmbSalePrices.SelectedValue = equivalentID;
                                                 break;
                                             }
+                                            dataRows[0][GridColumnsName.Count.ToString()] = previousCount;
                                             MyMessageBoxNamespace.MyMessageBox.Show("مقدار معادل این واحد تعیین نشده است لطفا کالا را در فرم تعریف کالا ویرایش کرده و مجددا ذخیره نمایید", "مقدار معادل",
                                                     MyMessageBoxNamespace.MyMessageBoxIcon.Warning);
                                         }
