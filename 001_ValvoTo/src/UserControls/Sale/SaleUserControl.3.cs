@@ -652,6 +652,7 @@ namespace ValvoTo.UserControls.Sale
 
         private void tsmCopy_Click(object sender, EventArgs e)
         {
+            if (string.IsNullOrEmpty(lblCode.Text)) return;
             Clipboard.SetText(lblCode.Text);
         }
 
