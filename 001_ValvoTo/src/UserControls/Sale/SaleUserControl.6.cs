@@ -146,6 +146,7 @@ namespace ValvoTo.UserControls.Sale
             if (_isOrder)
             {
                 grxPersonnelPercent.DataSource = cmbSellers.DataSource = null;
+                _bRaiseEvents = true;
                 return;
             }
 
