@@ -399,9 +399,9 @@ namespace ValvoTo.UserControls.Sale
                         }
                     }
 
-                    // The stock check uses the existing count plus one. After it passes,
-                    // goodTextBox.Count is added to the row.
-                    if (CheckCount((double)foundedGoodCount + 1, _negativCount, _totalCount, _selectedGood))
+                    // The stock check uses the existing count plus goodTextBox.Count. After it
+                    // passes, goodTextBox.Count is added to the row.
+                    if (CheckCount((double)foundedGoodCount + (double)goodTextBox.Count, _negativCount, _totalCount, _selectedGood))
                     {
                         foundedGoodCount += goodTextBox.Count;
                         foundedGoods[0][GridColumnsName.MainCount.ToString()] = foundedGoodCount;
@@ -469,8 +469,11 @@ namespace ValvoTo.UserControls.Sale
                         if (_dtPriceList != null && _dtPriceList.Rows.Count > 0)
                         {
                             priceOfList = GetPriceOfList(unitID, 1);
-                            dr[GridColumnsName.UnitPrice.ToString()] = priceOfList;
-                            dr[GridColumnsName.BaseUnitPrice.ToString()] = priceOfList;
+                            if (priceOfList != -1)
+                            {
+                                dr[GridColumnsName.UnitPrice.ToString()] = priceOfList;
+                                dr[GridColumnsName.BaseUnitPrice.ToString()] = priceOfList;
+                            }
                         }
                         if (priceOfList == -1)
                         {
