@@ -36,7 +36,7 @@ namespace ValvoTo.UserControls.Sale
                 // A price column chosen in the combo takes priority over the good's plain unit
                 // price property.
                 if (cmbSalePrices.SelectedValue != null)
-                    long.TryParse(_selectedGood.Properties[(Guid) cmbSalePrices.SelectedValue].Value.ToString(),
+                    long.TryParse(_selectedGood.Properties[(Guid) cmbSalePrices.SelectedValue]?.Value?.ToString(),
                         out goodPrice);
                 else if (_selectedGood.Properties[BaseObjects.GoodUnitPricePropertyID] != null &&
                          _selectedGood.Properties[BaseObjects.GoodUnitPricePropertyID].Value != null)
