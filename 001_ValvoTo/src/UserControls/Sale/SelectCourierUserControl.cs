@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -53,7 +54,7 @@ namespace ValvoTo.UserControls.Sale
                 long n;
                 // Returns 0 when the label text, with its commas removed, does not parse as a
                 // long.
-                long.TryParse(lblReminderCredit.Text.Replace(",", ""), out n);
+                long.TryParse(lblReminderCredit.Text.Replace(",", ""), NumberStyles.Integer | NumberStyles.AllowTrailingSign, CultureInfo.InvariantCulture, out n);
                 return n;
             }
         }
@@ -297,6 +298,11 @@ namespace ValvoTo.UserControls.Sale
             if (methodReturn.WorkProperly)
             {
                 methodReturn = CourierDocsClass.Insert((Guid)cmbCourier.SelectedValue, _saleHeaderDocID, _totalDocAmount);
+                if (!methodReturn.WorkProperly)
+                {
+                    // The invoice goes back to the original courier when the insert fails.
+                    CourierDocsClass.Insert(_courierID, _saleHeaderDocID, _totalDocAmount);
+                }
             }
 
             if (methodReturn.WorkProperly)
