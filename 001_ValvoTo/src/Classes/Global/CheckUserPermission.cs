@@ -23,14 +23,14 @@ namespace ValvoTo.Classes.Global
                     // the same by dropping the cache.
                     if (_currentUserPermissions == null || ForceRefresh)
                     {
-                        _currentUserPermissions = new DataTable();
+                        DataTable dtLoaded = new DataTable();
                         SqlConnection conn=new SqlConnection(DataBaseClass.ConnectionString);
                         SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("EXEC [dbo].[GetUserPermissions] @UserID = @UserID", conn);
                         sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@UserID", ValvoToUtilityClass.CurrentUserID.ToString());
-                        // If Fill throws, the field already holds the new empty table, so later
-                        // reads return it without retrying and every non-admin check is denied
-                        // until a reset.
-                        sqlDataAdapter.Fill(_currentUserPermissions);
+                        // The table is kept only after Fill succeeds; if Fill throws, the next
+                        // read tries again.
+                        sqlDataAdapter.Fill(dtLoaded);
+                        _currentUserPermissions = dtLoaded;
                         ForceRefresh = false;
                     }
 
