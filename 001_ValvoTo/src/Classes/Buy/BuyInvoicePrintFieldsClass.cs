@@ -89,20 +89,28 @@ namespace ValvoTo.Classes.Buy
                             {
                                 decimal realCount;
                                 decimal.TryParse(dS.Tables[1].Rows[i]["Count"].ToString(), out realCount);
-                                decimal returnCount;
-                                decimal.TryParse(dtRI.Rows[0][SaleReturnDetailClass.Fields.Count.ToString()].ToString(), out returnCount);
+                                decimal returnCount = 0;
+                                foreach (DataRow returnRow in dtRI.Rows)
+                                {
+                                    decimal oneReturnCount;
+                                    decimal.TryParse(returnRow[SaleReturnDetailClass.Fields.Count.ToString()].ToString(), out oneReturnCount);
+                                    returnCount += oneReturnCount;
+                                }
                                 // On a partial return the line keeps the rest, e.g. 10 bought, 3
                                 // returned at unit price 50,000 leaves 7 with total 350,000; the
-                                // stored return amount is added to the returned total.
+                                // stored return amounts are added to the returned total.
                                 if (realCount > returnCount)
                                 {
                                     dS.Tables[1].Rows[i][SaleDetailDocClass.Fields.Count.ToString()] = realCount - returnCount;
                                     Int64 unitPrice;
                                     Int64.TryParse(dS.Tables[1].Rows[i][SaleDetailDocClass.Fields.UnitPrice.ToString()].ToString(), out unitPrice);
                                     dS.Tables[1].Rows[i][SaleDetailDocClass.Fields.TotalPrice.ToString()] = ((decimal)unitPrice * (realCount - returnCount));
-                                    Int64 returnPrice;
-                                    Int64.TryParse(dtRI.Rows[0][SaleReturnDetailClass.Fields.Amount.ToString()].ToString(), out returnPrice);
-                                    totalReturnPrice += returnPrice;
+                                    foreach (DataRow returnRow in dtRI.Rows)
+                                    {
+                                        Int64 returnPrice;
+                                        Int64.TryParse(returnRow[SaleReturnDetailClass.Fields.Amount.ToString()].ToString(), out returnPrice);
+                                        totalReturnPrice += returnPrice;
+                                    }
                                     // A partly returned line is printed; a fully returned one, or
                                     // one with no return record, only adds its total to the
                                     // returned amount.

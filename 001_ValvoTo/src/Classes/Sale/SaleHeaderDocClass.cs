@@ -1707,7 +1707,12 @@ namespace ValvoTo.Classes.Sale
                         {
                             var dtDocDetail = SaleReturnDetailClass.GetDocDetail((Guid)dtDetails.Rows[i][SaleDetailDocClass.Fields.DetailID.ToString()]);
                             if (dtDocDetail != null && dtDocDetail.Rows.Count > 0)
-                                decimal.TryParse(dtDocDetail.Rows[0][SaleReturnDetailClass.Fields.Count.ToString()].ToString(), out count2);
+                                foreach (DataRow returnRow in dtDocDetail.Rows)
+                                {
+                                    decimal oneCount;
+                                    decimal.TryParse(returnRow[SaleReturnDetailClass.Fields.Count.ToString()].ToString(), out oneCount);
+                                    count2 += oneCount;
+                                }
                         }
                         decimal count;
                         decimal.TryParse(dtDetails.Rows[i][SaleDetailDocClass.Fields.Count.ToString()].ToString(), out count);
