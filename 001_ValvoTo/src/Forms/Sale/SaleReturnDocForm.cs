@@ -1460,16 +1460,16 @@ namespace ValvoTo.Forms.Sale
         {
             // The shared instance is disposed and cleared here, so the next Constructor call
             // builds a fresh form.
-            if (_SaleReturnDocFormInstance != null)
+            if (_SaleReturnDocFormInstance == this)
             {
                 _SaleReturnDocFormInstance.Dispose(true);
+                _SaleReturnDocFormInstance = null;
             }
 
             if (this._dtReturnGoods != null)
             {
                 this._dtReturnGoods.Dispose();
             }
-            _SaleReturnDocFormInstance = null;
             base.OnClosed(e);
         }
 
