@@ -172,7 +172,7 @@ namespace ValvoTo.Forms.GoodTag
                         {
                             Good good = _gc[i];
                             long priceValue = 0;
-                            if (cmbSalePrices.SelectedValue is Guid && good.Properties[(Guid)cmbSalePrices.SelectedValue].Value != null)
+                            if (cmbSalePrices.SelectedValue is Guid && good.Properties[(Guid)cmbSalePrices.SelectedValue]?.Value != null)
                             {
                                 // A value that is not a whole number leaves priceValue at 0.
                                 long.TryParse(good.Properties[(Guid)cmbSalePrices.SelectedValue].Value.ToString(), out priceValue);
@@ -702,7 +702,7 @@ namespace ValvoTo.Forms.GoodTag
                 if (good != null && cmbSalePrices.SelectedValue is Guid)
                 {
                     long minPriceValue = 0;
-                    if (good.Properties[(Guid)cmbSalePrices.SelectedValue].Value != null)
+                    if (good.Properties[(Guid)cmbSalePrices.SelectedValue]?.Value != null)
                     {
                         long.TryParse(good.Properties[(Guid)cmbSalePrices.SelectedValue].Value.ToString(), out minPriceValue);
                     }

@@ -57,7 +57,7 @@ namespace ValvoTo.Forms.GoodTag
                         long price = 0;
                         // The unboxing cast needs a Guid selected in cmbSalePrices. It throws on
                         // null or any other type.
-                        if (good.Properties[(Guid) cmbSalePrices.SelectedValue].Value != null)
+                        if (good.Properties[(Guid) cmbSalePrices.SelectedValue]?.Value != null)
                             long.TryParse(good.Properties[(Guid) cmbSalePrices.SelectedValue].Value.ToString(), out price);
                         // Goods are laid out three per row. For example, 7 goods give 3 rows, and
                         // the last row fills only GoodName1 and Price1.
