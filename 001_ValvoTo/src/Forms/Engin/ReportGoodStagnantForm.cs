@@ -195,7 +195,7 @@ namespace ValvoTo.Forms.Engin
 			bool DeleteDone = false;
 			// Ticked rows are deleted one at a time. A failed delete shows a warning and moves on
 			// to the next row, so earlier deletions are not undone.
-			foreach (GridEXRow gridExRow in extendedGridEXView1.MainGridEX.GetRows())
+			foreach (GridEXRow gridExRow in extendedGridEXView1.MainGridEX.GetDataRows())
 			{
 				bool select = false;
 				if (gridExRow.Cells["Select"].Value != null)

@@ -172,7 +172,7 @@ namespace ValvoTo.Forms.Store
                 // SelectedIDs stays null until this button is used, so closing through the toolbar
                 // leaves it null.
                 SelectedIDs = new ArrayList();
-                foreach (GridEXRow item in extendedGridEXView1.MainGridEX.GetRows())
+                foreach (GridEXRow item in extendedGridEXView1.MainGridEX.GetDataRows())
                 {
                     bool isSelected = false;
                     // A row whose Select cell is null or cannot be parsed counts as not ticked.
