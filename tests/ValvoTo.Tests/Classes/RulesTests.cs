@@ -38,6 +38,9 @@ namespace ValvoTo.Tests.Classes
             Assert.Equal("1403/01/01  09:05", persian);
 
             DateTime date = DateTime.MinValue;
+            // The program's own text, with its two spaces, reads back to the same time.
+            Assert.True(ConvertDate.ConvertPersianDateToDominiDate(persian, ref date));
+            Assert.Equal(new DateTime(2024, 3, 20, 9, 5, 0), date.AddSeconds(-date.Second));
             Assert.True(ConvertDate.ConvertPersianDateToDominiDate("1402/12/29 14:30", ref date));
             Assert.Equal(new DateTime(2024, 3, 19, 14, 30, 0), date.AddSeconds(-date.Second));
             Assert.True(ConvertDate.ConvertPersianDateToDominiDate("1403/1/5", ref date));
