@@ -66,6 +66,23 @@ namespace ValvoTo.Tests.Printing
         }
 
         [Fact]
+        public void CardPayment_SamanKishTerminalApprovesOneAmountAndDeclinesAnother()
+        {
+            using (var terminal = new PosTerminalStandIn("150000", "51"))
+            using (var w = new ProgramWindows())
+            {
+                // An approved payment is told as nothing; a declined one by its code.
+                POSBanksClass.SendPriceToSamanKish(150000, "127.0.0.1:" + terminal.Port);
+                ProgramWindows.Pump(300);
+                Assert.Empty(w.Messages);
+
+                POSBanksClass.SendPriceToSamanKish(99000, "127.0.0.1:" + terminal.Port);
+                Assert.True(PumpUntil(() => w.Messages.Count > 0));
+                Assert.Equal("سامان کیش: ارتباط برقرار نشد، کد خطا: 51", w.Messages.Single());
+            }
+        }
+
+        [Fact]
         public void CardPayment_TerminalNotAnswering_IsToldAsWrongIpOrPort()
         {
             int port;
