@@ -707,7 +707,7 @@ namespace ValvoTo.Forms.GoodTag
                         long.TryParse(good.Properties[(Guid)cmbSalePrices.SelectedValue].Value.ToString(), out minPriceValue);
                     }
                     decimal maxDiscount = new decimal(0);
-                    if (good.Properties[BaseObjects.GoodDiscountPropertyID].Value != null)
+                    if (good.Properties[BaseObjects.GoodDiscountPropertyID]?.Value != null)
                     {
                         decimal.TryParse(good.Properties[BaseObjects.GoodDiscountPropertyID].Value.ToString(), out maxDiscount);
                     }
