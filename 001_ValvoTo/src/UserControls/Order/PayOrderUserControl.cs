@@ -194,6 +194,10 @@ namespace ValvoTo.UserControls.Order
             if (exgrxWithNavigationUserControl1.ExtendedGridEXView.CurrentRow != null)
                 if (exgrxWithNavigationUserControl1.ExtendedGridEXView.CurrentRow.Table.Columns[PayOrderClass.Fields.PayOrderID.ToString()] != null)
                     SelectedRowID = new Guid(exgrxWithNavigationUserControl1.ExtendedGridEXView.CurrentRow.Cells[PayOrderClass.Fields.PayOrderID.ToString()].Value.ToString());
+                else
+                    SelectedRowID = Guid.Empty;
+            else
+                SelectedRowID = Guid.Empty;
 
             if (SelectedRowID != Guid.Empty)
             {
@@ -225,6 +229,11 @@ namespace ValvoTo.UserControls.Order
                 if (parts.Length == 3)
                     date = parts[2].PadLeft(2, '0') + "/" + parts[1].PadLeft(2, '0') + "/" + parts[0];
                 
+                // The amount and description come from the entry fields, which DoEdit fills from
+                // the selected row.
+                _showSelectOrderDocMessage = false;
+                DoEdit(false);
+                _showSelectOrderDocMessage = true;
                 string desc = "مبلغ (" + nebAmount.RealText + ") ریال حواله در تاریخ (" + date + ") پرداخت گردید.";
 
                 // The receipt text names the Rial currency unit. When prices are kept in Toman,
