@@ -234,7 +234,7 @@ namespace ValvoTo.UserControls.Sale
                         // The remaining credit comes from the label text with its separators
                         // removed. When editing, the credit this invoice already used is added
                         // back so it can be reused.
-                        long.TryParse(lblReminderCredit.Text.Replace(",", ""), out Aghsat);
+                        long.TryParse(lblReminderCredit.Text.Replace(",", ""), System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowTrailingSign, System.Globalization.CultureInfo.InvariantCulture, out Aghsat);
                         if (_isEdit)
                         {
                             Aghsat += GetPayByCredit(_headerDocID);
