@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using ValvoTo.Classes.Global;
@@ -52,7 +51,6 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                 // The lines share one transaction, and their ledger credits are posted only after
                 // it commits. If a later line fails, no line or posting stays stored.
                 tran = con.BeginTransaction();
-                List<Tuple<long, Guid>> credits = new List<Tuple<long, Guid>>();
                 for (int i = 0; i < dtDetails.Rows.Count; i++)
                 {
                     int rowNumber = (int) dtDetails.Rows[i][UserControls.DebtorCreditorNotic.DebtorCreditorNoticUserControl.TableColumns.Row.ToString()];
@@ -104,9 +102,6 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                             {
                                 methodReturn.InsertedRowID = (Guid)idSqlRet.Value;
                                 methodReturn.WorkProperly = true;
-                                // For example, lines of 300 and 200 post credits of 300 and 200,
-                                // and later one debit of 500 for each party set.
-                                credits.Add(Tuple.Create(amountRow, ReventOutlayID));
                             }
                             else
                             {
@@ -126,9 +121,13 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                 // at its default, so whether the totals get posted depends on that default.
                 if (methodReturn.WorkProperly)
                 {
-                    foreach (Tuple<long, Guid> credit in credits)
+                    // For example, lines of 300 and 200 post credits of 300 and 200, and then one
+                    // debit of 500 for each party set.
+                    for (int i = 0; i < dtDetails.Rows.Count; i++)
                     {
-                        Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", 0, credit.Item1, 14, credit.Item2, 16, headerID, 0, Guid.Empty, Guid.Empty, false);
+                        long amountRow = (long) dtDetails.Rows[i][UserControls.DebtorCreditorNotic.DebtorCreditorNoticUserControl.TableColumns.Amount.ToString()];
+                        Guid ReventOutlayID = (Guid) dtDetails.Rows[i][UserControls.DebtorCreditorNotic.DebtorCreditorNoticUserControl.TableColumns.ReventOutlayID.ToString()];
+                        Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", 0, amountRow, 14, ReventOutlayID, 16, headerID, 0, Guid.Empty, Guid.Empty, false);
                     }
                     // Each non-empty party gets a debit for the whole amount. If more than one is
                     // set, the total is debited more than once.
