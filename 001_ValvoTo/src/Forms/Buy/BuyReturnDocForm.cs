@@ -54,16 +54,16 @@ namespace ValvoTo.Forms.Buy
 
         protected override void OnClosed(EventArgs e)
         {
-            if (_buyReturnDocFormInstance != null && _buyReturnDocFormInstance == this)
-                _buyReturnDocFormInstance.Dispose(true);
-
-            if (this._dtReturnGoods != null)
-                this._dtReturnGoods.Dispose();
-
             // Clearing the static reference lets the next Constructor call build a fresh form
             // after this one closes.
             if (_buyReturnDocFormInstance == this)
+            {
+                _buyReturnDocFormInstance.Dispose(true);
                 _buyReturnDocFormInstance = null;
+            }
+
+            if (this._dtReturnGoods != null)
+                this._dtReturnGoods.Dispose();
             base.OnClosed(e);
         }
 

@@ -803,7 +803,7 @@ namespace ValvoTo.Forms.CS
 
         protected override void OnClosed(EventArgs e)
         {
-            if (_manageSupplierFormInstance != null && _manageSupplierFormInstance == this)
+            if (_manageSupplierFormInstance == this)
             {
                 _manageSupplierFormInstance.Dispose();
                 _manageSupplierFormInstance = null;
