@@ -501,6 +501,10 @@ namespace ValvoTo.UserControls.Sale
                     }
                     CreateButton(isGroup: false);
                 }
+                else
+                {
+                    ClearList(isGroup: false);
+                }
             }
             catch (Exception ex)
             {
