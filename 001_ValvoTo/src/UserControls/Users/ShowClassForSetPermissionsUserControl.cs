@@ -519,8 +519,9 @@ namespace ValvoTo.UserControls.Users
             MyTreeNodeForSetPermissionsClass ptn = treeNode.Parent as MyTreeNodeForSetPermissionsClass;
             if (ptn != null)
             {
-                // Runs for both check and uncheck, but GetRelations only ever grants.
-                GetRelations(ptn.ClassesName, treeNodeNature);
+                // Relation rows are applied only when the right is granted.
+                if (treeNode.Checked)
+                    GetRelations(ptn.ClassesName, treeNodeNature);
                 TreeNodeNature tnn = (TreeNodeNature)(treeNode.Tag is TreeNodeNature ? (int)((TreeNodeNature)treeNode.Tag) : (int)TreeNodeNature.None);
                 // Update or Delete implies view. Granting either one also checks the Select leaf
                 // of the same module.
