@@ -637,6 +637,7 @@ namespace Dibal.S500
         public void Start(DibalScale[] myScales, bool continuous)
         {
             exportContinuous = continuous;
+            cancel = false;
             oExportScaleThread = new Thread[myScales.Length];
             for (int i = 0; i < myScales.Length; i++)
             {
