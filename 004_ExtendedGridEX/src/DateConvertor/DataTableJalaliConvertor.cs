@@ -236,9 +236,13 @@ namespace DateConvertor
                 {
                     foreach (DataColumn column in dataTable.Columns)
                     {
-                        // Every column is scanned, not just string columns, so any value whose
-                        // ToString has two slashes is also tried. Writing text back into a column
-                        // that is not a string column may fail or be converted back.
+                        // Every column but DateTime columns is scanned, not just string columns, so
+                        // any value whose ToString has two slashes is also tried. Writing text back
+                        // into a column that is not a string column may fail or be converted back.
+                        if (column.DataType == typeof(DateTime))
+                        {
+                            continue;
+                        }
                         string cellValue = row[column].ToString();
                         // A cheap check first: only text with exactly two slashes, such as
                         // "2020/05/17", is tried as a date. Plain numbers and dash-separated dates
@@ -283,6 +287,10 @@ namespace DateConvertor
                 {
                     foreach (DataColumn column in dataTable.Columns)
                     {
+                        if (column.DataType == typeof(DateTime))
+                        {
+                            continue;
+                        }
                         string cellValue = row[column].ToString();
                         if (IsDateTimeFormatString(cellValue))
                         {
