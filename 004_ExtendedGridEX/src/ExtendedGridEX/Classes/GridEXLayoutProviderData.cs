@@ -120,11 +120,13 @@ namespace ExtendedGridEX.Classes
                 if (!File.Exists(sConnFile))
                     return null;
 
-                Stream stream = new FileStream(sConnFile, FileMode.Open, FileAccess.Read, FileShare.Read);
-                Dictionary <KeyInfo, List<GridEXLayoutInfo>> obj = (Dictionary<KeyInfo, List<GridEXLayoutInfo>>)formatter.Deserialize(stream);
+                using (Stream stream = new FileStream(sConnFile, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    Dictionary <KeyInfo, List<GridEXLayoutInfo>> obj = (Dictionary<KeyInfo, List<GridEXLayoutInfo>>)formatter.Deserialize(stream);
                 
-                stream.Close();
-                return obj;
+                    stream.Close();
+                    return obj;
+                }
             }
             catch (Exception ex)
             {
@@ -221,14 +223,61 @@ namespace ExtendedGridEX.Classes
             {
                 // Generic names carry their arguments in brackets. For example,
                 // "System.Collections.Generic.List`1[[...]]" is checked as
-                // "System.Collections.Generic.List`1".
+                // "System.Collections.Generic.List`1", and each argument inside is checked the same way.
                 int bracket = requestedType.IndexOf('[');
                 string baseName = bracket >= 0 ? requestedType.Substring(0, bracket) : requestedType;
-                if (allowedSystemTypes.Contains(baseName) || allowedGenericTypes.Contains(baseName))
+                if ((allowedSystemTypes.Contains(baseName) || allowedGenericTypes.Contains(baseName))
+                    && AreTypeArgumentsAllowed(requestedType, ownAssembly))
                     return null;
             }
 
             throw new SerializationException("Type is not allowed: " + requestedType);
+        }
+
+        private static bool AreTypeArgumentsAllowed(string typeName, string ownAssembly)
+        {
+            int depth = 0, start = -1;
+            for (int i = 0; i < typeName.Length; i++)
+            {
+                char c = typeName[i];
+                if (c == '[')
+                {
+                    depth++;
+                    if (depth == 2) start = i + 1;
+                }
+                else if (c == ']')
+                {
+                    if (depth == 2 && !IsTypeArgumentAllowed(typeName.Substring(start, i - start), ownAssembly))
+                        return false;
+                    depth--;
+                }
+            }
+            return true;
+        }
+
+        private static bool IsTypeArgumentAllowed(string argument, string ownAssembly)
+        {
+            int depth = 0;
+            for (int i = 0; i < argument.Length; i++)
+            {
+                char c = argument[i];
+                if (c == '[') depth++;
+                else if (c == ']') depth--;
+                else if (c == ',' && depth == 0)
+                {
+                    string typeName = argument.Substring(0, i).Trim();
+                    string assembly = argument.Substring(i + 1).Split(',')[0].Trim();
+                    if (assembly == ownAssembly)
+                        return AreTypeArgumentsAllowed(typeName, ownAssembly);
+                    if (assembly != "mscorlib")
+                        return false;
+                    int bracket = typeName.IndexOf('[');
+                    string baseName = bracket >= 0 ? typeName.Substring(0, bracket) : typeName;
+                    return (allowedSystemTypes.Contains(baseName) || allowedGenericTypes.Contains(baseName))
+                        && AreTypeArgumentsAllowed(typeName, ownAssembly);
+                }
+            }
+            return false;
         }
     }
 
