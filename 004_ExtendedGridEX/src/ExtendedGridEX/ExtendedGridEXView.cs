@@ -253,6 +253,7 @@ namespace ExtendedGridEX
         public void SetDataSource(System.Data.DataSet dataSource, String dataMember, int dataSourceLayoutIndex)
         {
             this.gridEXView1.SetDataSource(dataSource, dataMember, dataSourceLayoutIndex);
+            this.SetControlsEnabels();
         }
         /// <summary>
         /// Binding a DataSet with a relation gives a master-detail grid. The expand toggle is shown
