@@ -932,7 +932,7 @@ namespace ExtendedGridEX
         /// With a DataSet that has a relation, returns a flat join of the first relation's parent
         /// and child tables. Each parent is paired with every child whose first child key equals
         /// the first parent key, and a parent with no children yields no row. Otherwise it copies
-        /// the root table's columns and the grid's current rows.
+        /// the root table's columns, those of a single child table, and the grid's current rows.
         /// </summary>
         public DataTable GetDataTableOfRootTable(bool addOnlyVisableColumn)
         {
@@ -982,19 +982,19 @@ namespace ExtendedGridEX
                         }
                     }
                     if (MainGridEX.RootTable.ChildTables != null && mainGridEX.RootTable.ChildTables.Count == 1 && mainGridEX.RootTable.ChildTables[0] != null) {
-                        foreach (GridEXColumn gridEXColumn in gridEXTable.Columns) {
-                            if (!addOnlyVisableColumn || gridEXColumn.Visible) {
+                        foreach (GridEXColumn gridEXColumn in mainGridEX.RootTable.ChildTables[0].Columns) {
+                            if ((!addOnlyVisableColumn || gridEXColumn.Visible) && !dt.Columns.Contains(gridEXColumn.Key)) {
                                 dt.Columns.Add(gridEXColumn.Key, gridEXColumn.Type);
                                 dt.Columns[gridEXColumn.Key].Caption = gridEXColumn.Caption;
                             }
                         }
                     }
-                    // Cells are read by DataTable column name, so every column added above must
-                    // exist as a grid column with that key.
+                    // Cells are read by DataTable column name. A root row has no cell for a column
+                    // of the child table, which stays empty.
                     foreach (GridEXRow gridEXRow in MainGridEX.GetRows()) {
                         DataRow row = dt.NewRow();
                         foreach (DataColumn dc in dt.Columns) {
-                            row[dc.ColumnName] = gridEXRow.Cells[dc.ColumnName].Value;
+                            if (gridEXRow.Cells[dc.ColumnName] != null) row[dc.ColumnName] = gridEXRow.Cells[dc.ColumnName].Value;
                         }
                         dt.Rows.Add(row);
                     }
