@@ -61,6 +61,7 @@ namespace ElraLio
         /// </summary>
         ResultEventArgs SetResultEvent = null;
         WeightEventArgs SetWeightEvent = null;
+        readonly object TransactionLock = new object();
         #endregion
         
         /// <summary>
@@ -90,9 +91,9 @@ namespace ElraLio
                 CheckWeight.Interval = 100;
                 CheckWeight.Elapsed += CheckWeight_Elapsed;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                SetTheResultEvent(ex.Message);
+                throw;
             }
         }
 
@@ -183,18 +184,21 @@ namespace ElraLio
 
         internal void Connect()
         {
-            if (!TransactionDone)
+            lock (TransactionLock)
             {
-                SetTheResultEvent(FixStringResult.GetResultText(2));
-                return;
-            }
-            else if (SerialPort.IsOpen)
-            {
-                SetTheResultEvent(FixStringResult.GetResultText(1));
-                return;
-            }
+                if (!TransactionDone)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(2));
+                    return;
+                }
+                else if (SerialPort.IsOpen)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(1));
+                    return;
+                }
 
-            TransactionDone = false;
+                TransactionDone = false;
+            }
             string strresult = "";            
             try
             {
@@ -233,17 +237,20 @@ namespace ElraLio
         {
             // Unlike the other public methods this runs on the caller's thread, including the 200
             // ms wait.
-            if (!TransactionDone)
+            lock (TransactionLock)
             {
-                SetTheResultEvent(FixStringResult.GetResultText(2));
-                return;
+                if (!TransactionDone)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(2));
+                    return;
+                }
+                else if (!SerialPort.IsOpen)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(3));
+                    return;
+                }
+                TransactionDone = false;
             }
-            else if (!SerialPort.IsOpen)
-            {
-                SetTheResultEvent(FixStringResult.GetResultText(3));
-                return;
-            }
-            TransactionDone = false;
             try
             {
                 // Polling stops first, and the 200 ms wait lets a poll already in its 50 ms read
@@ -276,21 +283,24 @@ namespace ElraLio
 
         internal void SendCommand(KeyType keytype)
         {
-            if (!TransactionDone)
+            lock (TransactionLock)
             {
-                SetTheResultEvent(FixStringResult.GetResultText(2));
-                return;
+                if (!TransactionDone)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(2));
+                    return;
+                }
+                else if (!SerialPort.IsOpen)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(3));
+                    return;
+                }
+                TransactionDone = false;
             }
-            else if (!SerialPort.IsOpen)
-            {
-                SetTheResultEvent(FixStringResult.GetResultText(3));
-                return;
-            }
-            // Polling is stopped and given 100 ms to drain before the port is claimed, so a poll
-            // reply isn't read as the command echo.
+            // Polling is stopped and given 100 ms to drain before the command is written, so a
+            // poll reply isn't read as the command echo.
             CheckWeight.Enabled = false;
             Thread.Sleep(100);
-            TransactionDone = false;
             try
             {
                 string strresult = "";
@@ -450,9 +460,8 @@ namespace ElraLio
                 if (ResultEvent != null)
                     ResultEvent.Invoke(this, SetResultEvent); 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                SetTheResultEvent(ex.Message);
             }
         }
 
@@ -486,19 +495,22 @@ namespace ElraLio
 
         internal void SendResolation(Resolation res)
         {
-            if (!TransactionDone)
+            lock (TransactionLock)
             {
-                SetTheResultEvent(FixStringResult.GetResultText(2));
-                return;
-            }
-            else if (!SerialPort.IsOpen)
-            {
-                SetTheResultEvent(FixStringResult.GetResultText(3));
-                return;
+                if (!TransactionDone)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(2));
+                    return;
+                }
+                else if (!SerialPort.IsOpen)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(3));
+                    return;
+                }
+                TransactionDone = false;
             }
             CheckWeight.Enabled = false;
             Thread.Sleep(100);
-            TransactionDone = false;
             try
             {
                 string strresult = "";     
@@ -570,19 +582,22 @@ namespace ElraLio
 
         internal void SendManualTare(int tare)
         {
-            if (!TransactionDone)
+            lock (TransactionLock)
             {
-                SetTheResultEvent(FixStringResult.GetResultText(2));
-                return;
-            }
-            else if (!SerialPort.IsOpen)
-            {
-                SetTheResultEvent(FixStringResult.GetResultText(3));
-                return;
+                if (!TransactionDone)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(2));
+                    return;
+                }
+                else if (!SerialPort.IsOpen)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(3));
+                    return;
+                }
+                TransactionDone = false;
             }
             CheckWeight.Enabled = false;
             Thread.Sleep(100);
-            TransactionDone = false;
             try
             {
                 string strresult = "";
