@@ -186,12 +186,12 @@ namespace WelteNix
                 {
                     if (reorderList == true)
                         p.ID = ID;
-                    CopyPLUToBuffer(Buffer, p, ref i);
+                    AddPLUToBuffer(WelteNixDeviceCommand.PLU_Recive, Buffer, p, ref i);
 
-                    // Flushes once more than BufferSize - 100 bytes are used, so one record can
-                    // use at most about 100 bytes past that point. A longer barcode, code or name
-                    // overruns the buffer and throws. With BufferSize 1400 a record that starts at
-                    // offset 1299 may use 100 bytes; at 1300 the flush has already happened.
+                    // Flushes once more than BufferSize - 100 bytes are used. A record that does
+                    // not fit in the space left is sent in the next chunk instead. With BufferSize
+                    // 1400 a record that starts at offset 1299 may use 100 bytes; at 1300 the
+                    // flush has already happened.
                     if (i > (BufferSize - 100))
                     {
                         sendBytesCommand(WelteNixDeviceCommand.PLU_Recive, Buffer, i);
@@ -218,7 +218,7 @@ namespace WelteNix
                 int i = 0;
                 foreach (PLU p in PLUs)
                 {
-                    CopyPLUToBuffer(Buffer, p, ref i);
+                    AddPLUToBuffer(WelteNixDeviceCommand.PLU_Update, Buffer, p, ref i);
 
                     if (i > (BufferSize - 100))
                     {
@@ -246,7 +246,7 @@ namespace WelteNix
                 int i = 0;
                 foreach (PLU p in PLUs)
                 {
-                    CopyPLUToBuffer(Buffer, p, ref i);
+                    AddPLUToBuffer(WelteNixDeviceCommand.PLU_Recive, Buffer, p, ref i);
 
                     if (i > (BufferSize - 100))
                     {
@@ -263,6 +263,24 @@ namespace WelteNix
                 Server.Log(this, "ارتباط با ترازو مقدور نیست!");
         }
         //main functions
+
+        /// <summary>
+        /// The record is built apart first; when it does not fit in the space left, the buffer is
+        /// sent and the record starts the next chunk.
+        /// </summary>
+        private void AddPLUToBuffer(WelteNixDeviceCommand command, byte[] buffer, PLU p, ref int i)
+        {
+            byte[] record = new byte[BufferSize];
+            int r = 0;
+            CopyPLUToBuffer(record, p, ref r);
+            if (i + r > BufferSize)
+            {
+                sendBytesCommand(command, buffer, i);
+                i = 0;
+            }
+            Array.Copy(record, 0, buffer, i, r);
+            i += r;
+        }
 
         private void CopyPLUToBuffer(byte[] buffer, PLU p, ref int i)
         {
