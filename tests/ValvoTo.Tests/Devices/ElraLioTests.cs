@@ -89,6 +89,8 @@ namespace ValvoTo.Tests.Devices
         [Fact]
         public void PortThatCannotBeOpened_ReportsTheErrorAndStaysDisconnected()
         {
+            Assert.ThrowsAny<ArgumentException>(() => new PosScaleDevice("", 9600));
+
             PosScaleDevice missing = new PosScaleDevice("/dev/no-such-scale", 9600);
             string result = null;
             missing.ResultEvent += (s, e) => result = e.Result;

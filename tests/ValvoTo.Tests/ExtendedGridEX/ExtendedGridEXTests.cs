@@ -159,6 +159,13 @@ namespace ValvoTo.Tests.ExtendedGridEX
             Assert.Equal("1799/12/31", table.Rows[1]["Note"]);
             // Text already Jalali reads as a year before 1800 and stays.
             Assert.Equal("1399/02/28 10:30:05", table.Rows[0]["When"]);
+
+            // A date column is left to ConvertDateTimeCells: its cells keep their dates.
+            DataTable dates = new DataTable();
+            dates.Columns.Add("When", typeof(DateTime));
+            dates.Rows.Add(new DateTime(2020, 5, 17));
+            DataTableJalaliConvertor.ConvertStringCells(ref dates);
+            Assert.Equal(new DateTime(2020, 5, 17), dates.Rows[0]["When"]);
         }
 
         [Fact]
@@ -215,6 +222,12 @@ namespace ValvoTo.Tests.ExtendedGridEX
 
                 DataTable flat = view.MainGridEXView.GetDataTableOfRootTable(true);
                 Assert.Equal(new[] { "Ali Tea", "Ali Rice", "Reza Salt" }, flat.Rows.Cast<DataRow>().Select(r => r["Customer"] + " " + r["Good"]));
+
+                // The header table bound alone keeps its one child table but has no relation of a data set to join by.
+                view.SetDataSource(header);
+                flat = view.MainGridEXView.GetDataTableOfRootTable(true);
+                Assert.Equal(new[] { "HeaderID", "Customer", "HeaderDocID", "Good" }, flat.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                Assert.Equal(new[] { "Ali", "Reza" }, flat.Rows.Cast<DataRow>().Select(r => r["Customer"]));
             }
         }
 
