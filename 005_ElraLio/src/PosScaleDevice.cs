@@ -237,20 +237,8 @@ namespace ElraLio
         {
             // Unlike the other public methods this runs on the caller's thread, including the 200
             // ms wait.
-            lock (TransactionLock)
-            {
-                if (!TransactionDone)
-                {
-                    SetTheResultEvent(FixStringResult.GetResultText(2));
-                    return;
-                }
-                else if (!SerialPort.IsOpen)
-                {
-                    SetTheResultEvent(FixStringResult.GetResultText(3));
-                    return;
-                }
-                TransactionDone = false;
-            }
+            if (!BeginTransaction())
+                return;
             try
             {
                 // Polling stops first, and the 200 ms wait lets a poll already in its 50 ms read
@@ -283,20 +271,8 @@ namespace ElraLio
 
         internal void SendCommand(KeyType keytype)
         {
-            lock (TransactionLock)
-            {
-                if (!TransactionDone)
-                {
-                    SetTheResultEvent(FixStringResult.GetResultText(2));
-                    return;
-                }
-                else if (!SerialPort.IsOpen)
-                {
-                    SetTheResultEvent(FixStringResult.GetResultText(3));
-                    return;
-                }
-                TransactionDone = false;
-            }
+            if (!BeginTransaction())
+                return;
             // Polling is stopped and given 100 ms to drain before the command is written, so a
             // poll reply isn't read as the command echo.
             CheckWeight.Enabled = false;
@@ -449,6 +425,30 @@ namespace ElraLio
         }
 
         /// <summary>
+        /// Claims the open port for one transaction under the lock, so two callers cannot both
+        /// pass the check; reports code 2 while another transaction holds it and 3 while it is
+        /// closed.
+        /// </summary>
+        bool BeginTransaction()
+        {
+            lock (TransactionLock)
+            {
+                if (!TransactionDone)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(2));
+                    return false;
+                }
+                else if (!SerialPort.IsOpen)
+                {
+                    SetTheResultEvent(FixStringResult.GetResultText(3));
+                    return false;
+                }
+                TransactionDone = false;
+                return true;
+            }
+        }
+
+        /// <summary>
         /// Raises on whichever thread called, usually a worker thread, so UI handlers must marshal
         /// themselves.
         /// </summary>
@@ -495,20 +495,8 @@ namespace ElraLio
 
         internal void SendResolation(Resolation res)
         {
-            lock (TransactionLock)
-            {
-                if (!TransactionDone)
-                {
-                    SetTheResultEvent(FixStringResult.GetResultText(2));
-                    return;
-                }
-                else if (!SerialPort.IsOpen)
-                {
-                    SetTheResultEvent(FixStringResult.GetResultText(3));
-                    return;
-                }
-                TransactionDone = false;
-            }
+            if (!BeginTransaction())
+                return;
             CheckWeight.Enabled = false;
             Thread.Sleep(100);
             try
@@ -582,20 +570,8 @@ namespace ElraLio
 
         internal void SendManualTare(int tare)
         {
-            lock (TransactionLock)
-            {
-                if (!TransactionDone)
-                {
-                    SetTheResultEvent(FixStringResult.GetResultText(2));
-                    return;
-                }
-                else if (!SerialPort.IsOpen)
-                {
-                    SetTheResultEvent(FixStringResult.GetResultText(3));
-                    return;
-                }
-                TransactionDone = false;
-            }
+            if (!BeginTransaction())
+                return;
             CheckWeight.Enabled = false;
             Thread.Sleep(100);
             try

@@ -994,7 +994,8 @@ namespace ExtendedGridEX
                     foreach (GridEXRow gridEXRow in MainGridEX.GetRows()) {
                         DataRow row = dt.NewRow();
                         foreach (DataColumn dc in dt.Columns) {
-                            if (gridEXRow.Cells[dc.ColumnName] != null) row[dc.ColumnName] = gridEXRow.Cells[dc.ColumnName].Value;
+                            GridEXCell cell = gridEXRow.Cells[dc.ColumnName];
+                            if (cell != null) row[dc.ColumnName] = cell.Value;
                         }
                         dt.Rows.Add(row);
                     }

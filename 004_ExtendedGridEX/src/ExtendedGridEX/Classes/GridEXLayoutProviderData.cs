@@ -219,19 +219,21 @@ namespace ExtendedGridEX.Classes
             if (requestedAssembly == ownAssembly)
                 return null;
 
-            if (requestedAssembly == "mscorlib")
-            {
-                // Generic names carry their arguments in brackets. For example,
-                // "System.Collections.Generic.List`1[[...]]" is checked as
-                // "System.Collections.Generic.List`1", and each argument inside is checked the same way.
-                int bracket = requestedType.IndexOf('[');
-                string baseName = bracket >= 0 ? requestedType.Substring(0, bracket) : requestedType;
-                if ((allowedSystemTypes.Contains(baseName) || allowedGenericTypes.Contains(baseName))
-                    && AreTypeArgumentsAllowed(requestedType, ownAssembly))
-                    return null;
-            }
+            if (requestedAssembly == "mscorlib" && IsSystemTypeAllowed(requestedType, ownAssembly))
+                return null;
 
             throw new SerializationException("Type is not allowed: " + requestedType);
+        }
+
+        private static bool IsSystemTypeAllowed(string typeName, string ownAssembly)
+        {
+            // Generic names carry their arguments in brackets. For example,
+            // "System.Collections.Generic.List`1[[...]]" is checked as
+            // "System.Collections.Generic.List`1", and each argument inside is checked the same way.
+            int bracket = typeName.IndexOf('[');
+            string baseName = bracket >= 0 ? typeName.Substring(0, bracket) : typeName;
+            return (allowedSystemTypes.Contains(baseName) || allowedGenericTypes.Contains(baseName))
+                && AreTypeArgumentsAllowed(typeName, ownAssembly);
         }
 
         private static bool AreTypeArgumentsAllowed(string typeName, string ownAssembly)
@@ -269,12 +271,7 @@ namespace ExtendedGridEX.Classes
                     string assembly = argument.Substring(i + 1).Split(',')[0].Trim();
                     if (assembly == ownAssembly)
                         return AreTypeArgumentsAllowed(typeName, ownAssembly);
-                    if (assembly != "mscorlib")
-                        return false;
-                    int bracket = typeName.IndexOf('[');
-                    string baseName = bracket >= 0 ? typeName.Substring(0, bracket) : typeName;
-                    return (allowedSystemTypes.Contains(baseName) || allowedGenericTypes.Contains(baseName))
-                        && AreTypeArgumentsAllowed(typeName, ownAssembly);
+                    return assembly == "mscorlib" && IsSystemTypeAllowed(typeName, ownAssembly);
                 }
             }
             return false;
