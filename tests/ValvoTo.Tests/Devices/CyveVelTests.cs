@@ -1,4 +1,4 @@
-// Tests of 009_CyveVel: ScaleConnector run against CyveVelScaleStandIn, a stand-in LSG scale on 127.0.0.1.
+// Tests of CyveVel: ScaleConnector run against CyveVelScaleStandIn, a stand-in LSG scale on 127.0.0.1.
 using System;
 using System.Collections.Generic;
 using System.IO;

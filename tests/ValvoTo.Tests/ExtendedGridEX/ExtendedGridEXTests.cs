@@ -1,4 +1,4 @@
-// Tests of 004_ExtendedGridEX: the grid view shows a table with its dates in the Jalali calendar and brings back the
+// Tests of ExtendedGridEX: the grid view shows a table with its dates in the Jalali calendar and brings back the
 // layout saved for its screen; then the rules under it (convertors, captions of related tables, print settings, the
 // layout store, print by grouping and its operator picker).
 using System;

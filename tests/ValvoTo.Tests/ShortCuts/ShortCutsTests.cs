@@ -1,4 +1,4 @@
-// Tests of 010_ShortCuts: the editor saves a form's shortcuts to the file its settings name, and the form's
+// Tests of ShortCuts: the editor saves a form's shortcuts to the file its settings name, and the form's
 // ShortCutButton brings them back and clicks the bound button when the key is pressed.
 using System;
 using System.Data;
