@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ValvoTo.Tests.Classes
 {
-    /// <summary>Issue 3 at run time: the settings and resources seen through DataBaseClass, which uses them.</summary>
+    /// <summary>The settings and resources at run time, seen through DataBaseClass, which uses them.</summary>
     public class PropertiesTests
     {
         [Fact]
