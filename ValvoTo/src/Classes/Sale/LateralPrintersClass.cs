@@ -300,15 +300,15 @@ namespace ValvoTo.Classes.Sale
                     (rpt.ReportDefinition.ReportObjects["txtInvoiceNumber"] as TextObject).Text = _invoiceNumber;
                     string fullDate = string.Empty;
                     ConvertDate.ConvertDominiDateToPersianDate(ref fullDate, _dateTime);
-                    string timeLocaloutputve = string.Empty;
+                    string time = string.Empty;
                     string date = string.Empty;
                     // The first ten characters of the converted date are the date part and the
                     // rest is the time, so a converted string shorter than ten characters throws
                     // and only the log records it.
                     date = fullDate.Substring(0, 10);
                     if (fullDate.Length > 10)
-                        timeLocaloutputve = fullDate.Substring(10, fullDate.Length - 10);
-                    (rpt.ReportDefinition.ReportObjects["txtTime"] as TextObject).Text = timeLocaloutputve;
+                        time = fullDate.Substring(10, fullDate.Length - 10);
+                    (rpt.ReportDefinition.ReportObjects["txtTime"] as TextObject).Text = time;
                     (rpt.ReportDefinition.ReportObjects["txtDate"] as TextObject).Text = date;
                     if (SaleSettingsClass.PriceType == SaleSettingsClass.PriceTypeEnum.Rial)
                         (rpt.ReportDefinition.ReportObjects["txtPriceType"] as TextObject).Text = "ریال";

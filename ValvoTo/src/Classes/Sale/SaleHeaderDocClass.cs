@@ -612,8 +612,8 @@ namespace ValvoTo.Classes.Sale
                         }
                         if (decreaseBranch > 0)
                         {
-                            var selectedBoox = (Guid)dtHeader.Rows[0][Fields.GetByBranchID.ToString()];
-                            Bank_Branch_Cheque.BranchClass.DecreaseAmount(decreaseBranch, selectedBoox);
+                            var branchID = (Guid)dtHeader.Rows[0][Fields.GetByBranchID.ToString()];
+                            Bank_Branch_Cheque.BranchClass.DecreaseAmount(decreaseBranch, branchID);
                         }
                         if (increaseCredit > 0)
                         {

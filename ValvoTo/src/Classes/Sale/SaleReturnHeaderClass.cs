@@ -720,10 +720,10 @@ namespace ValvoTo.Classes.Sale
             // The relation uses the adapter's default table names, "Table" and "Table1". It is
             // added to the dataset each time, so passing the same dataset twice would try to add
             // "dr1" a second time.
-            DataRelation drellRelation = new DataRelation("dr1", ds.Tables["Table"].Columns[Fields.SaleReturnHID.ToString()],
+            DataRelation relation = new DataRelation("dr1", ds.Tables["Table"].Columns[Fields.SaleReturnHID.ToString()],
                                     ds.Tables["Table1"].Columns[SaleReturnDetailClass.Fields.HeaderID.ToString()]);
 
-            ds.Relations.Add(drellRelation);
+            ds.Relations.Add(relation);
 
             //First
             extendedGridEXView1.MainGridEX.DataSource = null;
