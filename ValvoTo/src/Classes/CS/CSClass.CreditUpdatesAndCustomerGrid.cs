@@ -26,10 +26,10 @@ namespace ValvoTo.Classes.CS
 
                 // The code is compared with the parsed number, not the raw text, so leading zeros
                 // are dropped. For example, "00125" compares CSCode with '125'.
-                string phBy = x + "";
+                string codeText = x + "";
                 // The trailing OR joins this clause onto the name LIKE test that follows in the
                 // WHERE, so it must stay at the front of the parenthesised group.
-                string searchbyPhone = " [" + Fields.CSCode.ToString() + "] = '" + phBy + "' OR ";
+                string searchbyPhone = " [" + Fields.CSCode.ToString() + "] = '" + codeText + "' OR ";
                 if (x == 0)
                     searchbyPhone = string.Empty;
 

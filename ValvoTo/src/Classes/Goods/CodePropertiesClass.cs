@@ -298,11 +298,11 @@ namespace ValvoTo.Classes.Goods
                     {
                         // Lookup is by PropertyID through the collection's Guid indexer; a miss is
                         // expected to give null.
-                        var findGrP = codeProperties[property.PropertyID];
+                        var codeProperty = codeProperties[property.PropertyID];
 
-                        if (findGrP != null)
+                        if (codeProperty != null)
                         {
-                            returnThis.Add(findGrP);
+                            returnThis.Add(codeProperty);
                         }
                     }
                 }

@@ -1552,9 +1552,9 @@ public class Good {
                     oleDbConnO = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + ofdExcel.FileName + ";Extended Properties=Excel 12.0;");
                 else
                     oleDbConnO = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + ofdExcel.FileName + ";Extended Properties=\"Excel 8.0;HDR=YES\";");
-                OleDbDataAdapter ddd = new("SELECT * FROM [Sheet1$]", oleDbConnO);
+                OleDbDataAdapter excelAdapter = new("SELECT * FROM [Sheet1$]", oleDbConnO);
                 DataTable dt = new();
-                ddd.Fill(dt);
+                excelAdapter.Fill(dt);
                 DataTable dterr = dt.Clone();
                 dterr.Columns.Add("ErrorMessage");
                 Group group = null;
