@@ -631,16 +631,16 @@ namespace ValvoTo.Classes.Sale
                     if (dtHeader != null)
                     {
                         var desc2 = "بابت حذف سند فروش به شماره ";
-                        int docTypeID = 23;
+                        int docTypeID = (int)DocTypes.SaleDeletedDoc;
                         if (!deleteHeader)
                         {
                             desc2 = "بابت ویرایش سند فروش به شماره ";
-                            docTypeID = 2;
+                            docTypeID = (int)DocTypes.SaleDocID;
                         }
                         long discountGoneToAccount;
                         long.TryParse(dtHeader.Rows[0][Fields.DiscountGoneToAccount.ToString()].ToString(), out discountGoneToAccount);
                         if (discountGoneToAccount > 0)
-                            Moein.MoeinClass.Insert(ValvoToUtilityClass.GetServerDateTime(), desc2 + dtHeader.Rows[0][Fields.SequenceDocNumber.ToString()], 0, discountGoneToAccount, 16,
+                            Moein.MoeinClass.Insert(ValvoToUtilityClass.GetServerDateTime(), desc2 + dtHeader.Rows[0][Fields.SequenceDocNumber.ToString()], 0, discountGoneToAccount, (int)DBTables.CSDiscount,
                                 (Guid)dtHeader.Rows[0][Fields.CustomerID.ToString()], docTypeID, headerID, 0, Guid.Empty, Guid.Empty);
                     }
                     if (deleteHeader)
@@ -711,17 +711,17 @@ namespace ValvoTo.Classes.Sale
             if (getByCash > 0)
             {
                 Money.PayMoneyClass.Insert(customerID, Guid.Empty, Guid.Empty, getByCash, getCashID, DateTime.Now, desc, false, 0, ref payDocNumber);
-                Moein.MoeinClass.Insert(desc, getByCash, 0, 4, getCashID, 23, headerID, 0, Guid.Empty, Guid.Empty);
+                Moein.MoeinClass.Insert(desc, getByCash, 0, (int)DBTables.Cash, getCashID, (int)DocTypes.SaleDeletedDoc, headerID, 0, Guid.Empty, Guid.Empty);
             }
             if (getByBranch > 0)
             {
                 Order.PayOrderClass.Insert(customerID, Guid.Empty, Guid.Empty, getByBranch, getBankBranchID, DateTime.Now, desc, false, 0, false, ref payDocNumber);
-                Moein.MoeinClass.Insert(desc, getByBranch, 0, 5, getBankBranchID, 23, headerID, 0, Guid.Empty, Guid.Empty);
+                Moein.MoeinClass.Insert(desc, getByBranch, 0, (int)DBTables.BankBranch, getBankBranchID, (int)DocTypes.SaleDeletedDoc, headerID, 0, Guid.Empty, Guid.Empty);
             }
             if (getByExteraBranch > 0)
             {
                 Order.PayOrderClass.Insert(customerID, Guid.Empty, Guid.Empty, getByExteraBranch, getByExteraBranchID, DateTime.Now, desc, false, 0, false, ref payDocNumber);
-                Moein.MoeinClass.Insert(desc, getByExteraBranch, 0, 5, getByExteraBranchID, 23, headerID, 0, Guid.Empty, Guid.Empty);
+                Moein.MoeinClass.Insert(desc, getByExteraBranch, 0, (int)DBTables.BankBranch, getByExteraBranchID, (int)DocTypes.SaleDeletedDoc, headerID, 0, Guid.Empty, Guid.Empty);
             }
         }
 

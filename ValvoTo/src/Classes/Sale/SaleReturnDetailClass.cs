@@ -165,9 +165,9 @@ namespace ValvoTo.Classes.Sale
                                             {
                                                 long taxAmount = (long)((decimal)netTotalPrice * percent / 100);
                                                 MoeinClass.Insert("بابت مرجوع شدن کالای (" + goodName + ")", 0, taxAmount,
-                                                                  19,
+                                                                  (int)DBTables.Personnel,
                                                                   personnelID,
-                                                                  14,
+                                                                  (int)DocTypes.SaleReturnDocID,
                                                                   headerID, 0, Guid.Empty, Guid.Empty, false);
                                             }
                                         }
