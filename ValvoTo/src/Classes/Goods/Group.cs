@@ -1298,7 +1298,7 @@ namespace ValvoTo.Classes.Goods
                 RefreshProps();
                 if (this.Equals(this.Parent))
                 {
-                    ((Group)this.Parent).RefreshProps();
+                    this.Parent.RefreshProps();
                 }
             }
             return mr;
