@@ -105,8 +105,7 @@ namespace ValvoTo.Classes.Global
                     ratio = 1;
                 }
                 float newHeight = (float)newWidth / ratio;
-                System.Drawing.Image newImage = new System.Drawing.Bitmap(originalImage, new System.Drawing.Size(newWidth, (int)newHeight));
-                return newImage;
+                return new System.Drawing.Bitmap(originalImage, new System.Drawing.Size(newWidth, (int)newHeight));
                 }
             }
             catch
@@ -134,8 +133,7 @@ namespace ValvoTo.Classes.Global
                     ratio = 1;
                 }
                 int newWidth = (int)(newHeight * ratio);
-                System.Drawing.Image newImage = new System.Drawing.Bitmap(originalImage, new System.Drawing.Size(newWidth, newHeight));
-                return newImage;
+                return new System.Drawing.Bitmap(originalImage, new System.Drawing.Size(newWidth, newHeight));
                 }
             }
             catch

@@ -1485,8 +1485,7 @@ namespace ValvoTo.Classes.Sale
                     connection);
                 var dtHeaders = new DataTable();
                 command2.Fill(dtHeaders);
-                var dsHeaderAndDetails = new DataSet { Tables = { dtHeaders, dtDetails } };
-                return dsHeaderAndDetails;
+                return new DataSet { Tables = { dtHeaders, dtDetails } };
             }
             catch (Exception exc)
             {
