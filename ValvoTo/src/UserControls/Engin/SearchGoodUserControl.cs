@@ -1130,7 +1130,7 @@ namespace ValvoTo.UserControls.Engin
             dtOperation.Columns.Add(Operations.Value.ToString(), typeof(Operations));
             foreach (Operations value in Enum.GetValues(typeof(Operations)))
             {
-                if (((int)value != 0) && ((int)value != (int)Operations.Text) && ((int)value != (int)Operations.Value))
+                if (((int)value != (int)Operations.NON) && ((int)value != (int)Operations.Text) && ((int)value != (int)Operations.Value))
                 {
                     if (dr != null && dr.PropertyType == PropertyTypeEnum.Boolean)
                     {

@@ -218,7 +218,7 @@ namespace ValvoTo.UserControls.Sale
                     decrease = nebTotalPaybleAmount.Value % SaleSettingsClass.Round;
                 }
 
-                if ((int)SaleSettingsClass.RoundType != 0 && SaleSettingsClass.Round != 0 && decrease != 0)
+                if ((int)SaleSettingsClass.RoundType != (int)RoundTypeEnum.None && SaleSettingsClass.Round != 0 && decrease != 0)
                 {
                     if (SaleSettingsClass.RoundType == RoundTypeEnum.Auto)
                     {
