@@ -681,7 +681,7 @@ namespace ValvoTo.UserControls.Sale
                                 {
                                     // The customer is debited the full payable amount. A zero or
                                     // negative payable amount writes no line.
-                                    MoeinClass.Insert(dateOfSave, moeindescription, 0, (long)nebTotalPaybleAmount.Value, (int)dbt, _customerID, 2, m.InsertedRowID);
+                                    MoeinClass.Insert(dateOfSave, moeindescription, 0, (long)nebTotalPaybleAmount.Value, (int)dbt, _customerID, (int)OperationTypes.InvoiceToCS, m.InsertedRowID);
                                 }
                             }
 
