@@ -27,7 +27,7 @@ namespace ValvoTo.UserControls.Engin
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    Control currentControl = this as Control;
+                    Control currentControl = this;
                     Form parentForm = FindForm();
                     // Walks the tab order until a focusable, enabled tab stop is found; stops if
                     // the order runs out or wraps back to this control.

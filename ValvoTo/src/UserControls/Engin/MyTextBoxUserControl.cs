@@ -217,7 +217,7 @@ namespace ValvoTo.UserControls.Engin
                 // keeps Enter in the box.
                 if (e.KeyChar == '\r' && _changeFocusOnEnter)
                 {
-                    Control currentControl = this as Control;
+                    Control currentControl = this;
                     Form parentForm = FindForm();
                     do
                     {

@@ -353,7 +353,7 @@ namespace ValvoTo.UserControls.Global
 
                     if (rdiBtn != null && rdiBtn.Checked)
                     {
-                        return ((Control)rdiBtn).Tag as Property;
+                        return rdiBtn.Tag as Property;
                     }
                 }
             }
