@@ -92,7 +92,7 @@ namespace ValvoTo.UserControls.Sale
                     else
                     {
                         dataRows[i][GridColumnsName.GiftCount.ToString()] = 0;
-                        totalPrice = (decimal)(countRow * baseUnitPrice);
+                        totalPrice = countRow * baseUnitPrice;
                     }
 
                     itemDiscount = 0;

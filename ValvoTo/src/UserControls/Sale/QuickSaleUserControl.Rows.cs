@@ -123,7 +123,7 @@ namespace ValvoTo.UserControls.Sale
                     {
                         if (tempProperty.ObjectValue != null)
                         {
-                            unitID = ((Good)tempProperty.ObjectValue).GoodID;
+                            unitID = tempProperty.ObjectValue.GoodID;
                             newRow[GridColumnsName.UnitID.ToString()] = unitID;
                         }
                     }
@@ -178,7 +178,7 @@ namespace ValvoTo.UserControls.Sale
                     {
                         if (tempProperty.ObjectValue != null)
                         {
-                            newRow[GridColumnsName.Unit.ToString()] = ((Good)tempProperty.ObjectValue).GoodName;
+                            newRow[GridColumnsName.Unit.ToString()] = tempProperty.ObjectValue.GoodName;
                         }
                     }
                     //ManualDiscount

@@ -361,7 +361,7 @@ namespace ValvoTo.UserControls.Sale
                                 long.TryParse(dt.Rows[i]["Amount"].ToString().Trim(), out price);
 
                             goodTextBox.Count = (decimal)count;
-                            goodTextBox.Price = (long)price;
+                            goodTextBox.Price = price;
                             LoadGood(g, true);
                         }
                     }

@@ -182,7 +182,7 @@ namespace ValvoTo.UserControls.Sale
                                     {
                                         Classes.Goods.Property unitProperty = _selectedGood.Properties[BaseObjects.GoodMainUnitPropertyID];
                                         if (unitProperty != null && unitProperty.ObjectValue != null)
-                                            dr[GridColumnsName.Unit.ToString()] = ((Good)unitProperty.ObjectValue).GoodName;
+                                            dr[GridColumnsName.Unit.ToString()] = unitProperty.ObjectValue.GoodName;
                                     }
 
                                     long manualDiscount;
@@ -357,7 +357,7 @@ namespace ValvoTo.UserControls.Sale
 
                                     Classes.Goods.Property unitProperty = _selectedGood.Properties[BaseObjects.GoodMainUnitPropertyID];
                                     if (unitProperty != null && unitProperty.ObjectValue != null)
-                                        dr[GridColumnsName.Unit.ToString()] = ((Good)unitProperty.ObjectValue).GoodName;
+                                        dr[GridColumnsName.Unit.ToString()] = unitProperty.ObjectValue.GoodName;
 
                                     long manualDiscount;
                                     long.TryParse(dtSaleDetail.Rows[i][Classes.Sale.SaleDetailDocClass.Fields.ManualDiscount.ToString()].ToString(), out manualDiscount);

@@ -561,7 +561,7 @@ namespace ValvoTo.UserControls.Sale
                     lblTotalCount.Text = "0" + lblTotalCount.Text;
 
                 //نوع واحد شمارش
-                Good goodCountUnit = (Good)good.Properties[GoodMainUnitPropertyID].ObjectValue;
+                Good goodCountUnit = good.Properties[GoodMainUnitPropertyID].ObjectValue;
                 if (goodCountUnit != null)
                     lblTotalCount.Text = lblTotalCount.Text + @"  " + goodCountUnit.GoodName;
 
