@@ -129,7 +129,7 @@ namespace ValvoTo.UserControls.Users
                 {
                     // A Tag that is not a TreeNodeNature counts as None. That case falls to
                     // default and is allowed.
-                    TreeNodeNature WhichNatureOfNode = (TreeNodeNature)(e.Node.Tag is TreeNodeNature ? (int)((TreeNodeNature)e.Node.Tag) : (int)TreeNodeNature.None);
+                    TreeNodeNature WhichNatureOfNode = e.Node.Tag is TreeNodeNature ? (TreeNodeNature)e.Node.Tag : TreeNodeNature.None;
                     // The rights that CheckUserPermission.CheckPermission returns for the leaf's
                     // module decide which rights may be changed here.
                     UserAllows userAllows = CheckUserPermission.CheckPermission(_classesNameOfNode);
@@ -513,7 +513,7 @@ namespace ValvoTo.UserControls.Users
             // Relations exist only between rights, so only level-2 leaves take part. Roots and
             // modules return here.
             if (treeNode.Level == 2)
-                treeNodeNature = (TreeNodeNature)(treeNode.Tag is TreeNodeNature ? (int)((TreeNodeNature)treeNode.Tag) : (int)TreeNodeNature.None);
+                treeNodeNature = treeNode.Tag is TreeNodeNature ? (TreeNodeNature)treeNode.Tag : TreeNodeNature.None;
             else
                 return;
             MyTreeNodeForSetPermissionsClass ptn = treeNode.Parent as MyTreeNodeForSetPermissionsClass;
@@ -522,7 +522,7 @@ namespace ValvoTo.UserControls.Users
                 // Relation rows are applied only when the right is granted.
                 if (treeNode.Checked)
                     GetRelations(ptn.ClassesName, treeNodeNature);
-                TreeNodeNature tnn = (TreeNodeNature)(treeNode.Tag is TreeNodeNature ? (int)((TreeNodeNature)treeNode.Tag) : (int)TreeNodeNature.None);
+                TreeNodeNature tnn = treeNode.Tag is TreeNodeNature ? (TreeNodeNature)treeNode.Tag : TreeNodeNature.None;
                 // Update or Delete implies view. Granting either one also checks the Select leaf
                 // of the same module.
                 if (tnn == TreeNodeNature.Update || tnn == TreeNodeNature.Delete)
@@ -531,7 +531,7 @@ namespace ValvoTo.UserControls.Users
                     {
                         foreach (TreeNode tn in treeNode.Parent.Nodes)
                         {
-                            TreeNodeNature t = (TreeNodeNature)(tn.Tag is TreeNodeNature ? (int)((TreeNodeNature)tn.Tag) : (int)TreeNodeNature.None);
+                            TreeNodeNature t = tn.Tag is TreeNodeNature ? (TreeNodeNature)tn.Tag : TreeNodeNature.None;
                             if (t == TreeNodeNature.Select)
                             {
                                 if (!tn.Checked)
@@ -1802,7 +1802,7 @@ namespace ValvoTo.UserControls.Users
                                 bool.TryParse(dr[i][RelationColumnName.Update.ToString()].ToString(), out u);
                                 foreach (TreeNode tn in mtn.Nodes)
                                 {
-                                    TreeNodeNature tnn = (TreeNodeNature)(tn.Tag is TreeNodeNature ? (int)((TreeNodeNature)tn.Tag) : (int)TreeNodeNature.None);
+                                    TreeNodeNature tnn = tn.Tag is TreeNodeNature ? (TreeNodeNature)tn.Tag : TreeNodeNature.None;
                                     // Each granted right refreshes its ancestors and then follows
                                     // its own relation rows. This can chain across several
                                     // modules. The relation rows must not form a loop, because the
