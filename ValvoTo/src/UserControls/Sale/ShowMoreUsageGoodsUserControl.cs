@@ -485,9 +485,7 @@ namespace ValvoTo.UserControls.Sale
                 {
                     foreach (Group child in group.Childs)
                     {
-                        Group tag = child;
-                        Guid groupID = child.GroupID;
-                        CreateClassInfoCollection(tag, groupID.ToString(), child.GroupName, tree, isGroup: true, string.Empty, ButtonEvent.uiButton_AllGroup_Click);
+                        CreateClassInfoCollection(child, child.GroupID.ToString(), child.GroupName, tree, isGroup: true, string.Empty, ButtonEvent.uiButton_AllGroup_Click);
                     }
                     CreateButton(isGroup: true);
                 }
@@ -495,9 +493,7 @@ namespace ValvoTo.UserControls.Sale
                 {
                     foreach (Good good in group.Goods)
                     {
-                        Good goodTag = good;
-                        Guid goodID = good.GoodID;
-                        CreateClassInfoCollection(goodTag, goodID.ToString(), good.GoodName, tree, isGroup: false, good.ImageString, ButtonEvent.uiButton_AllGroup_Click);
+                        CreateClassInfoCollection(good, good.GoodID.ToString(), good.GoodName, tree, isGroup: false, good.ImageString, ButtonEvent.uiButton_AllGroup_Click);
                     }
                     CreateButton(isGroup: false);
                 }
@@ -568,8 +564,7 @@ namespace ValvoTo.UserControls.Sale
                 }
                 else
                 {
-                    int groupWidth = flpGroups.Size.Width;
-                    groupRightPadding = (groupWidth - maxColumn * (_groupButtonWidth + 6)) / 2;
+                    groupRightPadding = (flpGroups.Size.Width - maxColumn * (_groupButtonWidth + 6)) / 2;
                 }
                 int groupRows = 1;
                 if (flpGroups.Controls.Count > maxColumn && maxColumn > 0)
@@ -596,8 +591,7 @@ namespace ValvoTo.UserControls.Sale
                 }
                 else
                 {
-                    int goodWidth = flpGoods.Size.Width;
-                    goodRightPadding = (goodWidth - maxColumn * (_goodButtonWidth + 6)) / 2;
+                    goodRightPadding = (flpGoods.Size.Width - maxColumn * (_goodButtonWidth + 6)) / 2;
                 }
                 int goodRows = 1;
                 if (flpGoods.Controls.Count > maxColumn && maxColumn > 0)
