@@ -200,7 +200,7 @@ namespace ValvoTo.UserControls.Sale
                     }
                 }
 
-                bool CashFlagsela = true;
+                bool allInCash = true;
                 long Pos = 0;
                 long CartAmount = 0;
                 long ExtraCartAmount = 0;
@@ -275,7 +275,7 @@ namespace ValvoTo.UserControls.Sale
                         ExtraCartAmount = GetMoneyForm.GetByExtraCart;
                         CH_Amonunt = GetMoneyForm.GetByCheque;
                         ChequeCollection = GetMoneyForm.GetCheques;
-                        CashFlagsela = false;
+                        allInCash = false;
                         CS_MashinID = GetMoneyForm.BranchID;
                         GradeID = GetMoneyForm.ExtraBranchID;
                         CashPosID = GetMoneyForm.CashID;
@@ -284,7 +284,7 @@ namespace ValvoTo.UserControls.Sale
                 }
                 else
                 {
-                    CashFlagsela = true;
+                    allInCash = true;
                     Pos = (long)nebTotalPaybleAmount.Value;
                     CashPosID = CashClass.SelectedCash;
                 }
@@ -694,7 +694,7 @@ namespace ValvoTo.UserControls.Sale
                             }
                             //end of add discount to account
 
-                            if (CashFlagsela)
+                            if (allInCash)
                             {
                                 Pos = (long)nebTotalPaybleAmount.Value;
                             }
