@@ -1029,17 +1029,17 @@ namespace ValvoTo.UserControls.Engin
             SelectChildsAfterChecked = false;
             if (MainTreeView.Nodes.Count > 0)
             {
-                ClearChecked2(MainTreeView.Nodes[0]);
+                ClearCheckedNode(MainTreeView.Nodes[0]);
             }
             SelectChildsAfterChecked = temp;
         }
 
-        private void ClearChecked2(TreeNode tn)
+        private void ClearCheckedNode(TreeNode tn)
         {
             tn.Checked = false;
             for (int i = 0; i < tn.Nodes.Count; i++)
             {
-                ClearChecked2(tn.Nodes[i]);
+                ClearCheckedNode(tn.Nodes[i]);
             }
         }
         #endregion

@@ -151,7 +151,7 @@ namespace ValvoTo.UserControls.Engin
             if (!_bRaiseEvent)
                 return;
 
-            var llbool = true;
+            var needsLoad = true;
 
             var source = this.DataSource as GoodCollection;
 
@@ -162,10 +162,10 @@ namespace ValvoTo.UserControls.Engin
             {
 
                 Property.Value = source[(Guid)SelectedValue];
-                llbool = false;
+                needsLoad = false;
             }
 
-            if (Property != null && SelectedValue != null && llbool)
+            if (Property != null && SelectedValue != null && needsLoad)
             {
                 Property.Value = Good.Load(new Guid(SelectedValue.ToString()));
             }

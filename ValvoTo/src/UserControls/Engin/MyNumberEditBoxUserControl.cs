@@ -61,9 +61,9 @@ namespace ValvoTo.UserControls.Engin
                     }
                     if (this.Property.IsForce && (this.Property.PropertyType == PropertyTypeEnum.Decimal || this.Property.PropertyType == PropertyTypeEnum.Integer) && Property.Value != null)
                     {
-                        decimal znumber;
-                        decimal.TryParse(this.Property.Value.ToString(), out znumber);
-                        if (znumber == 0)
+                        decimal number;
+                        decimal.TryParse(this.Property.Value.ToString(), out number);
+                        if (number == 0)
                             return false;
                     }
                 }
@@ -104,9 +104,9 @@ namespace ValvoTo.UserControls.Engin
         {
             get
             {
-                decimal znumber;
-                decimal.TryParse(Text.Replace(",", ""), out znumber);
-                return znumber;
+                decimal number;
+                decimal.TryParse(Text.Replace(",", ""), out number);
+                return number;
             }
             set
             {
