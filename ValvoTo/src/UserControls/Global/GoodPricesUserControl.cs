@@ -370,10 +370,10 @@ namespace ValvoTo.UserControls.Global
             {
                 foreach (Property item in Good.Properties)
                 {
-                    var mthv = item.SaveValue(false);
-                    if (!mthv.WorkProperly)
+                    var mr = item.SaveValue(false);
+                    if (!mr.WorkProperly)
                     {
-                        MyMessageBox.Show(mthv.Message, "خطا در ذخیره قیمت فروش", MyMessageBoxIcon.Error);
+                        MyMessageBox.Show(mr.Message, "خطا در ذخیره قیمت فروش", MyMessageBoxIcon.Error);
                         return false;
                     }
                 }

@@ -628,9 +628,9 @@ namespace ValvoTo.UserControls.Global
                         int.TryParse(txtGoodCode.Text.Trim().Substring(5, (txtGoodCode.Text.Length - 5)), out no);
                         int terziun;
                         int.TryParse(txtGoodCode.Text.Trim().Substring(3, 2), out terziun);
-                        DataTable DTFS = LSGClass.GetSaleOnlineGoods(no.ToString(), terziun.ToString());
-                        if (DTFS != null && DTFS.Rows.Count > 0)
-                            LSGOnlineGoodsSelected.Invoke(DTFS, no, terziun);
+                        DataTable goods = LSGClass.GetSaleOnlineGoods(no.ToString(), terziun.ToString());
+                        if (goods != null && goods.Rows.Count > 0)
+                            LSGOnlineGoodsSelected.Invoke(goods, no, terziun);
                         else
                             MyMessageBox.Show("کالایی با این بارکد یافت نشد", "LSG", MyMessageBoxIcon.Information);
                         return;
@@ -643,9 +643,9 @@ namespace ValvoTo.UserControls.Global
                         int.TryParse(txtGoodCode.Text.Trim().Substring(0, 7), out no);
                         int terziun;
                         int.TryParse(txtGoodCode.Text.Trim().Substring(13, 2), out terziun);
-                        DataTable DTFS = RadinClass.GetSaleOnlineGoods(no, terziun);
-                        if (DTFS != null && DTFS.Rows.Count > 0)
-                            RadinOnlineGoodsSelected.Invoke(DTFS, no, terziun);
+                        DataTable goods = RadinClass.GetSaleOnlineGoods(no, terziun);
+                        if (goods != null && goods.Rows.Count > 0)
+                            RadinOnlineGoodsSelected.Invoke(goods, no, terziun);
                         else
                             MyMessageBox.Show("کالایی با این بارکد یافت نشد", "Radin", MyMessageBoxIcon.Information);
                         return;

@@ -32,8 +32,8 @@ namespace ValvoTo.UserControls.Sale
             {
                 // The selected invoice row is matched by TempID rather than GoodID, because the
                 // same good can sit on several rows when SaleSettingsClass.AddNewRow is set.
-                var forOutVar = _dtDocDetails.Select(GridColumnsName.TempID.ToString() + " = '" + tempID + "'");
-                DataRow dr = forOutVar.Length == 0 ? null : forOutVar[0];
+                var foundRows = _dtDocDetails.Select(GridColumnsName.TempID.ToString() + " = '" + tempID + "'");
+                DataRow dr = foundRows.Length == 0 ? null : foundRows[0];
                 if (dr == null)
                 {
                     MyMessageBox.Show("لطفا ابتدا کالای مورد نظر را انتخاب نمایید", "محاسبه پورسانت", MyMessageBoxIcon.Information);
