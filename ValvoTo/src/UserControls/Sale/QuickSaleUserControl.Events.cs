@@ -77,9 +77,9 @@ namespace ValvoTo.UserControls.Sale
                         // true. Text that is empty or not a number gives 0.
                         case Keys.Control | Keys.Oemplus:
                             #region CtrlPlus
-                            double significance;
-                            double.TryParse(goodTextBox.Text, out significance);
-                            AddCount(significance, true);
+                            double countToAdd;
+                            double.TryParse(goodTextBox.Text, out countToAdd);
+                            AddCount(countToAdd, true);
                             goodTextBox.Text = string.Empty;
                             return;
                             #endregion
@@ -87,9 +87,9 @@ namespace ValvoTo.UserControls.Sale
                         // -3.
                         case Keys.Control | Keys.OemMinus:
                             #region CtrlMinus
-                            double minusSignificance;
-                            double.TryParse(goodTextBox.Text, out minusSignificance);
-                            AddCount((-1) * minusSignificance, true);
+                            double countToRemove;
+                            double.TryParse(goodTextBox.Text, out countToRemove);
+                            AddCount((-1) * countToRemove, true);
                             goodTextBox.Text = string.Empty;
                             return;
                             #endregion

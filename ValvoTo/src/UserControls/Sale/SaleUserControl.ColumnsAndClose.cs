@@ -285,24 +285,24 @@ public partial class SaleUserControl : ForInheritUserControl
                 {
                     for (int i = 0; i < inSaleDoc.Rows.Count; ++i)
                     {
-                        long.TryParse(inSaleDoc.Rows[i][CustomerGroupsClass.DiscountTableFields.FromAmount.ToString()].ToString(), out long result1);
-                        long.TryParse(inSaleDoc.Rows[i][CustomerGroupsClass.DiscountTableFields.ToAmount.ToString()].ToString(), out long result2);
-                        int.TryParse(inSaleDoc.Rows[i][CustomerGroupsClass.DiscountTableFields.Percent.ToString()].ToString(), out int result3);
+                        long.TryParse(inSaleDoc.Rows[i][CustomerGroupsClass.DiscountTableFields.FromAmount.ToString()].ToString(), out long fromAmount);
+                        long.TryParse(inSaleDoc.Rows[i][CustomerGroupsClass.DiscountTableFields.ToAmount.ToString()].ToString(), out long toAmount);
+                        int.TryParse(inSaleDoc.Rows[i][CustomerGroupsClass.DiscountTableFields.Percent.ToString()].ToString(), out int percent);
                         // The lower bound is exclusive and the upper bound is inclusive. A
                         // ToAmount of 0 means the tier has no upper limit. A total of exactly
                         // 1,000 matches 0–1,000 but not 1,000–5,000.
-                        if (nebTotalAmount.Value > result1)
+                        if (nebTotalAmount.Value > fromAmount)
                         {
-                            if (nebTotalAmount.Value <= result2 || result2 == 0L)
+                            if (nebTotalAmount.Value <= toAmount || toAmount == 0L)
                             {
                                 // The "#,#" format prints nothing for 0, so an open-ended tier
                                 // would otherwise show an empty upper bound.
-                                string str = $"{result2:#,#}";
+                                string str = $"{toAmount:#,#}";
                                 if (str == string.Empty)
                                     str = "0";
-                                lblDiscountTable.Text = lblDiscountTable.Text + "-> %" + result3 + " : " + str + " - " + $"{result1:#,#}";
+                                lblDiscountTable.Text = lblDiscountTable.Text + "-> %" + percent + " : " + str + " - " + $"{fromAmount:#,#}";
                                 lblDiscountTable.Text = lblDiscountTable.Text + Environment.NewLine;
-                                num += result3;
+                                num += percent;
                             }
                         }
                     }

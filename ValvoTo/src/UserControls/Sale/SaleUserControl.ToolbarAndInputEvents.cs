@@ -292,19 +292,19 @@ namespace ValvoTo.UserControls.Sale
                         // true, while plain Plus below passes false.
                         case Keys.Add | Keys.Control:
                         case Keys.Oemplus | Keys.Control:
-                            double doubleCount2;
-                            double.TryParse(this.goodTextBox.Text, out doubleCount2);
-                            this.AddCount(doubleCount2, true, false);
+                            double countToAdd;
+                            double.TryParse(this.goodTextBox.Text, out countToAdd);
+                            this.AddCount(countToAdd, true, false);
                             this.goodTextBox.Text = string.Empty;
 
                             return;
                         case Keys.Subtract | Keys.Control:
                         case Keys.OemMinus | Keys.Control:
-                            double doubleCount3;
-                            double.TryParse(this.goodTextBox.Text, out doubleCount3);
+                            double countToRemove;
+                            double.TryParse(this.goodTextBox.Text, out countToRemove);
                             // Ctrl+Minus sends the typed amount negated. Empty text parses to 0,
                             // which sends 0.
-                            this.AddCount(-1 * doubleCount3, true, false);
+                            this.AddCount(-1 * countToRemove, true, false);
                             this.goodTextBox.Text = string.Empty;
                             return;
                     }
