@@ -200,7 +200,7 @@ namespace ValvoTo.Forms.ImportData
                         // negative.
                         if (_customerID != Guid.Empty && nebTotalPaybleAmount > 0)
                         {
-                            MoeinClass.Insert(desc, 0, (long)nebTotalPaybleAmount, 1, _customerID, 2,
+                            MoeinClass.Insert(desc, 0, nebTotalPaybleAmount, 1, _customerID, 2,
                                 _mrHeader.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
                         }
 
@@ -214,9 +214,9 @@ namespace ValvoTo.Forms.ImportData
                         // code 16 and once with code 1.
                         if (getByDiscount != 0) //0estefadeAzhesabeTakhfifat
                         {
-                            MoeinClass.Insert(desc, 0, (long)getByDiscount, 16, _customerID, 2,
+                            MoeinClass.Insert(desc, 0, getByDiscount, 16, _customerID, 2,
                                 _mrHeader.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
-                            MoeinClass.Insert("پرداخت از حساب تخفیفات " + desc, (long)getByDiscount, 0, 1, _customerID, 2,
+                            MoeinClass.Insert("پرداخت از حساب تخفیفات " + desc, getByDiscount, 0, 1, _customerID, 2,
                                 _mrHeader.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
                         }
 
@@ -225,13 +225,13 @@ namespace ValvoTo.Forms.ImportData
                             string _hesabdariKol = string.Empty;
                             // The money record goes to CashClass.SelectedCash, not to the cashID
                             // read from the source row. It is dated now, not at the original sale.
-                            Classes.Global.MethodReturn _mrPM = Classes.Money.GetMoneyClass.Insert(_customerID, Guid.Empty, Guid.Empty, getByCash, ValvoTo.Classes.Cash.CashClass.SelectedCash, DateTime.Now, desc, false, (long)getByCash, ref _hesabdariKol);
+                            Classes.Global.MethodReturn _mrPM = Classes.Money.GetMoneyClass.Insert(_customerID, Guid.Empty, Guid.Empty, getByCash, ValvoTo.Classes.Cash.CashClass.SelectedCash, DateTime.Now, desc, false, getByCash, ref _hesabdariKol);
                             // The ledger entry is written only when the money record succeeded. On
                             // failure the header and lines stay, and a message box appears for
                             // this document.
                             if (_mrPM.WorkProperly)
                             {
-                                MoeinClass.Insert("پرداخت نقدی " + desc, (long)getByCash, 0, 1, _customerID, 2,
+                                MoeinClass.Insert("پرداخت نقدی " + desc, getByCash, 0, 1, _customerID, 2,
                                     _mrHeader.InsertedRowID, 9, _mrPM.InsertedRowID, Guid.Empty, true);
                             }
                             else
@@ -245,10 +245,10 @@ namespace ValvoTo.Forms.ImportData
                             string _hesabdariKol = string.Empty;
                             // Card payments are recorded against the branch read from the source
                             // row, dated now.
-                            Classes.Global.MethodReturn _mrR = Classes.Order.GetOrderClass.Insert(_customerID, Guid.Empty, Guid.Empty, getByCart, branchID, DateTime.Now, desc, false, (long)getByCart, ref _hesabdariKol);
+                            Classes.Global.MethodReturn _mrR = Classes.Order.GetOrderClass.Insert(_customerID, Guid.Empty, Guid.Empty, getByCart, branchID, DateTime.Now, desc, false, getByCart, ref _hesabdariKol);
                             if (_mrR.WorkProperly)
                             {
-                                MoeinClass.Insert("پرداخت با کارت " + desc, (long)getByCart, 0, 1, _customerID, 2,
+                                MoeinClass.Insert("پرداخت با کارت " + desc, getByCart, 0, 1, _customerID, 2,
                                     _mrHeader.InsertedRowID, 7, _mrR.InsertedRowID, branchID, true);
 
                             }
