@@ -200,7 +200,7 @@ namespace ValvoTo.Forms.ImportData
                         // negative.
                         if (_customerID != Guid.Empty && nebTotalPaybleAmount > 0)
                         {
-                            MoeinClass.Insert(desc, 0, nebTotalPaybleAmount, 1, _customerID, 2,
+                            MoeinClass.Insert(desc, 0, nebTotalPaybleAmount, (int)DBTables.CS, _customerID, (int)DocTypes.SaleDocID,
                                 _mrHeader.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
                         }
 
@@ -214,9 +214,9 @@ namespace ValvoTo.Forms.ImportData
                         // code 16 and once with code 1.
                         if (getByDiscount != 0) //0estefadeAzhesabeTakhfifat
                         {
-                            MoeinClass.Insert(desc, 0, getByDiscount, 16, _customerID, 2,
+                            MoeinClass.Insert(desc, 0, getByDiscount, (int)DBTables.CSDiscount, _customerID, (int)DocTypes.SaleDocID,
                                 _mrHeader.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
-                            MoeinClass.Insert("پرداخت از حساب تخفیفات " + desc, getByDiscount, 0, 1, _customerID, 2,
+                            MoeinClass.Insert("پرداخت از حساب تخفیفات " + desc, getByDiscount, 0, (int)DBTables.CS, _customerID, (int)DocTypes.SaleDocID,
                                 _mrHeader.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
                         }
 
@@ -231,8 +231,8 @@ namespace ValvoTo.Forms.ImportData
                             // this document.
                             if (_mrPM.WorkProperly)
                             {
-                                MoeinClass.Insert("پرداخت نقدی " + desc, getByCash, 0, 1, _customerID, 2,
-                                    _mrHeader.InsertedRowID, 9, _mrPM.InsertedRowID, Guid.Empty, true);
+                                MoeinClass.Insert("پرداخت نقدی " + desc, getByCash, 0, (int)DBTables.CS, _customerID, (int)DocTypes.SaleDocID,
+                                    _mrHeader.InsertedRowID, (int)DocTypes.GetMoneyDocID, _mrPM.InsertedRowID, Guid.Empty, true);
                             }
                             else
                             {
@@ -248,8 +248,8 @@ namespace ValvoTo.Forms.ImportData
                             Classes.Global.MethodReturn _mrR = Classes.Order.GetOrderClass.Insert(_customerID, Guid.Empty, Guid.Empty, getByCart, branchID, DateTime.Now, desc, false, getByCart, ref _hesabdariKol);
                             if (_mrR.WorkProperly)
                             {
-                                MoeinClass.Insert("پرداخت با کارت " + desc, getByCart, 0, 1, _customerID, 2,
-                                    _mrHeader.InsertedRowID, 7, _mrR.InsertedRowID, branchID, true);
+                                MoeinClass.Insert("پرداخت با کارت " + desc, getByCart, 0, (int)DBTables.CS, _customerID, (int)DocTypes.SaleDocID,
+                                    _mrHeader.InsertedRowID, (int)DocTypes.GetOrderDocID, _mrR.InsertedRowID, branchID, true);
 
                             }
                             else
