@@ -44,8 +44,7 @@ namespace ValvoTo.Forms.ImportData
                     Password = DataBaseClass.SQLPass,
                     ConnectTimeout = 1000000
                 };
-                string connectionString = builder.ConnectionString;
-                SqlConnection connection = new SqlConnection(connectionString);
+                SqlConnection connection = new SqlConnection(builder.ConnectionString);
                 // All source headers are read in one Fill. Fill opens and closes the connection
                 // itself, so no explicit Open is needed.
                 SqlDataAdapter selectCommand = new SqlDataAdapter("SELECT * FROM tblBuyHeaderDocs", connection);
@@ -128,18 +127,18 @@ namespace ValvoTo.Forms.ImportData
                     {
                         // A detail whose good is not found is dropped from the copy. A DBNull
                         // GoodID throws and aborts the import.
-                        Good gc = Good.Load((Guid)details.Rows[j][BuyDetailDocClass.Fields.GoodID.ToString()]);
-                        if (gc != null)
+                        Good good = Good.Load((Guid)details.Rows[j][BuyDetailDocClass.Fields.GoodID.ToString()]);
+                        if (good != null)
                         {
                             DataRow dr = _dtDocDetails.NewRow();
-                            dr[BuyForm.GridColumnsName.GoodID.ToString()] = gc.GoodID;
+                            dr[BuyForm.GridColumnsName.GoodID.ToString()] = good.GoodID;
                             // The row number keeps the source position, so dropped lines leave
                             // gaps. For example, if the second of three lines is dropped, the rows
                             // are 1 and 3.
                             dr[BuyForm.GridColumnsName.Row.ToString()] = j + 1;
-                            dr[BuyForm.GridColumnsName.GoodName.ToString()] = gc.GoodName;
+                            dr[BuyForm.GridColumnsName.GoodName.ToString()] = good.GoodName;
                             dr[BuyForm.GridColumnsName.Count.ToString()] = details.Rows[j][BuyDetailDocClass.Fields.Count.ToString()];
-                            dr[BuyForm.GridColumnsName.MainUnit.ToString()] = gc.MainUnit.ObjectValue.GoodName;
+                            dr[BuyForm.GridColumnsName.MainUnit.ToString()] = good.MainUnit.ObjectValue.GoodName;
                             dr[BuyForm.GridColumnsName.UnitPrice.ToString()] =
                                 details.Rows[j][BuyDetailDocClass.Fields.UnitPrice.ToString()];
                             dr[BuyForm.GridColumnsName.RowDiscount.ToString()] =
@@ -147,7 +146,7 @@ namespace ValvoTo.Forms.ImportData
                             dr[BuyForm.GridColumnsName.Tax.ToString()] = details.Rows[j][BuyDetailDocClass.Fields.Tax.ToString()];
                             dr[BuyForm.GridColumnsName.TotalPrice.ToString()] =
                                 details.Rows[j][BuyDetailDocClass.Fields.TotalPrice.ToString()];
-                            dr[BuyForm.GridColumnsName.GoodGroupID.ToString()] = gc.GroupID;
+                            dr[BuyForm.GridColumnsName.GoodGroupID.ToString()] = good.GroupID;
                             dr[BuyForm.GridColumnsName.IsGift.ToString()] = details.Rows[j][BuyDetailDocClass.Fields.IsGift.ToString()];
                             // Tax and toll flags are always set to false, whatever the source line
                             // held.
@@ -187,19 +186,19 @@ namespace ValvoTo.Forms.ImportData
             DateTime now = DateTime.Now;
             var PersianDate = string.Empty;
             ConvertDate.ConvertDominiDateToPersianDate(ref PersianDate, now);
-            Guid isr = Guid.Empty;
+            Guid storeHeaderID = Guid.Empty;
             var result = new MethodReturn();
 
-            long iTemp = 0;
+            long autoInvoiceNumber = 0;
             result = BuyHeaderDocClass.Insert(nebManualDocNumber, supplierID, marketerID,
                 nebTotalAmount, nebTotalDiscount, nebTotalTax, 0, manualDate, _cashID, _branchID,
-                _payByCash, _payByBranch, _payByCheque, _payByCredit, 0, txtDescription, storeID, false, ref isr, null, null
-                , null, ref iTemp);
+                _payByCash, _payByBranch, _payByCheque, _payByCredit, 0, txtDescription, storeID, false, ref storeHeaderID, null, null
+                , null, ref autoInvoiceNumber);
             if (result.WorkProperly)
             {
                 // A reported success without a header id is still treated as a failure, and no
                 // lines are written.
-                if (isr == Guid.Empty)
+                if (storeHeaderID == Guid.Empty)
                 {
                     MyMessageBox.Show(MyStrings.Default.SaveDocStopUnknownReason, "خطا", MyMessageBoxIcon.Error);
                     return;
@@ -243,7 +242,7 @@ namespace ValvoTo.Forms.ImportData
                     bool.TryParse(_dtDocDetails.Rows[i][BuyForm.GridColumnsName.IsGift.ToString()].ToString(),
                         out chkIsGift);
 
-                    detailResult = BuyDetailDocClass.Insert(i, isr, result.InsertedRowID, goodGroupID, goodID,
+                    detailResult = BuyDetailDocClass.Insert(i, storeHeaderID, result.InsertedRowID, goodGroupID, goodID,
                         nebUnitPrice, txtCount,  nebRowDiscount, nebTax, nebTotalPrice, supplierID, false,
                         chkIsGift, storeID, goodName, totalCount, nebTotalDiscount, true, Guid.Empty);
                     // The first failing line stops this document. Later lines are not inserted,
