@@ -108,7 +108,7 @@ namespace ValvoTo.Forms.EShop
                         MyMessageBox.Show("عملیات ذخیره گروه با خطا متوقف شد", "خطا", MyMessageBoxIcon.Error);
                         return;
                     }
-                    this._group.GroupId = (int)id;
+                    this._group.GroupId = id;
                 }
 
                 // Image errors are only logged here, so the dialog still closes with OK because

@@ -267,7 +267,7 @@ namespace ValvoTo.Forms.EShop
                     var group = this.trvGroups.SelectedNode.Tag as AdvertiseGroupModel;
                     // The group is deleted only when the server reports no subgroups or goods
                     // under it.
-                    int childCount = (int)(await _advertiseGroup?.GroupHasChildOrAdvertiseAsync(group.GroupId));
+                    int childCount = await _advertiseGroup?.GroupHasChildOrAdvertiseAsync(group.GroupId);
                     if (childCount > 0)
                     {
                         MyMessageBox.Show("لطفا ابتدا زیر گروه ها و کالاهای گروه را حذف نمایید!", "حذف گروه", MyMessageBoxIcon.Error);
@@ -356,7 +356,7 @@ namespace ValvoTo.Forms.EShop
                         // creates a new one.
                         if (good.EshopID > 0)
                         {
-                            var advertise = await _advertises.GetAdvertiseAsync((long)good.EshopID);
+                            var advertise = await _advertises.GetAdvertiseAsync(good.EshopID);
                             if (advertise != null)
                             {
                                 // The same good in the same group is refused and -1 comes back. In
