@@ -198,8 +198,7 @@ namespace ValvoTo.Forms.Cash
                 string dateFrom = pccFrom.CurrentDate.ToString("yyyy/MM/dd " + nudFromHour.Value.ToString().PadLeft(2, '0') + ":" + nudFromMinute.Value.ToString().PadLeft(2, '0') + ":00");
                 string dateTo = pccTo.CurrentDate.ToString("yyyy/MM/dd " + nudToHour.Value.ToString().PadLeft(2, '0') + ":" + nudToMinute.Value.ToString().PadLeft(2, '0') + ":59");
 
-                DataSet ds = SaleHeaderDocClass.GetTotalSale(CashClass.SelectedCash, userID, dateFrom, dateTo, true);
-                return ds;
+                return SaleHeaderDocClass.GetTotalSale(CashClass.SelectedCash, userID, dateFrom, dateTo, true);
             }
             catch (Exception ex)
             {

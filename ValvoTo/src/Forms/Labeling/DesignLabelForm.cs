@@ -544,8 +544,7 @@ namespace ValvoTo.Forms.Labeling
                     break;
                 case 2:   //Center
                     // Center. (274 - 100) / 2 = 87.
-                    var calw = pnlMain.Size.Width - field.Size.Width;
-                    field.Location = new Point(calw / 2, field.Location.Y);
+                    field.Location = new Point((pnlMain.Size.Width - field.Size.Width) / 2, field.Location.Y);
                     break;
                 case 3:   //Left
                     // Left, placed 1 pixel in from the edge.

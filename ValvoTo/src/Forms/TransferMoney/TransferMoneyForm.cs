@@ -376,8 +376,7 @@ namespace ValvoTo.Forms.TransferMoney
                 cmbFromCash.ValueMember = CashClass.Fields.CashID.ToString();
                 // The destination combo gets a copy so the source and destination cash selections
                 // stay independent, for the same reason as the bank combos.
-                var dt2 = dt.Copy();
-                cmbToCash.DataSource = dt2;
+                cmbToCash.DataSource = dt.Copy();
                 cmbToCash.DisplayMember = CashClass.Fields.CashName.ToString();
                 cmbToCash.ValueMember = CashClass.Fields.CashID.ToString();
             }
