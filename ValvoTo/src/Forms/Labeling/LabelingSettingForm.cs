@@ -441,56 +441,56 @@ namespace ValvoTo.Forms.Labeling
             if (cmbDesignNames.SelectedItem is DataRowView)
             {
                 DataRowView selectedView = (DataRowView)cmbDesignNames.SelectedItem;
-                int temp;
-                int.TryParse(selectedView.Row[LabelDesignClass.Fields.Width.ToString()].ToString(), out temp);
-                int temp2;
-                int.TryParse(selectedView.Row[LabelDesignClass.Fields.Height.ToString()].ToString(), out temp2);
-                if (temp == 45 && temp2 == 15)
+                int width;
+                int.TryParse(selectedView.Row[LabelDesignClass.Fields.Width.ToString()].ToString(), out width);
+                int height;
+                int.TryParse(selectedView.Row[LabelDesignClass.Fields.Height.ToString()].ToString(), out height);
+                if (width == 45 && height == 15)
                 {
                     cmbSize.SelectedIndex = 0;
                 }
-                if (temp == 31 && temp2 == 21)
+                if (width == 31 && height == 21)
                 {
                     cmbSize.SelectedIndex = 1;
                 }
-                if (temp == 35 && temp2 == 25)
+                if (width == 35 && height == 25)
                 {
                     cmbSize.SelectedIndex = 2;
                 }
-                if (temp == 45 && temp2 == 30)
+                if (width == 45 && height == 30)
                 {
                     cmbSize.SelectedIndex = 3;
                 }
-                if (temp == 40 && temp2 == 25)
+                if (width == 40 && height == 25)
                 {
                     cmbSize.SelectedIndex = 4;
                 }
-                if (temp == 50 && temp2 == 30)
+                if (width == 50 && height == 30)
                 {
                     cmbSize.SelectedIndex = 5;
                 }
-                if (temp == 55 && temp2 == 45)
+                if (width == 55 && height == 45)
                 {
                     cmbSize.SelectedIndex = 6;
                 }
-                if (temp == 70 && temp2 == 10)
+                if (width == 70 && height == 10)
                 {
                     cmbSize.SelectedIndex = 7;
                 }
-                if (temp == 50 && temp2 == 25)
+                if (width == 50 && height == 25)
                 {
                     cmbSize.SelectedIndex = 8;
                 }
-                if (temp == 50 && temp2 == 20)
+                if (width == 50 && height == 20)
                 {
                     cmbSize.SelectedIndex = 9;
                 }
-                if (temp == 55 && temp2 == 50)
+                if (width == 55 && height == 50)
                 {
                     cmbSize.SelectedIndex = 10;
                 }
 
-                if (temp == 31 && temp2 == 17)
+                if (width == 31 && height == 17)
                 {
                     cmbSize.SelectedIndex = 11;
                 }
