@@ -361,41 +361,41 @@ namespace ValvoTo.Forms.GoodTag
             }
             else if (rdo8CMWithoutPercent.Checked)
             {
-                CrystalReports.GoodTag.GoodTag2WithoutPercent goodTag2 = new CrystalReports.GoodTag.GoodTag2WithoutPercent();
-                goodTag2.InitReport += GoodTag2WithoutPercent_InitReport;
-                goodTag2.Load();
+                CrystalReports.GoodTag.GoodTag2WithoutPercent goodTag = new CrystalReports.GoodTag.GoodTag2WithoutPercent();
+                goodTag.InitReport += GoodTag2WithoutPercent_InitReport;
+                goodTag.Load();
             }
             else
             {
                 if (rdoA421In1.Checked)
                 {
-                    CrystalReports.GoodTag.GoodTag2A424In1 goodTag4 = new CrystalReports.GoodTag.GoodTag2A424In1();
-                    goodTag4.InitReport += goodTag2A4_InitReport;
-                    goodTag4.Load();
+                    CrystalReports.GoodTag.GoodTag2A424In1 goodTag = new CrystalReports.GoodTag.GoodTag2A424In1();
+                    goodTag.InitReport += goodTag2A4_InitReport;
+                    goodTag.Load();
                 }
                 if (rdoA412In1.Checked)
                 {
-                    CrystalReports.GoodTag.GoodTag2A412In1 goodTag5 = new CrystalReports.GoodTag.GoodTag2A412In1();
-                    goodTag5.InitReport += goodTag2A4_InitReport;
-                    goodTag5.Load();
+                    CrystalReports.GoodTag.GoodTag2A412In1 goodTag = new CrystalReports.GoodTag.GoodTag2A412In1();
+                    goodTag.InitReport += goodTag2A4_InitReport;
+                    goodTag.Load();
                 }
                 if (rdoA44In1.Checked)
                 {
-                    CrystalReports.GoodTag.GoodTag2A44In1 goodTag6 = new CrystalReports.GoodTag.GoodTag2A44In1();
-                    goodTag6.InitReport += goodTag2A4_InitReport;
-                    goodTag6.Load();
+                    CrystalReports.GoodTag.GoodTag2A44In1 goodTag = new CrystalReports.GoodTag.GoodTag2A44In1();
+                    goodTag.InitReport += goodTag2A4_InitReport;
+                    goodTag.Load();
                 }
                 if (rdoA42In1.Checked)
                 {
-                    CrystalReports.GoodTag.GoodTag2A42In1 goodTag7 = new CrystalReports.GoodTag.GoodTag2A42In1();
-                    goodTag7.InitReport += goodTag2A4_InitReport;
-                    goodTag7.Load();
+                    CrystalReports.GoodTag.GoodTag2A42In1 goodTag = new CrystalReports.GoodTag.GoodTag2A42In1();
+                    goodTag.InitReport += goodTag2A4_InitReport;
+                    goodTag.Load();
                 }
                 if (rdoA41In1.Checked)
                 {
-                    CrystalReports.GoodTag.GoodTag2A41In1 goodTag8 = new CrystalReports.GoodTag.GoodTag2A41In1();
-                    goodTag8.InitReport += goodTag2A4_InitReport;
-                    goodTag8.Load();
+                    CrystalReports.GoodTag.GoodTag2A41In1 goodTag = new CrystalReports.GoodTag.GoodTag2A41In1();
+                    goodTag.InitReport += goodTag2A4_InitReport;
+                    goodTag.Load();
                 }
             }
             // A preview keeps the dialog open so options can be changed and printed afterwards. A
