@@ -565,12 +565,12 @@ namespace ValvoTo.Forms.Courier
                 else
                     pcbIdentity.Image = Resources.EmptyIdentityPhoto;
 
-                bool t;
+                bool active;
                 // bool.TryParse yields false when the cell does not parse, so such a courier loads
                 // as inactive.
                 bool.TryParse(extendedGridEXView1.MainGridEX.CurrentRow.Cells[CourierClass.Fields.Active.ToString()].Value.
-                        ToString(), out t);
-                chkActive.Checked = t;
+                        ToString(), out active);
+                chkActive.Checked = active;
 
                 if (setMode)
                     SetMode(ToolbarMode.Edit);

@@ -305,11 +305,11 @@ namespace ValvoTo.Forms.DebtorCreditorNotic
 			if (SelectedRowID != Guid.Empty)
 			{
 				txtOutlayName.Text = extendedGridEXView1.MainGridEX.CurrentRow.Cells[Classes.DebtorCreditorNotic.OutlaysClass.Fields.OutlayName.ToString()].Value.ToString();
-				bool chkved;
-				// A value that doesn't parse as a boolean leaves chkved false, so the box shows
+				bool calculateInProfitAndLoss;
+				// A value that doesn't parse as a boolean leaves calculateInProfitAndLoss false, so the box shows
 				// unchecked.
-				bool.TryParse(extendedGridEXView1.MainGridEX.CurrentRow.Cells[Classes.DebtorCreditorNotic.OutlaysClass.Fields.CalCulateInProfitAndLoss.ToString()].Value.ToString(), out chkved);
-				chkCalculateInProfitAndLoss.Checked = chkved;
+				bool.TryParse(extendedGridEXView1.MainGridEX.CurrentRow.Cells[Classes.DebtorCreditorNotic.OutlaysClass.Fields.CalCulateInProfitAndLoss.ToString()].Value.ToString(), out calculateInProfitAndLoss);
+				chkCalculateInProfitAndLoss.Checked = calculateInProfitAndLoss;
 				// False for plain selection, so browsing only shows the row's values without
 				// entering Edit mode.
 				if (setMode)

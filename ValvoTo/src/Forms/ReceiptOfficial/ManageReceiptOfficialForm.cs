@@ -360,8 +360,8 @@ namespace ValvoTo.Forms.ReceiptOfficial
                     {
                         for (int i = 0; i < extendedGridEXView1.MainGridEX.RowCount; i++)
                         {
-                            var xx = (Guid)extendedGridEXView1.MainGridEX.GetRow(i).Cells[ReceiptOfficialClass.Fields.ID.ToString()].Value;
-                            if (xx == method.InsertedRowID)
+                            var rowID = (Guid)extendedGridEXView1.MainGridEX.GetRow(i).Cells[ReceiptOfficialClass.Fields.ID.ToString()].Value;
+                            if (rowID == method.InsertedRowID)
                             {
                                 extendedGridEXView1.MoveTo(i);
                                 break;
