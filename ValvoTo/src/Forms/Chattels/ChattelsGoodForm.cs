@@ -297,7 +297,7 @@ namespace ValvoTo.Forms.Chattels
 						if (firstCountMethodReturn.WorkProperly)
 						{
 							// ثبت معین برای موجودی دوره
-							ChattelsDocClass.InsertMoein((long)(((decimal)(long)nebPrice.Value) * nebFirstCount.Value),
+							ChattelsDocClass.InsertMoein((long)((long)nebPrice.Value * nebFirstCount.Value),
 										0, 0,
 										Guid.Empty, goodGroupsUserControl1.SelectedGroup.GroupID,
 										firstCountMethodReturn.InsertedRowID,
