@@ -97,13 +97,13 @@ namespace ValvoTo.Forms.ImportData
                     long _payByCredit = 0;
                     long.TryParse(dt.Rows[i][BuyHeaderDocClass.Fields.PayByCredit.ToString()].ToString(), out _payByCredit);
 
-                    SqlDataAdapter de = new SqlDataAdapter("SELECT * FROM tblBuyDetailDocs WHERE [HeaderDocID] = @HeaderDocID", connection);
+                    SqlDataAdapter detailsAdapter = new SqlDataAdapter("SELECT * FROM tblBuyDetailDocs WHERE [HeaderDocID] = @HeaderDocID", connection);
                     // The header's HeaderID is matched against the detail table's HeaderDocID. It
                     // is passed as a string.
-                    de.SelectCommand.Parameters.AddWithValue("@HeaderDocID", dt.Rows[i]["HeaderID"].ToString());
+                    detailsAdapter.SelectCommand.Parameters.AddWithValue("@HeaderDocID", dt.Rows[i]["HeaderID"].ToString());
 
                     DataTable details = new DataTable();
-                    de.Fill(details);
+                    detailsAdapter.Fill(details);
 
 
                     DataTable _dtDocDetails = new DataTable();
