@@ -484,7 +484,7 @@ namespace ValvoTo.Forms.Sale {
                 if (payble > 0) {
                     // The customer is credited the full returned amount. The entries below then
                     // debit it for each part paid back by cheque, cash or transfer.
-                    MoeinClass.Insert(sanadDetail, payble, 0, 1, customerID, 14, saleReturnHeaderDoc, 0, Guid.Empty, Guid.Empty, false);
+                    MoeinClass.Insert(sanadDetail, payble, 0, (int) DBTables.CS, customerID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, 0, Guid.Empty, Guid.Empty, false);
                 }
 
                 // Cheque handling, both existing cheques and new pay cheques, is done only for
@@ -534,11 +534,11 @@ namespace ValvoTo.Forms.Sale {
                                 GetChequeClass.Update(getChequeID, GetChequeClass.Fields.PayToCSID, customerID);
                                 GetChequeClass.Update(getChequeID, GetChequeClass.Fields.PayToCourier, null);
                                 Guid stateID = ChequeUtilityClass.GetStateOfOperation(ChequeUtilityClass.ChequeOperation.PardakhteCheckeMoshtari);
-                                MoeinClass.Insert(docDetails, 0, chequeAmount, 1, customerID, 5, getChequeID, 14, saleReturnHeaderDoc, Guid.Empty, false);
+                                MoeinClass.Insert(docDetails, 0, chequeAmount, (int) DBTables.CS, customerID, (int) DocTypes.GetChequeDocID, getChequeID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, Guid.Empty, false);
 
                                 // بستانکار کردن
                                 DataRow[] rows = bestankarPayOrGetDoc.Select("ChequeID = '" + getChequeID + "'");
-                                MoeinClass.Insert(sanadDetail, chequeAmount, 0, 10, (Guid) rows[0]["BestankarDoc"], 5, getChequeID, 14, saleReturnHeaderDoc, Guid.Empty, false);
+                                MoeinClass.Insert(sanadDetail, chequeAmount, 0, (int) DBTables.GetDoc, (Guid) rows[0]["BestankarDoc"], (int) DocTypes.GetChequeDocID, getChequeID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, Guid.Empty, false);
 
                                 // Insert for histories
                                 string description = "پرداخت چک به طرف حساب (" + CSClass.GetCSName(customerID) + ")";
@@ -564,11 +564,11 @@ namespace ValvoTo.Forms.Sale {
                                 // بدهکار کردن
                                 PayChequeClass.Update(payChequeID, PayChequeClass.Fields.CSID, customerID);
                                 PayChequeClass.Update(payChequeID, PayChequeClass.Fields.CourierID, null);
-                                MoeinClass.Insert(docDetails, 0, chequeAmount, 1, customerID, 4, payChequeID, 14, saleReturnHeaderDoc, Guid.Empty, false);
+                                MoeinClass.Insert(docDetails, 0, chequeAmount, (int) DBTables.CS, customerID, (int) DocTypes.PayChequeDocID, payChequeID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, Guid.Empty, false);
 
                                 // بستانکار کردن
                                 DataRow[] rows = bestankarPayOrGetDoc.Select("ChequeID = '" + payChequeID + "'");
-                                MoeinClass.Insert(docDetails, chequeAmount, 0, 11, (Guid) rows[0]["BestankarDoc"], 4, payChequeID, 14, saleReturnHeaderDoc, Guid.Empty, false);
+                                MoeinClass.Insert(docDetails, chequeAmount, 0, (int) DBTables.PayDoc, (Guid) rows[0]["BestankarDoc"], (int) DocTypes.PayChequeDocID, payChequeID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, Guid.Empty, false);
 
                                 // Insert for histories
                                 string description = "پرداخت دوباره چک پس از استرداد به طرف حساب (" + CSClass.GetCSName(customerID) + ")";
@@ -603,8 +603,8 @@ namespace ValvoTo.Forms.Sale {
                                     ChequeUtilityClass.ChequeOperation.PardakhteCheck, "پرداخت چک " + sanadDetail);
 
                                 docDetails = " پرداخت چک به شماره چک " + chequeNumber + "، شماره ثبت " + docNum + "، " + sanadDetail;
-                                MoeinClass.Insert(docDetails, 0, chequeAmount, 1, customerID, 4, mr.InsertedRowID, 14, saleReturnHeaderDoc, Guid.Empty, false);
-                                MoeinClass.Insert(docDetails, chequeAmount, 0, 11, BaseObjects.PayDocCheque, 4, mr.InsertedRowID, 14, saleReturnHeaderDoc, Guid.Empty, false);
+                                MoeinClass.Insert(docDetails, 0, chequeAmount, (int) DBTables.CS, customerID, (int) DocTypes.PayChequeDocID, mr.InsertedRowID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, Guid.Empty, false);
+                                MoeinClass.Insert(docDetails, chequeAmount, 0, (int) DBTables.PayDoc, BaseObjects.PayDocCheque, (int) DocTypes.PayChequeDocID, mr.InsertedRowID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, Guid.Empty, false);
                                 SaleReturnHeaderClass.InsertConChequeAndSaleReturnDoc(saleReturnHeaderDoc, mr.InsertedRowID, Guid.Empty);
                             } else {
                                 MyMessageBox.Show(mr.Message, "خطا", MyMessageBoxIcon.Error);
@@ -623,7 +623,7 @@ namespace ValvoTo.Forms.Sale {
                     // it references the inserted payment row.
                     MethodReturn mr = PayMoneyClass.Insert(customerID, Guid.Empty, Guid.Empty, PayByCash, CashClass.SelectedCash, DateTime.Now, sanadDetail, false, PayByCash, ref docNumberAcc);
                     if (mr.WorkProperly) {
-                        MoeinClass.Insert("پرداخت نقدی " + sanadDetail, 0, PayByCash, 1, customerID, 14, saleReturnHeaderDoc, 8, mr.InsertedRowID, Guid.Empty, true);
+                        MoeinClass.Insert("پرداخت نقدی " + sanadDetail, 0, PayByCash, (int) DBTables.CS, customerID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, (int) DocTypes.PayMoneyDocID, mr.InsertedRowID, Guid.Empty, true);
                     } else {
                         MyMessageBox.Show(mr.Message, "خطا", MyMessageBoxIcon.Error);
                     }
@@ -638,7 +638,7 @@ namespace ValvoTo.Forms.Sale {
                     // source of the transfer.
                     MethodReturn mr = PayOrderClass.Insert(customerID, Guid.Empty, Guid.Empty, PayByBranch, fromBranch, DateTime.Now, sanadDetail, false, PayByBranch, false, ref docNumberAcc);
                     if (mr.WorkProperly) {
-                        MoeinClass.Insert("پرداخت حواله " + sanadDetail, 0, PayByBranch, 1, customerID, 14, saleReturnHeaderDoc, 6, mr.InsertedRowID, fromBranch, true);
+                        MoeinClass.Insert("پرداخت حواله " + sanadDetail, 0, PayByBranch, (int) DBTables.CS, customerID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, (int) DocTypes.PayOrderDocID, mr.InsertedRowID, fromBranch, true);
                     } else {
                         MyMessageBox.Show(mr.Message, "خطا", MyMessageBoxIcon.Error);
                     }
@@ -649,9 +649,9 @@ namespace ValvoTo.Forms.Sale {
 
                 if (payByDiscount > 0) {
                     // بدهکار کردن طرف حساب
-                    MoeinClass.Insert(sanadDetail, payByDiscount, 0, 16, customerID, 14, saleReturnHeaderDoc, 0, Guid.Empty, Guid.Empty, false);
+                    MoeinClass.Insert(sanadDetail, payByDiscount, 0, (int) DBTables.CSDiscount, customerID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, 0, Guid.Empty, Guid.Empty, false);
                     // انتقال حساب تخفیفات به طرف حساب
-                    MoeinClass.Insert("انتقال به حساب تخفیفات " + sanadDetail, 0, payByDiscount, 1, customerID, 14, saleReturnHeaderDoc, 0, Guid.Empty, Guid.Empty, false);
+                    MoeinClass.Insert("انتقال به حساب تخفیفات " + sanadDetail, 0, payByDiscount, (int) DBTables.CS, customerID, (int) DocTypes.SaleReturnDocID, saleReturnHeaderDoc, 0, Guid.Empty, Guid.Empty, false);
                 }
 
                 // </editor-fold>
