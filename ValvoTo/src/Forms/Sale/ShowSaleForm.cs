@@ -422,7 +422,7 @@ namespace ValvoTo.Forms.Sale
 				else
 				{
 					this.txtCustomers.Text = string.Empty;
-					decimal value = (this.nebReminderSupplierAccount.Value = (this.nebReminderAccountWithCheque.Value = decimal.Zero));
+					this.nebReminderSupplierAccount.Value = (this.nebReminderAccountWithCheque.Value = decimal.Zero);
 					this.lblReminderStateWithCheque.Text = (this.lblSupplierState.Text = "---");
 				}
 			}
@@ -575,7 +575,7 @@ namespace ValvoTo.Forms.Sale
 			if (this.txtCustomers.Text.Trim() == string.Empty)
 			{
 				this.nebCustomersCode.Value = decimal.Zero;
-				decimal value = (this.nebReminderSupplierAccount.Value = (this.nebReminderAccountWithCheque.Value = decimal.Zero));
+				this.nebReminderSupplierAccount.Value = (this.nebReminderAccountWithCheque.Value = decimal.Zero);
 				this.lblReminderStateWithCheque.Text = (this.lblSupplierState.Text = "---");
 			}
 		}
@@ -609,8 +609,7 @@ namespace ValvoTo.Forms.Sale
 					}
 					if (result)
 					{
-						Guid item = (Guid)gridEXRow.Cells[BuyHeaderDocClass.Fields.HeaderID.ToString()].Value;
-						this.SelectedIDs.Add(item);
+						this.SelectedIDs.Add((Guid)gridEXRow.Cells[BuyHeaderDocClass.Fields.HeaderID.ToString()].Value);
 					}
 				}
 				this.Close();
@@ -698,15 +697,14 @@ namespace ValvoTo.Forms.Sale
 				ArrayList arrayList = new ArrayList();
 				for (int i = 0; i < cheques.Rows.Count; i++)
 				{
-					Guid empty = Guid.Empty;
+					Guid getChequeID = Guid.Empty;
 					if (cheques.Columns[SaleHeaderDocClass.ConChequeAndSaleDocFields.GetChequeID.ToString()] != null && cheques.Rows[i][SaleHeaderDocClass.ConChequeAndSaleDocFields.GetChequeID.ToString()] is Guid && (Guid)cheques.Rows[i][SaleHeaderDocClass.ConChequeAndSaleDocFields.GetChequeID.ToString()] != Guid.Empty)
 					{
-						empty = (Guid)cheques.Rows[i][SaleHeaderDocClass.ConChequeAndSaleDocFields.GetChequeID.ToString()];
+						getChequeID = (Guid)cheques.Rows[i][SaleHeaderDocClass.ConChequeAndSaleDocFields.GetChequeID.ToString()];
 					}
-					if (empty != Guid.Empty)
+					if (getChequeID != Guid.Empty)
 					{
-						TBL item = new TBL(empty, MoeinShowDetailsForm.ConFields.GetChequeDocID);
-						arrayList.Add(item);
+						arrayList.Add(new TBL(getChequeID, MoeinShowDetailsForm.ConFields.GetChequeDocID));
 					}
 				}
 				MoeinShowRelationDocsForm moeinShowRelationDocsForm = new MoeinShowRelationDocsForm(arrayList);
@@ -742,9 +740,7 @@ namespace ValvoTo.Forms.Sale
 		{
 			if (this.chkDocNumber.Checked)
 			{
-				MyCheckedBoxUserControl myCheckedBoxUserControl = this.chkDate;
-				bool checkState = this.chkCustomer.Checked = (this.chkGood.Checked = false);
-				myCheckedBoxUserControl.Checked = checkState;
+				this.chkDate.Checked = (this.chkCustomer.Checked = (this.chkGood.Checked = false));
 			}
 			this.nebDocNumber.Enabled = this.chkDocNumber.Checked;
 		}
@@ -1029,11 +1025,11 @@ namespace ValvoTo.Forms.Sale
 			try
 			{
 				SqlConnection conn = new SqlConnection(DataBaseClass.ConnectionString);
-				DataTable selectCommand = new DataTable();
+				DataTable cheques = new DataTable();
 				SqlDataAdapter adapter = new SqlDataAdapter("SELECT * FROM tblConChequeAndSaleDoc WHERE [" + SaleHeaderDocClass.ConChequeAndSaleDocFields.SaleDocID.ToString() + "] = @SaleDocID", conn);
 				adapter.SelectCommand.Parameters.AddWithValue("@SaleDocID", headerID);
-				adapter.Fill(selectCommand);
-				return selectCommand;
+				adapter.Fill(cheques);
+				return cheques;
 			}
 			catch (Exception ex)
 			{
@@ -1058,16 +1054,16 @@ namespace ValvoTo.Forms.Sale
 				PrintLabelClass printLabelClass = new PrintLabelClass();
 				if (Guid.TryParse(this._dtDocDetailsForLabelPrint.Rows[i]["GoodID"].ToString(), out var result))
 				{
-					decimal.TryParse(this._dtDocDetailsForLabelPrint.Rows[i]["Count"].ToString(), out var result2);
+					decimal.TryParse(this._dtDocDetailsForLabelPrint.Rows[i]["Count"].ToString(), out var count);
 					// The count is truncated to an int, and zero becomes one, so every line prints
 					// at least one label. For example, 2.7 gives 2 and 0.5 gives 1.
-					int num = (int)result2;
-					if (num == 0)
+					int labelCount = (int)count;
+					if (labelCount == 0)
 					{
-						num = 1;
+						labelCount = 1;
 					}
 					Good good = Good.Load(result);
-					printLabelClass.PrintLabel(good, base.CreateGraphics(), false, true, num, cSName, this._savedDocNumberForLabelPrint);
+					printLabelClass.PrintLabel(good, base.CreateGraphics(), false, true, labelCount, cSName, this._savedDocNumberForLabelPrint);
 				}
 			}
 		}
