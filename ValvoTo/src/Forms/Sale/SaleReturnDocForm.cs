@@ -408,7 +408,7 @@ namespace ValvoTo.Forms.Sale
                                         // The whole remaining quantity of every line goes to the
                                         // single store chosen in the dialog. Any previously
                                         // pending rows were discarded by CreateDTReturnGoods.
-                                        this.AddReturnRow(goodID, detailID, storeID, (long) this.CalculateAmount(returnCount, count, totalPrice), returnCount, returnCount, storeName,
+                                        this.AddReturnRow(goodID, detailID, storeID, this.CalculateAmount(returnCount, count, totalPrice), returnCount, returnCount, storeName,
                                                           row[Good.Fields.GoodName.ToString()].ToString());
                                     }
                                 }
@@ -894,14 +894,14 @@ namespace ValvoTo.Forms.Sale
                         long.TryParse(ds.Tables[0].Rows[0][SaleHeaderDocClass.Fields.TotalDiscount.ToString()].ToString(), out discount);
                         for (int i = 0; i < ds.Tables[1].Rows.Count; i++)
                         {
-                            long tmanual;
-                            long.TryParse(ds.Tables[1].Rows[i][SaleDetailDocClass.Fields.ManualDiscount.ToString()].ToString(), out tmanual);
+                            long manual;
+                            long.TryParse(ds.Tables[1].Rows[i][SaleDetailDocClass.Fields.ManualDiscount.ToString()].ToString(), out manual);
 
-                            long tauto;
-                            long.TryParse(ds.Tables[1].Rows[i][SaleDetailDocClass.Fields.AutoDiscount.ToString()].ToString(), out tauto);
+                            long automatic;
+                            long.TryParse(ds.Tables[1].Rows[i][SaleDetailDocClass.Fields.AutoDiscount.ToString()].ToString(), out automatic);
 
-                            discount -= tmanual;
-                            discount -= tauto;
+                            discount -= manual;
+                            discount -= automatic;
                         }
                     }
                 }
