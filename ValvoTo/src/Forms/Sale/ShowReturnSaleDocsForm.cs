@@ -109,20 +109,20 @@ namespace ValvoTo.Forms.Sale
             long reminder = 0;
 
             long.TryParse(ds.Tables[0].Rows[0][SaleReturnHeaderClass.Fields.ReturnAmountFromCash.ToString()].ToString(), out reminder);
-            long ret = 0;
+            long returnFromBranch = 0;
 
-            long.TryParse(ds.Tables[0].Rows[0][SaleReturnHeaderClass.Fields.ReturnAmountFromBranch.ToString()].ToString(), out ret);
+            long.TryParse(ds.Tables[0].Rows[0][SaleReturnHeaderClass.Fields.ReturnAmountFromBranch.ToString()].ToString(), out returnFromBranch);
 
-            reminder = reminder + ret;
-            long val = 0;
+            reminder = reminder + returnFromBranch;
+            long returnByCheque = 0;
 
-            long.TryParse(ds.Tables[0].Rows[0][SaleReturnHeaderClass.Fields.ReturnByCheque.ToString()].ToString(), out val);
-            long val1 = 0;
+            long.TryParse(ds.Tables[0].Rows[0][SaleReturnHeaderClass.Fields.ReturnByCheque.ToString()].ToString(), out returnByCheque);
+            long returnByCredit = 0;
 
-            long.TryParse(ds.Tables[0].Rows[0][SaleReturnHeaderClass.Fields.ReturnByCredit.ToString()].ToString(), out val1);
+            long.TryParse(ds.Tables[0].Rows[0][SaleReturnHeaderClass.Fields.ReturnByCredit.ToString()].ToString(), out returnByCredit);
             // The amount printed as the remainder is the sum of cash, branch, cheque and credit
             // returns. For example, 100 + 50 + 30 + 20 gives 200.
-            long reminderAct = reminder + val + val1;
+            long reminderAct = reminder + returnByCheque + returnByCredit;
 
             DateTime docdate;
             // An unparseable date leaves docdate at DateTime.MinValue.
@@ -436,7 +436,7 @@ namespace ValvoTo.Forms.Sale
         {
             // Enter in the customer code box looks up the customer. An unknown code clears the
             // name and resets both balances to zero and their labels to "---".
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 Guid id = Classes.CS.CSClass.GetCustomerID((long)this.nebCustomersCode.Value);
                 if (id != Guid.Empty)
