@@ -888,7 +888,7 @@ namespace ValvoTo.Forms.Sale {
         private void gridEX1_KeyPress(object sender, KeyPressEventArgs e) {
             // Only digits, '.' and backspace (char 8) reach the grid, so a minus sign cannot be
             // typed into count or price cells.
-            if (!char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != (char) 8) {
+            if (!char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != (char) Keys.Back) {
                 e.Handled = true;
             }
         }
