@@ -341,15 +341,15 @@ namespace ValvoTo.Forms.Engin
                         //---
                         if (sParameter.Value != null)
                         {
-                            Double onceRemainder;
+                            Double goodRemainder;
                             // The output parameter is read only after Fill, because SqlClient sets
                             // output values once the reader is closed. DBNull or unparsable text
-                            // leaves onceRemainder at 0, so that good adds nothing to the header
+                            // leaves goodRemainder at 0, so that good adds nothing to the header
                             // total.
-                            Double.TryParse(sParameter.Value.ToString(), out onceRemainder);
+                            Double.TryParse(sParameter.Value.ToString(), out goodRemainder);
                             // The header total sums the procedure's Remainder outputs. It is
                             // computed separately from the Reminder column filled below.
-                            sumRemainder += onceRemainder;
+                            sumRemainder += goodRemainder;
                         }
                         //---
 
@@ -363,7 +363,7 @@ namespace ValvoTo.Forms.Engin
                         dtFirst.Columns.Add("Reminder");
                         dtFirst.Columns.Add("DeleteDoc");
                         //---
-                        Decimal onceValue = 0;
+                        Decimal runningBalance = 0;
                         for (int j = 0; j < dtFirst.Rows.Count; j++)
                         {
                             //---
@@ -373,13 +373,13 @@ namespace ValvoTo.Forms.Engin
                             decimal exitValue;
                             Decimal.TryParse(dtFirst.Rows[j]["Exit"].ToString(), out exitValue);
                             //---
-                            onceValue = onceValue + enterValue - exitValue;
-                            // Running balance per good. onceValue starts at 0 for each good and
+                            runningBalance = runningBalance + enterValue - exitValue;
+                            // Running balance per good. runningBalance starts at 0 for each good and
                             // adds Enter minus Exit row by row, in the order the procedure returns
                             // the rows. For example, Enter 10 gives 10, then Exit 3 gives 7, then
                             // Enter 5 gives 12. A blank or DBNull Enter or Exit fails TryParse and
                             // counts as 0.
-                            dtFirst.Rows[j]["Reminder"] = onceValue;
+                            dtFirst.Rows[j]["Reminder"] = runningBalance;
                             dtFirst.Rows[j]["DeleteDoc"] = "حذف سند";
                         }
                         //---

@@ -429,14 +429,14 @@ namespace ValvoTo.Forms.Engin
                 decimal CSCOde = nebSupplierCode.Value;
                 // The code is cast to long. AllowDot is off, so the box holds whole numbers. A
                 // code with no supplier clears the supplier text.
-                Guid _id = CSClass.GetSupplierID((long)CSCOde);
-                if (_id != Guid.Empty)
+                Guid supplierID = CSClass.GetSupplierID((long)CSCOde);
+                if (supplierID != Guid.Empty)
                 {
                     txtSupplier.ItemType = ListTextBoxUserControl.ItemTypeEnum.Suppliers;
-                    txtSupplier.SelectedID = _id;
-                    txtSupplier.Text = CSClass.GetCSName(_id);
+                    txtSupplier.SelectedID = supplierID;
+                    txtSupplier.Text = CSClass.GetCSName(supplierID);
                     // Sync the code box in the same way as a selection made from the list.
-                    txtSupplier_ItemSelected(_id, nebSupplierCode.Text);
+                    txtSupplier_ItemSelected(supplierID, nebSupplierCode.Text);
                 }
                 else
                     txtSupplier.Text = string.Empty;

@@ -237,8 +237,8 @@ namespace ValvoTo.Forms.Engin
 
         private void toolbar1_HelpButtonClick(object obj, EventArgs e)
         {
-            GoodCountReportHelpForm mSellerReportHelpFormInstance = new GoodCountReportHelpForm();
-            mSellerReportHelpFormInstance.Show();
+            GoodCountReportHelpForm helpForm = new GoodCountReportHelpForm();
+            helpForm.Show();
         }
 
         private void extendedGridEXView1_RowDoubleClick(object sender, Janus.Windows.GridEX.RowActionEventArgs e)
