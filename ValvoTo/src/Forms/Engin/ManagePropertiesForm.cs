@@ -67,8 +67,7 @@ namespace ValvoTo.Forms.Engin
 
                 if (grxShowProperties.CurrentRow != null && grxShowProperties.CurrentRow.Cells[Property.PropertyFields.PropertyName.ToString()].Value != null)
                 {
-                    string PropName = grxShowProperties.CurrentRow.Cells[Property.PropertyFields.PropertyName.ToString()].Value.ToString();
-                    return SelectedGroup.Properties[PropName];
+                    return SelectedGroup.Properties[grxShowProperties.CurrentRow.Cells[Property.PropertyFields.PropertyName.ToString()].Value.ToString()];
                 }
                 else
                 {

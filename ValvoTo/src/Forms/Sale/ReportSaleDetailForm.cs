@@ -297,16 +297,14 @@ namespace ValvoTo.Forms.Sale
                         // value equals the value exactly.
                         if (_dtPropsAndValues.Rows[i]["PropID"].ToString().ToUpper() == BaseObjects.GoodNameIDForLabeling.ToString().ToUpper())
                         {
-                            var temp = " dbo.tblGoods.GoodName LIKE N'%" + _dtPropsAndValues.Rows[i]["RealValueValue"].ToString().Replace("'", "''") + "%' " + _dtPropsAndValues.Rows[i]["AndOr"] + "";
-                            otherProperties += temp;
+                            otherProperties += " dbo.tblGoods.GoodName LIKE N'%" + _dtPropsAndValues.Rows[i]["RealValueValue"].ToString().Replace("'", "''") + "%' " + _dtPropsAndValues.Rows[i]["AndOr"] + "";
                         }
                         else
                         {
                             // For a property that refers to a group, RealValueValue holds the text
                             // form of the selected good's Guid, so this is an exact match against
                             // that ID.
-                            var temp = " dbo.tblSaleDetailDocs.GoodID IN (SELECT InstanceID FROM tblInstanceValues WHERE PropertyID = CONVERT(varchar(36), '" + _dtPropsAndValues.Rows[i]["PropID"] + "') AND IPValue = N'" + _dtPropsAndValues.Rows[i]["RealValueValue"].ToString().Replace("'", "''") + "') " + _dtPropsAndValues.Rows[i]["AndOr"] + "";
-                            otherProperties += temp;
+                            otherProperties += " dbo.tblSaleDetailDocs.GoodID IN (SELECT InstanceID FROM tblInstanceValues WHERE PropertyID = CONVERT(varchar(36), '" + _dtPropsAndValues.Rows[i]["PropID"] + "') AND IPValue = N'" + _dtPropsAndValues.Rows[i]["RealValueValue"].ToString().Replace("'", "''") + "') " + _dtPropsAndValues.Rows[i]["AndOr"] + "";
                         }
                     }
                     // Cutting three characters removes the last row's connector whichever it is.
