@@ -213,7 +213,7 @@ namespace ValvoTo.Forms.Global
 
 				case MainFormUserControl.Buttons.Good:
 					ManageGoodsForm frmManageGoods = ManageGoodsForm.Constructor();
-					ShowForms((Form)frmManageGoods, false);
+					ShowForms(frmManageGoods, false);
 					break;
 				case MainFormUserControl.Buttons.Buy:
 					BuyForm frmBuy = new BuyForm(false, true, false);
@@ -596,13 +596,13 @@ namespace ValvoTo.Forms.Global
 		private void tsmGoodManager_Click(object sender, EventArgs e)
 		{
 			ManageGoodsForm frmManageGoods = ManageGoodsForm.Constructor();
-			ShowForms((Form)frmManageGoods, false);
+			ShowForms(frmManageGoods, false);
 		}
 
 		private void tsmSearchGood_Click(object sender, EventArgs e)
 		{
 			SearchGoodForm frmSearchGood = new SearchGoodForm(false);
-			ShowForms((Form)frmSearchGood, false);
+			ShowForms(frmSearchGood, false);
 		}
 
 		#endregion
@@ -612,7 +612,7 @@ namespace ValvoTo.Forms.Global
 		private void tsmUsersManager_Click(object sender, EventArgs e)
 		{
 			ManageUsersForm frmManageUser = ManageUsersForm.Constructor();
-			ShowForms((Form)frmManageUser, false);
+			ShowForms(frmManageUser, false);
 		}
 
 		private void tsmUserGroupsAndPermission_Click(object sender, EventArgs e)
