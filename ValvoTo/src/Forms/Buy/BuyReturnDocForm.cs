@@ -692,7 +692,7 @@ namespace ValvoTo.Forms.Buy
         private long CalculateAmount(decimal storeCount, decimal mainCount, long totalPrice)
         {
             if (storeCount > 0 && totalPrice > 0 && mainCount > 0)
-                return (long)((decimal)(totalPrice / mainCount) * storeCount);
+                return (long)(totalPrice / mainCount * storeCount);
 
             return 0;
         }
