@@ -1057,7 +1057,7 @@ namespace ValvoTo.Forms.Buy
                     {
                         // Records the full return total against the supplier, tagged with the new
                         // return document ID so it can be traced back.
-                        Classes.Moein.MoeinClass.Insert(description, 0, (long)this.nebTotalAmount.Value, 1, this._supplierID, 13, result2.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
+                        Classes.Moein.MoeinClass.Insert(description, 0, (long)this.nebTotalAmount.Value, (int)DBTables.CS, this._supplierID, (int)DocTypes.BuyReturnDocID, result2.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
                     }
 
                     if (getByCredit != 0)
@@ -1077,12 +1077,12 @@ namespace ValvoTo.Forms.Buy
                         {
                             if (this._supplierID != Guid.Empty)
                             {
-                                ValvoTo.Classes.Moein.MoeinClass.Insert("دریافت نقدی " + description, getByCash, 0, 1, this._supplierID, 13, result2.InsertedRowID, 9, result.InsertedRowID, Guid.Empty, false);
+                                ValvoTo.Classes.Moein.MoeinClass.Insert("دریافت نقدی " + description, getByCash, 0, (int)DBTables.CS, this._supplierID, (int)DocTypes.BuyReturnDocID, result2.InsertedRowID, (int)DocTypes.GetMoneyDocID, result.InsertedRowID, Guid.Empty, false);
                             }
 
                             // Pairs the supplier entry with an opposite entry of the same amount
                             // on the selected cash box, then raises that box's balance.
-                            ValvoTo.Classes.Moein.MoeinClass.Insert("دریافت نقدی " + description, 0, getByCash, 4, Classes.Cash.CashClass.SelectedCash, 13, result2.InsertedRowID, 9, result.InsertedRowID, Guid.Empty, false);
+                            ValvoTo.Classes.Moein.MoeinClass.Insert("دریافت نقدی " + description, 0, getByCash, (int)DBTables.Cash, Classes.Cash.CashClass.SelectedCash, (int)DocTypes.BuyReturnDocID, result2.InsertedRowID, (int)DocTypes.GetMoneyDocID, result.InsertedRowID, Guid.Empty, false);
                             Classes.Cash.CashDocClass.IncreaseAmount(getByCash);
                         }
                         else
@@ -1102,12 +1102,12 @@ namespace ValvoTo.Forms.Buy
                         {
                             if (this._supplierID != Guid.Empty)
                             {
-                                ValvoTo.Classes.Moein.MoeinClass.Insert("دریافت حواله " + description, getByCart, 0, 1, this._supplierID, 13, result2.InsertedRowID, 7, result.InsertedRowID, Guid.Empty, false);
+                                ValvoTo.Classes.Moein.MoeinClass.Insert("دریافت حواله " + description, getByCart, 0, (int)DBTables.CS, this._supplierID, (int)DocTypes.BuyReturnDocID, result2.InsertedRowID, (int)DocTypes.GetOrderDocID, result.InsertedRowID, Guid.Empty, false);
                             }
 
                             // The transfer counterpart is booked to the chosen branch, not to the
                             // cash box.
-                            ValvoTo.Classes.Moein.MoeinClass.Insert("دریافت حواله " + description, 0, getByCart, 5, branchID, 13, result2.InsertedRowID, 7, result.InsertedRowID, Guid.Empty, false);
+                            ValvoTo.Classes.Moein.MoeinClass.Insert("دریافت حواله " + description, 0, getByCart, (int)DBTables.BankBranch, branchID, (int)DocTypes.BuyReturnDocID, result2.InsertedRowID, (int)DocTypes.GetOrderDocID, result.InsertedRowID, Guid.Empty, false);
                         }
                         else
                         {
@@ -1131,8 +1131,8 @@ namespace ValvoTo.Forms.Buy
 
                                 string fihristDescription = " دریافت چک به شماره چک " + chequeNumber + "،  شماره ثبت " + chequeSequenceNumber + " " + description;
 
-                                ValvoTo.Classes.Moein.MoeinClass.Insert(fihristDescription, amount, 0, 1, this._supplierID, 5, result.InsertedRowID, 13, result2.InsertedRowID, Guid.Empty, false);
-                                ValvoTo.Classes.Moein.MoeinClass.Insert(fihristDescription, 0, amount, 10, BaseObjects.GetDocCheque, 5, result.InsertedRowID, 13, result2.InsertedRowID, Guid.Empty, false);
+                                ValvoTo.Classes.Moein.MoeinClass.Insert(fihristDescription, amount, 0, (int)DBTables.CS, this._supplierID, (int)DocTypes.GetChequeDocID, result.InsertedRowID, (int)DocTypes.BuyReturnDocID, result2.InsertedRowID, Guid.Empty, false);
+                                ValvoTo.Classes.Moein.MoeinClass.Insert(fihristDescription, 0, amount, (int)DBTables.GetDoc, BaseObjects.GetDocCheque, (int)DocTypes.GetChequeDocID, result.InsertedRowID, (int)DocTypes.BuyReturnDocID, result2.InsertedRowID, Guid.Empty, false);
                                 // Each saved cheque gets two ledger entries and a link row to this
                                 // return document. A cheque whose Save fails shows its message and
                                 // is skipped.

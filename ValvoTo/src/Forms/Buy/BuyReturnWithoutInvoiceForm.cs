@@ -1038,7 +1038,7 @@ namespace ValvoTo.Forms.Buy
                         // The supplier is posted once for the whole total. The settlement entries
                         // below post to the supplier with amounts on the opposite side.
                         if (customerID != Guid.Empty && nebTotalAmount.Value > 0)
-                            MoeinClass.Insert(tarafMoeinStr, 0, (long)nebTotalAmount.Value, 1, customerID, 13,
+                            MoeinClass.Insert(tarafMoeinStr, 0, (long)nebTotalAmount.Value, (int)DBTables.CS, customerID, (int)DocTypes.BuyReturnDocID,
                                               result.InsertedRowID);
 
                         if (payByCredit != 0)
@@ -1057,15 +1057,15 @@ namespace ValvoTo.Forms.Buy
                             if (rs1.WorkProperly)
                             {
                                 if (customerID != Guid.Empty)
-                                    MoeinClass.Insert("دریافت نقدی " + tarafMoeinStr, payByCash, 0, 1, customerID, 13,
-                                                      result.InsertedRowID, 9, rs1.InsertedRowID);
+                                    MoeinClass.Insert("دریافت نقدی " + tarafMoeinStr, payByCash, 0, (int)DBTables.CS, customerID, (int)DocTypes.BuyReturnDocID,
+                                                      result.InsertedRowID, (int)DocTypes.GetMoneyDocID, rs1.InsertedRowID);
 
                                 // The cash entries come in pairs with the same amount on opposite
                                 // sides: one against the supplier and one against the selected
                                 // cash box.
-                                MoeinClass.Insert("دریافت نقدی " + tarafMoeinStr, 0, payByCash, 4,
-                                                  CashClass.SelectedCash, 13, result.InsertedRowID,
-                                                  9, rs1.InsertedRowID);
+                                MoeinClass.Insert("دریافت نقدی " + tarafMoeinStr, 0, payByCash, (int)DBTables.Cash,
+                                                  CashClass.SelectedCash, (int)DocTypes.BuyReturnDocID, result.InsertedRowID,
+                                                  (int)DocTypes.GetMoneyDocID, rs1.InsertedRowID);
 
                                 // The cash document balance grows only when the cash record was
                                 // written.
@@ -1084,11 +1084,11 @@ namespace ValvoTo.Forms.Buy
                             if (rs1.WorkProperly)
                             {
                                 if (customerID != Guid.Empty)
-                                    MoeinClass.Insert("دریافت حواله " + tarafMoeinStr, payByPos, 0, 1, customerID, 13,
-                                                      result.InsertedRowID, 7, rs1.InsertedRowID);
+                                    MoeinClass.Insert("دریافت حواله " + tarafMoeinStr, payByPos, 0, (int)DBTables.CS, customerID, (int)DocTypes.BuyReturnDocID,
+                                                      result.InsertedRowID, (int)DocTypes.GetOrderDocID, rs1.InsertedRowID);
 
-                                MoeinClass.Insert("دریافت حواله " + tarafMoeinStr, 0, payByPos, 5, branchID, 13,
-                                                  result.InsertedRowID, 7, rs1.InsertedRowID);
+                                MoeinClass.Insert("دریافت حواله " + tarafMoeinStr, 0, payByPos, (int)DBTables.BankBranch, branchID, (int)DocTypes.BuyReturnDocID,
+                                                  result.InsertedRowID, (int)DocTypes.GetOrderDocID, rs1.InsertedRowID);
                             }
                             else
                                 MyMessageBox.Show(rs1.Message, "خطا", MyMessageBoxIcon.Warning);
@@ -1112,11 +1112,11 @@ namespace ValvoTo.Forms.Buy
                                         var tdesc =
                                             " دریافت چک به شماره چک " + chequeNumber + "،  شماره ثبت " +
                                             chequeDocNumber + " " + tarafMoeinStr;
-                                        MoeinClass.Insert(tdesc, cashMoney, 0, 1, customerID, 5,
-                                                          chequeResult.InsertedRowID, 13,
+                                        MoeinClass.Insert(tdesc, cashMoney, 0, (int)DBTables.CS, customerID, (int)DocTypes.GetChequeDocID,
+                                                          chequeResult.InsertedRowID, (int)DocTypes.BuyReturnDocID,
                                                           result.InsertedRowID);
-                                        MoeinClass.Insert(tdesc, 0, cashMoney, 10, BaseObjects.GetDocCheque, 5,
-                                                          chequeResult.InsertedRowID, 13,
+                                        MoeinClass.Insert(tdesc, 0, cashMoney, (int)DBTables.GetDoc, BaseObjects.GetDocCheque, (int)DocTypes.GetChequeDocID,
+                                                          chequeResult.InsertedRowID, (int)DocTypes.BuyReturnDocID,
                                                           result.InsertedRowID);
 
                                         BuyReturnHeaderClass.InsertConChequeAndBuyReturnDoc(result.InsertedRowID,
@@ -1213,7 +1213,7 @@ namespace ValvoTo.Forms.Buy
             {
                 //بستانکار
                 if (payble > 0)
-                    MoeinClass.Insert(tarafMoeinStr, payble, 0, 1, customerID, 14, saleReturnHeaderDoc);
+                    MoeinClass.Insert(tarafMoeinStr, payble, 0, (int)DBTables.CS, customerID, (int)DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
 
                 //چک
                 if (customerID != BaseObjects.KioskCustomerID && customerID != BaseObjects.KioskCustomerID)
@@ -1258,13 +1258,13 @@ namespace ValvoTo.Forms.Buy
                                 var tdesc = " پرداخت چک مشتری به شماره چک " + chequeNumber + "، شماره ثبت " +
                                             chequeDocNumber + "، " + tarafMoeinStr;
                                 MoeinClass.Insert(
-                                    tdesc, 0, cashMoney, 1, customerID, 5, getChequeID,
-                                    14, saleReturnHeaderDoc);
+                                    tdesc, 0, cashMoney, (int)DBTables.CS, customerID, (int)DocTypes.GetChequeDocID, getChequeID,
+                                    (int)DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
 
-                                MoeinClass.Insert(tarafMoeinStr, cashMoney, 0, 10,
+                                MoeinClass.Insert(tarafMoeinStr, cashMoney, 0, (int)DBTables.GetDoc,
                                     (Guid)bestankarPayOrGetDoc.Select("ChequeID = '" + getChequeID + "'")[0]["BestankarDoc"],
-                                                  5, getChequeID,
-                                                  14, saleReturnHeaderDoc);
+                                                  (int)DocTypes.GetChequeDocID, getChequeID,
+                                                  (int)DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
 
                                 // جریان
                                 var mdesc = "پرداخت چک به طرف حساب (" + CSClass.GetCSName(customerID) + ")";
@@ -1294,14 +1294,14 @@ namespace ValvoTo.Forms.Buy
                                 PayChequeClass.Update(payChequeID, PayChequeClass.Fields.CourierID, null);
 
                                 MoeinClass.Insert(
-                                    tdesc, 0, cashMoney, 1, customerID, 4, payChequeID,
-                                    14, saleReturnHeaderDoc);
+                                    tdesc, 0, cashMoney, (int)DBTables.CS, customerID, (int)DocTypes.PayChequeDocID, payChequeID,
+                                    (int)DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
 
-                                MoeinClass.Insert(tdesc, cashMoney, 0, 11,
+                                MoeinClass.Insert(tdesc, cashMoney, 0, (int)DBTables.PayDoc,
                                                   (Guid)
                                                   bestankarPayOrGetDoc.Select("ChequeID = '" + payChequeID + "'")[0][
-                                                      "BestankarDoc"], 4, payChequeID,
-                                    14, saleReturnHeaderDoc);
+                                                      "BestankarDoc"], (int)DocTypes.PayChequeDocID, payChequeID,
+                                    (int)DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
 
                                 var mdesc = "پرداخت دوباره چک پس از استرداد به طرف حساب (" +
                                              CSClass.GetCSName(customerID) + ")";
@@ -1338,9 +1338,9 @@ namespace ValvoTo.Forms.Buy
                                                             chequeDocNumber + "، " + tarafMoeinStr;
                                 MoeinClass.Insert(
                                     combineStringforMoein, 0,
-                                    cashMoney, 1, customerID, 4, chequeResult.InsertedRowID, 14, saleReturnHeaderDoc);
-                                MoeinClass.Insert(combineStringforMoein, cashMoney, 0, 11,
-                                                      BaseObjects.PayDocCheque, 4, chequeResult.InsertedRowID, 14, saleReturnHeaderDoc);
+                                    cashMoney, (int)DBTables.CS, customerID, (int)DocTypes.PayChequeDocID, chequeResult.InsertedRowID, (int)DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
+                                MoeinClass.Insert(combineStringforMoein, cashMoney, 0, (int)DBTables.PayDoc,
+                                                      BaseObjects.PayDocCheque, (int)DocTypes.PayChequeDocID, chequeResult.InsertedRowID, (int)DocTypes.SaleReturnDocID, saleReturnHeaderDoc);
 
                                 SaleReturnHeaderClass.InsertConChequeAndSaleReturnDoc(saleReturnHeaderDoc,
                                                                                   chequeResult.InsertedRowID,
@@ -1359,9 +1359,9 @@ namespace ValvoTo.Forms.Buy
                                                             tarafMoeinStr, false,
                                                             PayByCash, ref msg);
                     if (rs1.WorkProperly)
-                        MoeinClass.Insert("پرداخت نقدی " + tarafMoeinStr, 0, PayByCash, 1, customerID,
-                                          14, saleReturnHeaderDoc,
-                                          8, rs1.InsertedRowID, Guid.Empty, true);
+                        MoeinClass.Insert("پرداخت نقدی " + tarafMoeinStr, 0, PayByCash, (int)DBTables.CS, customerID,
+                                          (int)DocTypes.SaleReturnDocID, saleReturnHeaderDoc,
+                                          (int)DocTypes.PayMoneyDocID, rs1.InsertedRowID, Guid.Empty, true);
                     else
                         MyMessageBox.Show(rs1.Message, "خطا", MyMessageBoxIcon.Warning);
                 }
@@ -1375,8 +1375,8 @@ namespace ValvoTo.Forms.Buy
                                                             tarafMoeinStr, false,
                                                             PayByBranch, false, ref msg);
                     if (rs1.WorkProperly)
-                        MoeinClass.Insert("پرداخت حواله " + tarafMoeinStr, 0, PayByBranch, 1, customerID,
-                                          14, saleReturnHeaderDoc, 6,
+                        MoeinClass.Insert("پرداخت حواله " + tarafMoeinStr, 0, PayByBranch, (int)DBTables.CS, customerID,
+                                          (int)DocTypes.SaleReturnDocID, saleReturnHeaderDoc, (int)DocTypes.PayOrderDocID,
                                           rs1.InsertedRowID, fromBranch, true);
                     else
                         MyMessageBox.Show(rs1.Message, "خطا", MyMessageBoxIcon.Warning);
