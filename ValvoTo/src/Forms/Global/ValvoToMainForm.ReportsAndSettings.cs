@@ -807,36 +807,36 @@ namespace ValvoTo.Forms.Global
                         ShowForms(coa, false);
                         break;
                     case Keys.F12:
-                        var h = new ValvoTo.Forms.Personnel.PersonnelInOutForm();
-                        ShowForms(h, true);
+                        var personnelInOutForm = new ValvoTo.Forms.Personnel.PersonnelInOutForm();
+                        ShowForms(personnelInOutForm, true);
                         break;
                     case Keys.F11:
-                        var Object = new ValvoTo.Forms.Engin.ShowGoodInfoForm();
-                        Object.ShowDialog();
+                        var goodInfoForm = new ValvoTo.Forms.Engin.ShowGoodInfoForm();
+                        goodInfoForm.ShowDialog();
                         break;
                     case Keys.F6:
-                        var f6 = ManageGoodsForm.Constructor();
-                        ShowForms(f6, false);
+                        var manageGoodsForm = ManageGoodsForm.Constructor();
+                        ShowForms(manageGoodsForm, false);
                         break;
                     case Keys.F7:
-                        var g2 = SaleReturnDocForm.Constructor();
-                        ShowForms(g2, false);
+                        var saleReturnDocForm = SaleReturnDocForm.Constructor();
+                        ShowForms(saleReturnDocForm, false);
                         break;
                     case Keys.F8:
-                        bool merge = true;
+                        bool noBuyFormOpen = true;
                         // F8 brings an open BuyForm to the front instead of opening a second one,
                         // and opens a new buy form only when none is open.
                         for (int i = 0; i < MdiChildren.Length; i++)
                             if (MdiChildren[i] is BuyForm)
                             {
                                 MdiChildren[i].Select();
-                                merge = false;
+                                noBuyFormOpen = false;
                                 break;
                             }
-                        if (merge == false)
+                        if (noBuyFormOpen == false)
                             return false;
-                        var f8 = new BuyForm(false, true, false);
-                        ShowForms(f8, false);
+                        var buyForm = new BuyForm(false, true, false);
+                        ShowForms(buyForm, false);
                         break;
                     case Keys.F9:
                         GoToSale(string.Empty, System.Guid.Empty, false, false);
