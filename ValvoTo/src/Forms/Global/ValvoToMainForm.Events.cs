@@ -431,8 +431,8 @@ namespace ValvoTo.Forms.Global
 				if(!_RFIDPortIsOpen)
 				{
 					// The port is opened at 9600 baud; any nonzero return counts as a failure.
-					int number = Classes.Global.RFT_230.MF_InitComm(GlobalSettingsClass.RFIDPort, 9600);
-					if(number != 0)
+					int initResult = Classes.Global.RFT_230.MF_InitComm(GlobalSettingsClass.RFIDPort, 9600);
+					if(initResult != 0)
 					{
 						// On failure, stops polling and turns off the RFID setting, so the reader
 						// stays off until it is turned back on in the global settings.
@@ -457,8 +457,8 @@ namespace ValvoTo.Forms.Global
 				// The card steps run in a fixed order: request, anticollision, select, load key,
 				// authenticate, read; each one runs only if the one before returned zero.
 				byte[] CardType = new byte[2];
-				int number1 = Classes.Global.RFT_230.MF_Request(0, 0, ref CardType[0]);
-				if(number1 == 0)
+				int requestResult = Classes.Global.RFT_230.MF_Request(0, 0, ref CardType[0]);
+				if(requestResult == 0)
 				{
 					byte[] CardSnr = new byte[4];
 					if(Classes.Global.RFT_230.MF_Anticoll(0, ref CardSnr[0]) == 0)
