@@ -47,15 +47,15 @@ namespace ValvoTo.Forms.Global
                         // The cash field is locked if any closed cash document lies between the
                         // deposit's date and the server's current time. The deposit's own cash is
                         // checked first, then the currently selected cash.
-                        DataTable dt_newDate = CashDocClass.GetClosedDocs(crnDate, ValvoToUtilityClass.GetServerDateTime(), cashId);
-                        if (dt_newDate != null && dt_newDate.Rows.Count > 0)
+                        DataTable dtClosedDocs = CashDocClass.GetClosedDocs(crnDate, ValvoToUtilityClass.GetServerDateTime(), cashId);
+                        if (dtClosedDocs != null && dtClosedDocs.Rows.Count > 0)
                         {
                             nebCash.Enabled = false;
                         }
                         else
                         {
-                            dt_newDate = CashDocClass.GetClosedDocs(crnDate, ValvoToUtilityClass.GetServerDateTime(), CashClass.SelectedCash);
-                            if (dt_newDate != null && dt_newDate.Rows.Count > 0)
+                            dtClosedDocs = CashDocClass.GetClosedDocs(crnDate, ValvoToUtilityClass.GetServerDateTime(), CashClass.SelectedCash);
+                            if (dtClosedDocs != null && dtClosedDocs.Rows.Count > 0)
                             {
                                 nebCash.Enabled = false;
                             }
