@@ -513,71 +513,71 @@ namespace ValvoTo.Forms.Buy
                 DataTable dtGridColumn = Settings.Default.BuyGridColumns.Tables[0];
                 if (dtGridColumn != null && dtGridColumn.Rows.Count > 0)
                 {
-                    // l_bool carries over between columns. When a saved setting is missing or
+                    // visible carries over between columns. When a saved setting is missing or
                     // cannot be parsed, the column takes the visibility of the one before it, or
                     // true for the first.
-                    bool l_bool = true;
+                    bool visible = true;
                     //****************************
                     if (dtGridColumn.Columns[GridColumnsName.Row.ToString()] != null)
                     {
-                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.Row.ToString()].ToString(), out l_bool);
+                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.Row.ToString()].ToString(), out visible);
                     }
-                    this.datagridView.Columns[GridColumnsName.Row.ToString()].Visible = l_bool;
+                    this.datagridView.Columns[GridColumnsName.Row.ToString()].Visible = visible;
                     //****************************
                     if (dtGridColumn.Columns[GridColumnsName.GoodCode.ToString()] != null)
                     {
-                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.GoodCode.ToString()].ToString(), out l_bool);
+                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.GoodCode.ToString()].ToString(), out visible);
                     }
-                    this.datagridView.Columns[GridColumnsName.GoodCode.ToString()].Visible = l_bool;
+                    this.datagridView.Columns[GridColumnsName.GoodCode.ToString()].Visible = visible;
                     //****************************
                     if (dtGridColumn.Columns[GridColumnsName.GoodName.ToString()] != null)
                     {
-                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.GoodName.ToString()].ToString(), out l_bool);
+                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.GoodName.ToString()].ToString(), out visible);
                     }
-                    this.datagridView.Columns[GridColumnsName.GoodName.ToString()].Visible = l_bool;
+                    this.datagridView.Columns[GridColumnsName.GoodName.ToString()].Visible = visible;
                     //****************************
                     if (dtGridColumn.Columns[GridColumnsName.UnitPrice.ToString()] != null)
                     {
-                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.UnitPrice.ToString()].ToString(), out l_bool);
+                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.UnitPrice.ToString()].ToString(), out visible);
                     }
-                    this.datagridView.Columns[GridColumnsName.UnitPrice.ToString()].Visible = l_bool;
+                    this.datagridView.Columns[GridColumnsName.UnitPrice.ToString()].Visible = visible;
                     //****************************
                     if (dtGridColumn.Columns[GridColumnsName.Count.ToString()] != null)
                     {
-                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.Count.ToString()].ToString(), out l_bool);
+                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.Count.ToString()].ToString(), out visible);
                     }
-                    this.datagridView.Columns[GridColumnsName.Count.ToString()].Visible = l_bool;
+                    this.datagridView.Columns[GridColumnsName.Count.ToString()].Visible = visible;
                     //****************************
                     if (dtGridColumn.Columns[GridColumnsName.MainUnit.ToString()] != null)
                     {
-                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.MainUnit.ToString()].ToString(), out l_bool);
+                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.MainUnit.ToString()].ToString(), out visible);
                     }
-                    this.datagridView.Columns[GridColumnsName.MainUnit.ToString()].Visible = l_bool;
+                    this.datagridView.Columns[GridColumnsName.MainUnit.ToString()].Visible = visible;
                     //****************************
                     if (dtGridColumn.Columns[GridColumnsName.RowDiscount.ToString()] != null)
                     {
-                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.RowDiscount.ToString()].ToString(), out l_bool);
+                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.RowDiscount.ToString()].ToString(), out visible);
                     }
                     // The saved RowDiscount setting controls the visible Discount column.
-                    this.datagridView.Columns[GridColumnsName.Discount.ToString()].Visible = l_bool;
+                    this.datagridView.Columns[GridColumnsName.Discount.ToString()].Visible = visible;
                     //****************************
                     if (dtGridColumn.Columns[GridColumnsName.Tax.ToString()] != null)
                     {
-                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.Tax.ToString()].ToString(), out l_bool);
+                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.Tax.ToString()].ToString(), out visible);
                     }
-                    this.datagridView.Columns[GridColumnsName.Tax.ToString()].Visible = l_bool;
+                    this.datagridView.Columns[GridColumnsName.Tax.ToString()].Visible = visible;
                     //****************************
                     if (dtGridColumn.Columns[GridColumnsName.TotalPrice.ToString()] != null)
                     {
-                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.TotalPrice.ToString()].ToString(), out l_bool);
+                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.TotalPrice.ToString()].ToString(), out visible);
                     }
-                    this.datagridView.Columns[GridColumnsName.TotalPrice.ToString()].Visible = l_bool;
+                    this.datagridView.Columns[GridColumnsName.TotalPrice.ToString()].Visible = visible;
                     //****************************
                     if (dtGridColumn.Columns[GridColumnsName.IsGift.ToString()] != null)
                     {
-                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.IsGift.ToString()].ToString(), out l_bool);
+                        bool.TryParse(dtGridColumn.Rows[0][GridColumnsName.IsGift.ToString()].ToString(), out visible);
                     }
-                    this.datagridView.Columns[GridColumnsName.IsGift.ToString()].Visible = l_bool;
+                    this.datagridView.Columns[GridColumnsName.IsGift.ToString()].Visible = visible;
                 }
             }
             catch (Exception exp)
