@@ -380,12 +380,12 @@ namespace ValvoTo.Forms.Buy
                 Guid selectedStoreID;
                 Guid.TryParse(this._ds.Tables[0].Rows[0][ValvoTo.Classes.Buy.BuyHeaderDocClass.Fields.StoreID.ToString()].ToString(), out selectedStoreID);
 
-                // Spreads each invoice line's unreturned quantity f (purchased Count minus earlier
+                // Spreads each invoice line's unreturnedCount (purchased Count minus earlier
                 // returns) over the warehouses. The invoice's own warehouse is taken first, then
-                // the others in the order GetStoreCount returns them. Example: f = 10, invoice
-                // warehouse holds 4, warehouse B 3, warehouse C 5 gives rows of 4, 3 and 3, and
-                // the loop stops once the total reaches 10. If stock runs out first, the rows sum
-                // to less than f.
+                // the others in the order GetStoreCount returns them. Example: unreturnedCount =
+                // 10, invoice warehouse holds 4, warehouse B 3, warehouse C 5 gives rows of 4, 3
+                // and 3, and the loop stops once the total reaches 10. If stock runs out first,
+                // the rows sum to less than unreturnedCount.
                 foreach (DataRow row in this._ds.Tables[1].Rows)
                 {
                     if (row.Table.Columns[ValvoTo.Classes.Buy.BuyDetailDocClass.Fields.DetailID.ToString()] != null)
@@ -400,10 +400,10 @@ namespace ValvoTo.Forms.Buy
                                 // This field is overwritten for every line, so afterwards it shows
                                 // the last line's earlier returns.
                                 this.nebBeforReturn.Value = befor;
-                                decimal f;
-                                decimal.TryParse(row[ValvoTo.Classes.Buy.BuyDetailDocClass.Fields.Count.ToString()].ToString(), out f);
-                                decimal lineCount = f;
-                                f = f - befor;
+                                decimal unreturnedCount;
+                                decimal.TryParse(row[ValvoTo.Classes.Buy.BuyDetailDocClass.Fields.Count.ToString()].ToString(), out unreturnedCount);
+                                decimal lineCount = unreturnedCount;
+                                unreturnedCount = unreturnedCount - befor;
 
                                 long totalPrice;
                                 long.TryParse(row[ValvoTo.Classes.Buy.BuyDetailDocClass.Fields.TotalPrice.ToString()].ToString(), out totalPrice);
@@ -417,8 +417,8 @@ namespace ValvoTo.Forms.Buy
                                         decimal storeCount;
                                         decimal.TryParse(rows[0]["Count"].ToString(), out storeCount);
 
-                                        if (f <= storeCount)
-                                            selectedCount = selectedCount + f;
+                                        if (unreturnedCount <= storeCount)
+                                            selectedCount = selectedCount + unreturnedCount;
                                         else if (storeCount > 0)
                                             selectedCount = selectedCount + storeCount;
 
@@ -426,11 +426,11 @@ namespace ValvoTo.Forms.Buy
                                             this.AddReturnRow(goodID, detailID, (Guid)rows[0]["StoreID"], CalculateAmount(selectedCount, lineCount, totalPrice), selectedCount, rows[0]["StoreName"].ToString(), row["GoodName"].ToString());
                                     }
 
-                                    // This second pass runs only while part of f is still
+                                    // This second pass runs only while part of unreturnedCount is still
                                     // unassigned. It skips the sale warehouse, so the sale
                                     // warehouse is used only when it is the invoice's own
                                     // warehouse.
-                                    if (selectedCount < f)
+                                    if (selectedCount < unreturnedCount)
                                     {
                                         for (int i = 0; i < dt.Rows.Count; i++)
                                         {
@@ -442,10 +442,10 @@ namespace ValvoTo.Forms.Buy
                                                     continue;
 
                                                 decimal currentCount;
-                                                if ((f - selectedCount) <= storeCount)
+                                                if ((unreturnedCount - selectedCount) <= storeCount)
                                                 {
-                                                    currentCount = (f - selectedCount);
-                                                    selectedCount = selectedCount + (f - selectedCount);
+                                                    currentCount = (unreturnedCount - selectedCount);
+                                                    selectedCount = selectedCount + (unreturnedCount - selectedCount);
                                                 }
                                                 else
                                                 {
@@ -455,7 +455,7 @@ namespace ValvoTo.Forms.Buy
 
                                                 this.AddReturnRow(goodID, detailID, (Guid)dt.Rows[i]["StoreID"], CalculateAmount(currentCount, lineCount, totalPrice), currentCount, dt.Rows[i]["StoreName"].ToString(), row["GoodName"].ToString());
 
-                                                if (selectedCount == f)
+                                                if (selectedCount == unreturnedCount)
                                                     break;
                                             }
                                         }
@@ -890,7 +890,7 @@ namespace ValvoTo.Forms.Buy
         /// </summary>
         private void RefreshGridExDoc(DataSet ds)
         {
-            bool b = true;
+            bool rebind = true;
             if (this._dtReturnGoods != null && this._dtReturnGoods.Rows.Count > 0)
             {
                 DialogResult result = MyMessageBox.Show(ValvoTo.Properties.MyStrings.Default.SaveDoc, "ذخیره سند",
@@ -898,18 +898,18 @@ namespace ValvoTo.Forms.Buy
 
                 if (result == DialogResult.Yes)
                 {
-                    b = false;
+                    rebind = false;
                     this.toolbar1.RaiseSaveEvent();
                 }
 
                 if (result == DialogResult.Cancel)
-                    b = false;
+                    rebind = false;
 
                 if (result == DialogResult.No)
-                    b = true;
+                    rebind = true;
             }
 
-            if (b)
+            if (rebind)
             {
                 this._ds = ds;
 
