@@ -829,7 +829,7 @@ namespace ValvoTo.Forms.Buy
                     return;
                 }
 
-                var ts = new ArrayList();
+                var relatedDocs = new ArrayList();
 
                 // Each link row can carry a paid cheque, a received cheque or both, and adds one
                 // entry for each non-empty ID. A row with neither adds nothing.
@@ -862,22 +862,22 @@ namespace ValvoTo.Forms.Buy
 
                     if (payChequeID != Guid.Empty)
                     {
-                        var moc = new ValvoTo.Forms.Moein.TBL((Guid)table.Rows[i][ConChequeAndBuyDocFields.PayChequeID.ToString()],
+                        var payChequeDoc = new ValvoTo.Forms.Moein.TBL((Guid)table.Rows[i][ConChequeAndBuyDocFields.PayChequeID.ToString()],
                             MoeinShowDetailsForm.ConFields.PayChequeDocID);
-                        ts.Add(moc);
+                        relatedDocs.Add(payChequeDoc);
                     }
 
                     if (getChequeID != Guid.Empty)
                     {
-                        var moc2 = new ValvoTo.Forms.Moein.TBL((Guid)table.Rows[i][ConChequeAndBuyDocFields.GetChequeID.ToString()],
+                        var getChequeDoc = new ValvoTo.Forms.Moein.TBL((Guid)table.Rows[i][ConChequeAndBuyDocFields.GetChequeID.ToString()],
                             MoeinShowDetailsForm.ConFields.GetChequeDocID);
-                        ts.Add(moc2);
+                        relatedDocs.Add(getChequeDoc);
                     }
                 }
 
-                var moe = new MoeinShowRelationDocsForm(ts);
-                moe.ShowDialog();
-                moe.Dispose();
+                var relationDocsForm = new MoeinShowRelationDocsForm(relatedDocs);
+                relationDocsForm.ShowDialog();
+                relationDocsForm.Dispose();
             }
 
             #endregion
