@@ -34,14 +34,14 @@ namespace ValvoTo.Forms.Buy
                 panel1.Visible = true;
                 Show();
                 Update();
-                var aa = File.ReadAllText(openFileDialog1.FileName);
+                var json = File.ReadAllText(openFileDialog1.FileName);
 
                 try
                 {
                     // Malformed JSON throws here and ends in the invalid-file message. A file
                     // holding only null makes the Count check throw and ends the same way.
                     var deserializedProduct =
-                        Newtonsoft.Json.JsonConvert.DeserializeObject<List<ShoppingList>>(aa);
+                        Newtonsoft.Json.JsonConvert.DeserializeObject<List<ShoppingList>>(json);
 
                     if (deserializedProduct.Count > 0)
                     {
@@ -186,11 +186,11 @@ namespace ValvoTo.Forms.Buy
                                     if (deserializedProduct[j].SalePrice > 0)
                                         for (var p = 0; p < priceProperties.Count; p++)
                                         {
-                                            var Property =
+                                            var priceProperty =
                                                 deserializedProduct[j].good.Properties.FindProperty(priceProperties[p]
                                                     .PropertyID);
-                                            Property.Value = deserializedProduct[j].SalePrice;
-                                            Property.SaveValue(false);
+                                            priceProperty.Value = deserializedProduct[j].SalePrice;
+                                            priceProperty.SaveValue(false);
                                         }
 
                                     // A zero count or zero price becomes 1 before the line is
