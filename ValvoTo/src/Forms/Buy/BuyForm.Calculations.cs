@@ -140,8 +140,7 @@ namespace ValvoTo.Forms.Buy
                 {
                     // The last discount is shown as a percent of the last unit price. Example: 100
                     // × 50 / 1000 = 5%.
-                    decimal buyTemp = new decimal(100) *  lastBuyDiscountForGood / lastBuyUnitPriceForGood;
-                    lblLastDiscountPercent.Text = Math.Round(buyTemp)+"%";
+                    lblLastDiscountPercent.Text = Math.Round(new decimal(100) *  lastBuyDiscountForGood / lastBuyUnitPriceForGood)+"%";
                 }
                 else
                 {
@@ -686,8 +685,7 @@ namespace ValvoTo.Forms.Buy
                     // case the double is shown instead.
                     if (equivalent * bCount>(double)decimal.MaxValue)
                     {
-                        double dVal = equivalent * bCount;
-                        lblConvertedCount.Text = dVal.ToString();
+                        lblConvertedCount.Text = (equivalent * bCount).ToString();
                     }
                     else
                     {
