@@ -38,8 +38,7 @@ namespace ValvoTo.Forms.Buy
         public BuyReturnDocForm(Guid docID)
         {
             this.InitializeComponent();
-            DataSet ds = ValvoTo.Classes.Buy.BuyHeaderDocClass.GetDocWithDetails(docID);
-            this.RefreshGridExDoc(ds);
+            this.RefreshGridExDoc(ValvoTo.Classes.Buy.BuyHeaderDocClass.GetDocWithDetails(docID));
 
             this.grxBuyDoc.MainGridEX.SelectionChanged += new EventHandler(MainGridEX_SelectionChanged);
             this.grxBuyDoc.MainGridEX.MouseClick += new MouseEventHandler(MainGridEX_MouseClick);
@@ -95,8 +94,7 @@ namespace ValvoTo.Forms.Buy
 
         private void toolbar1_RefreshButtonClick(object obj, EventArgs e)
         {
-            DataSet ds = ValvoTo.Classes.Buy.BuyHeaderDocClass.GetDocWithDetails((long)this.nebDocNumber.Value, this.rdoAutoDocNumber.Checked, false);
-            this.RefreshGridExDoc(ds);
+            this.RefreshGridExDoc(ValvoTo.Classes.Buy.BuyHeaderDocClass.GetDocWithDetails((long)this.nebDocNumber.Value, this.rdoAutoDocNumber.Checked, false));
         }
 
         private void toolbar1_SaveAndPrintButtonClick(object obj, EventArgs e)
@@ -113,8 +111,7 @@ namespace ValvoTo.Forms.Buy
         {
             if (e.KeyChar == (char)Keys.Return)
             {
-                DataSet ds = ValvoTo.Classes.Buy.BuyHeaderDocClass.GetDocWithDetails((long)this.nebDocNumber.Value, this.rdoAutoDocNumber.Checked, false);
-                this.RefreshGridExDoc(ds);
+                this.RefreshGridExDoc(ValvoTo.Classes.Buy.BuyHeaderDocClass.GetDocWithDetails((long)this.nebDocNumber.Value, this.rdoAutoDocNumber.Checked, false));
             }
         }
 
