@@ -536,8 +536,7 @@ namespace ValvoTo.Forms.Global
                     // account are set to the last saved account only while no bank is chosen.
                     if (!(cmbBanks.SelectedValue is System.Guid) && GlobalSettingsClass.LastSelectedBankGive != System.Guid.Empty)
                     {
-                        Guid bankId = BranchClass.GetBank(GlobalSettingsClass.LastSelectedBankGive);
-                        this.cmbBanks.SelectedValue = bankId;
+                        this.cmbBanks.SelectedValue = BranchClass.GetBank(GlobalSettingsClass.LastSelectedBankGive);
                         RefreshBranchs();
                         this.cmbAccountNumbers.SelectedValue = GlobalSettingsClass.LastSelectedBankGive;
                     }

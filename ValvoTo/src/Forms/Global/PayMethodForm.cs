@@ -857,8 +857,7 @@ namespace ValvoTo.Forms.Global
                     else if (GlobalSettingsClass.LastSelectedBankPay != Guid.Empty)
                         try
                         {
-                            Guid bankID = BranchClass.GetBank(GlobalSettingsClass.LastSelectedBankPay);
-                            cmbBanks.SelectedValue = bankID;
+                            cmbBanks.SelectedValue = BranchClass.GetBank(GlobalSettingsClass.LastSelectedBankPay);
                             cmbAccountNumbers.SelectedValue = GlobalSettingsClass.LastSelectedBankPay;
                         }
                         catch
@@ -990,8 +989,7 @@ namespace ValvoTo.Forms.Global
             else if (GlobalSettingsClass.LastSelectedBankPay != Guid.Empty)
                 try
                 {
-                    Guid bankID = BranchClass.GetBank(GlobalSettingsClass.LastSelectedBankPay);
-                    cmbBanks.SelectedValue = bankID;
+                    cmbBanks.SelectedValue = BranchClass.GetBank(GlobalSettingsClass.LastSelectedBankPay);
                     RefreshAccounts(true);
                     cmbAccountNumbers.SelectedValue = GlobalSettingsClass.LastSelectedBankPay;
                 }
