@@ -158,8 +158,7 @@ namespace ValvoTo.Forms.Global
         /// </summary>
         private void RefreshGrid()
         {
-            var dt = BarcodeScanerIDCartsClass.GetAll();
-            extendedGridEXView1.SetDataSource(dt, true);
+            extendedGridEXView1.SetDataSource(BarcodeScanerIDCartsClass.GetAll(), true);
 
             extendedGridEXView1.PrinterSetting.PrinterName = GlobalSettingsClass.SelectedPrinter;
 
