@@ -68,7 +68,7 @@ namespace WelteNix
                 }
                 // Each output byte lags one step behind the input, because a letter's shape also
                 // depends on the character that follows it.
-                keyC1[i] = Keycode((byte)wind1256[i]);
+                keyC1[i] = Keycode(wind1256[i]);
                 if (i >= 1)
                     IS31610[i - 1] = EditNam(keyC1[i], prev, prev2);
             }//end for
