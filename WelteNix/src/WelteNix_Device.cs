@@ -116,11 +116,11 @@ namespace WelteNix
         {
             // This uses the settable Encoding property, not MyEncoding, so string commands depend
             // on Encoding having been assigned first. If it is null this throws.
-            var d2 = Encoding.GetBytes(data);
+            var bytes = Encoding.GetBytes(data);
             // Sends are only queued here. Another thread reads MessagesToSend, so every access
             // must hold the lock on the list.
             lock (MessagesToSend)
-                MessagesToSend.Add(d2);
+                MessagesToSend.Add(bytes);
         }
 
         protected internal void sendBytes(byte[] data)
