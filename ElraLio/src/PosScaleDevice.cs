@@ -103,8 +103,8 @@ namespace ElraLio
             {
                 // Each tick starts its own thread, so ticks never wait on each other; the guard in
                 // GetWeightFromScale drops a tick whose previous poll is still running.
-                Thread CW = new Thread(() => { GetWeightFromScale(); });
-                CW.Start();
+                Thread getweight = new Thread(() => { GetWeightFromScale(); });
+                getweight.Start();
             }
             catch (Exception ex)
             {
@@ -132,9 +132,9 @@ namespace ElraLio
                 if (strweight != "")
                 {
                     NotResponse = false;
-                    // A failed parse leaves fweight at 0 with t false, which passes the raw reply
-                    // text on unchanged.
-                    bool t = float.TryParse(strweight, out fweight);
+                    // A failed parse leaves fweight at 0 with parsed false, which passes the raw
+                    // reply text on unchanged.
+                    bool parsed = float.TryParse(strweight, out fweight);
                     if (fweight != 0)
                     {
                         // Nonzero readings are scaled by 1/1000 and shown with three decimals,
@@ -142,7 +142,7 @@ namespace ElraLio
                         fweight /= 1000;
                         SetTheWeightEvent(fweight.ToString("f3"));
                     }
-                    else if (fweight == 0 && t)
+                    else if (fweight == 0 && parsed)
                         SetTheWeightEvent("0.000");
                     else
                         SetTheWeightEvent(strweight);
@@ -178,8 +178,8 @@ namespace ElraLio
         {
             // Runs on a new thread so the caller never blocks on the port; outcomes arrive only
             // through events.
-            Thread sendcommand = new Thread(() => { Connect(); });
-            sendcommand.Start();
+            Thread connect = new Thread(() => { Connect(); });
+            connect.Start();
         }
 
         internal void Connect()
