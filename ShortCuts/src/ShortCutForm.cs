@@ -65,20 +65,20 @@ namespace ShortCuts
                                             currentRow[ShortCutXMLFieldName.ControlName.ToString()] = ((TextBox)ctl3).Name;
                                             // These stay empty if the source control is not found
                                             // by name.
-                                            string xStr = string.Empty;
-                                            string xTooltipText = string.Empty;
-                                            GetControlText((TextBox)ctl3, ref xStr, ref xTooltipText);
-                                            currentRow[ShortCutXMLFieldName.ControlText.ToString()] = xStr;
+                                            string controlText = string.Empty;
+                                            string tooltipText = string.Empty;
+                                            GetControlText((TextBox)ctl3, ref controlText, ref tooltipText);
+                                            currentRow[ShortCutXMLFieldName.ControlText.ToString()] = controlText;
                                             // The tooltip is cut at its first "(". For example,
                                             // "Save (Ctrl+S)" becomes "Save " with the trailing
                                             // space kept.
-                                            if (xTooltipText.Contains("("))
+                                            if (tooltipText.Contains("("))
                                             {
-                                                currentRow[ShortCutXMLFieldName.ControlToolTipText.ToString()] = xTooltipText.Remove(xTooltipText.IndexOf("("));
+                                                currentRow[ShortCutXMLFieldName.ControlToolTipText.ToString()] = tooltipText.Remove(tooltipText.IndexOf("("));
                                             }
                                             else
                                             {
-                                                currentRow[ShortCutXMLFieldName.ControlToolTipText.ToString()] = xTooltipText;
+                                                currentRow[ShortCutXMLFieldName.ControlToolTipText.ToString()] = tooltipText;
                                             }
 
                                             // A row is written for every text box, including empty
