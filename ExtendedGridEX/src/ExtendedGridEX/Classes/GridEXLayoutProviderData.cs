@@ -63,11 +63,11 @@ namespace ExtendedGridEX.Classes
             {
                 // On any failure one line goes to a text log in the same folder. The first branch
                 // creates the file and the second appends to it, so earlier entries are kept.
-                string sConnFile = GridEXView.strSaveSettingsDir + Path.DirectorySeparatorChar + "GridexLayoutException.txt";
-                if (!File.Exists(sConnFile))
+                string sLogFile = GridEXView.strSaveSettingsDir + Path.DirectorySeparatorChar + "GridexLayoutException.txt";
+                if (!File.Exists(sLogFile))
                 {
 
-                    using (StreamWriter w = new StreamWriter(sConnFile))
+                    using (StreamWriter w = new StreamWriter(sLogFile))
                     {
                         // parentKeyInfo is only used in the log text, so a null value is still
                         // accepted.
@@ -84,7 +84,7 @@ namespace ExtendedGridEX.Classes
                 }
                 else
                 {
-                    using (StreamWriter w = new StreamWriter(sConnFile, true))
+                    using (StreamWriter w = new StreamWriter(sLogFile, true))
                     {
                         if (parentKeyInfo != null)
                         {
@@ -116,11 +116,11 @@ namespace ExtendedGridEX.Classes
                 // The binder must be set before Deserialize. It decides which types the stream is
                 // allowed to create.
                 formatter.Binder = new LayoutSerializationBinder();
-                string sConnFile = GridEXView.strSaveSettingsDir + Path.DirectorySeparatorChar + "GridexLayoutDic.bin";
-                if (!File.Exists(sConnFile))
+                string sLayoutFile = GridEXView.strSaveSettingsDir + Path.DirectorySeparatorChar + "GridexLayoutDic.bin";
+                if (!File.Exists(sLayoutFile))
                     return null;
 
-                using (Stream stream = new FileStream(sConnFile, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (Stream stream = new FileStream(sLayoutFile, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     Dictionary <KeyInfo, List<GridEXLayoutInfo>> obj = (Dictionary<KeyInfo, List<GridEXLayoutInfo>>)formatter.Deserialize(stream);
                 
@@ -131,11 +131,11 @@ namespace ExtendedGridEX.Classes
             catch (Exception ex)
             {
                 // Logs the same way as SaveLayout, but the line is prefixed "LoadException:".
-                string sConnFile = GridEXView.strSaveSettingsDir + Path.DirectorySeparatorChar + "GridexLayoutException.txt";
-                if (!File.Exists(sConnFile))
+                string sLogFile = GridEXView.strSaveSettingsDir + Path.DirectorySeparatorChar + "GridexLayoutException.txt";
+                if (!File.Exists(sLogFile))
                 {
 
-                    using (StreamWriter w = new StreamWriter(sConnFile))
+                    using (StreamWriter w = new StreamWriter(sLogFile))
                     {
                         if (parentKeyInfo != null)
                         {
@@ -150,7 +150,7 @@ namespace ExtendedGridEX.Classes
                 }
                 else
                 {
-                    using (StreamWriter w = new StreamWriter(sConnFile, true))
+                    using (StreamWriter w = new StreamWriter(sLogFile, true))
                     {
                         if (parentKeyInfo != null)
                         {
