@@ -1992,7 +1992,7 @@ namespace ExtendedGridEX
             if (mainGridEX.FilterMode != FilterMode.None
                  && mainGridEX.FilterRow != null
                  && mainGridEX.FilterRow.Selected
-                 && e.KeyValue == 13) {
+                 && e.KeyValue == (int)Keys.Enter) {
                 GridEXFilterCondition filter = new GridEXFilterCondition();
                 mainGridEX.RootTable.FilterCondition = new GridEXFilterCondition(mainGridEX.RootTable.Columns[0],
                       ConditionOperator.Equal, "");
