@@ -140,7 +140,7 @@ namespace CyveVel
                 Byte[] data = new Byte[TcpClient.ReceiveBufferSize];
                 data = System.Text.Encoding.UTF8.GetBytes(Command);
 
-                string h = string.Empty;
+                string received = string.Empty;
                 String tmp = string.Empty;
                 int i = 0;
 
@@ -156,12 +156,12 @@ namespace CyveVel
                 {
                     i = Stream.Read(bytes, 0, bytes.Length);
                     MemoryStream.Write(bytes, 0, i);
-                    h = Encoding.UTF8.GetString(MemoryStream.ToArray());
+                    received = Encoding.UTF8.GetString(MemoryStream.ToArray());
                     // Null means the end marker was not found after the begin marker.
-                    tmp = ExtractString(h, BeginData, EndData);
+                    tmp = ExtractString(received, BeginData, EndData);
                     if (tmp != null)
                     {
-                        h = BeginData + tmp + EndData;
+                        received = BeginData + tmp + EndData;
                         // The acknowledgement is sent only when a complete framed section was
                         // received.
                         data = System.Text.Encoding.UTF8.GetBytes("UPL\tEND\t\r\n");
@@ -171,7 +171,7 @@ namespace CyveVel
                     break;
                 }
 
-                return h;
+                return received;
             }
             catch (Exception ex)
             {
@@ -214,7 +214,7 @@ namespace CyveVel
                 Byte[] data = new Byte[TcpClient.ReceiveBufferSize];
                 data = System.Text.Encoding.UTF8.GetBytes(Command);
 
-                string h = string.Empty;
+                string received = string.Empty;
                 int i = 0;                
 
                 MemoryStream.SetLength(0);
@@ -225,10 +225,10 @@ namespace CyveVel
                 {
                     i = Stream.Read(bytes, 0, bytes.Length);
                     MemoryStream.Write(bytes, 0, i);
-                    h = Encoding.UTF8.GetString(MemoryStream.ToArray());
+                    received = Encoding.UTF8.GetString(MemoryStream.ToArray());
                     // Only the terminator is checked here; the caller locates the records inside
                     // the text.
-                    if (h.Contains(EndData))
+                    if (received.Contains(EndData))
                     {
                         res = Encoding.UTF8.GetString(MemoryStream.ToArray());
                         data = System.Text.Encoding.UTF8.GetBytes("UPL\tEND\t\r\n");
@@ -307,7 +307,7 @@ namespace CyveVel
             if (!TcpConnectDone)
                 return 0;
 
-            string h = string.Empty;
+            string received = string.Empty;
             int res = 0;
             TcpConnectDone = false;
 
@@ -324,18 +324,18 @@ namespace CyveVel
 
                 int i = Stream.Read(bytes, 0, bytes.Length);
                 MemoryStream.Write(bytes, 0, i);
-                h = Encoding.UTF8.GetString(MemoryStream.ToArray());
+                received = Encoding.UTF8.GetString(MemoryStream.ToArray());
                 // A clock reply ("TIM"), an answer to a report request, or any other "ASK" line
                 // all count as alive. Only the clock reply is acknowledged.
-                if (h.Contains("ASK\tREP"))
+                if (received.Contains("ASK\tREP"))
                     res = 0;
-                else if (h.Contains("TIM"))
+                else if (received.Contains("TIM"))
                 {
                     data = System.Text.Encoding.UTF8.GetBytes("UPL\tEND\t\r\n");
                     Stream.Write(data, 0, data.Length);
                     res = 0;
                 }
-                else if (h.Contains("ASK"))
+                else if (received.Contains("ASK"))
                     res = 0;
                 else
                     res = 1;
@@ -464,7 +464,7 @@ namespace CyveVel
 
             TransactionDone = false;
 
-            string TIME = "";
+            string DataString = "";
             string ID = "";
             string MAC = "";
             string Name = "";
@@ -472,8 +472,8 @@ namespace CyveVel
             try
             {
                 SendNotify("دریافت اطلاعات", 3);
-                TIME = TCPConnectionGetData("UPL\tINF\t\r\n", "\r\nDWL\tINF", "END\tINF\t\r\n");
-                if (TIME == "")
+                DataString = TCPConnectionGetData("UPL\tINF\t\r\n", "\r\nDWL\tINF", "END\tINF\t\r\n");
+                if (DataString == "")
                 {
                     res.Result = 5;
                     return res;
@@ -481,51 +481,51 @@ namespace CyveVel
 
                 // The reply starts with "\r\nDWL\tINF", so a usable reply has "INF" at an index
                 // above 0.
-                if (TIME.IndexOf("INF") > 0)
+                if (DataString.IndexOf("INF") > 0)
                 {
-                    TIME = TIME.Substring(TIME.IndexOf("INF") + 1, TIME.Length - TIME.IndexOf("INF") - 1);
+                    DataString = DataString.Substring(DataString.IndexOf("INF") + 1, DataString.Length - DataString.IndexOf("INF") - 1);
 
                     // MAC is the first tab-separated field after the "INM" tag.
-                    string TA = TIME.Substring(TIME.IndexOf("INM") + 1, TIME.Length - TIME.IndexOf("INM") - 1);
+                    string TA = DataString.Substring(DataString.IndexOf("INM") + 1, DataString.Length - DataString.IndexOf("INM") - 1);
                     TA = TA.Substring(TA.IndexOf("\t") + 1, TA.Length - TA.IndexOf("\t") - 1);
                     MAC = TA.Substring(0, TA.IndexOf("\t"));
 
-                    TIME = TIME.Substring(TIME.IndexOf("INF") + 1, TIME.Length - TIME.IndexOf("INF") - 1);
+                    DataString = DataString.Substring(DataString.IndexOf("INF") + 1, DataString.Length - DataString.IndexOf("INF") - 1);
 
                     // Walks three tabs: after the first comes the store name, after the second the
                     // device name, after the third the device ID.
                     for (int i = 0; i < 3; i++)
                     {
-                        int k = TIME.IndexOf("\t");
-                        TIME = TIME.Substring(k + 1, TIME.Length - k - 1);
+                        int k = DataString.IndexOf("\t");
+                        DataString = DataString.Substring(k + 1, DataString.Length - k - 1);
 
                         if (i == 0)
                         {
-                            StoreName = TIME.Substring(0, TIME.IndexOf("\t"));
+                            StoreName = DataString.Substring(0, DataString.IndexOf("\t"));
                         }
 
                         if (i == 1)
                         {
-                            Name = TIME.Substring(0, TIME.IndexOf("\t"));
+                            Name = DataString.Substring(0, DataString.IndexOf("\t"));
                         }
                     }
 
-                    ID = TIME.Substring(0, TIME.IndexOf("\t"));
+                    ID = DataString.Substring(0, DataString.IndexOf("\t"));
 
-                    TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                    DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
                     string Version = "";
 
                     // If the version text holds both "V" and "v", the lowercase match wins because
                     // it is assigned last. The version runs up to the next tab.
-                    if (TIME.IndexOf("V") > 0)
+                    if (DataString.IndexOf("V") > 0)
                     {
-                        Version = TIME.Substring(TIME.IndexOf("V"), TIME.IndexOf("\t") - TIME.IndexOf("V"));
+                        Version = DataString.Substring(DataString.IndexOf("V"), DataString.IndexOf("\t") - DataString.IndexOf("V"));
                     }
 
-                    if (TIME.IndexOf("v") > 0)
+                    if (DataString.IndexOf("v") > 0)
                     {
-                        Version = TIME.Substring(TIME.IndexOf("v"), TIME.IndexOf("\t") - TIME.IndexOf("v"));
+                        Version = DataString.Substring(DataString.IndexOf("v"), DataString.IndexOf("\t") - DataString.IndexOf("v"));
                     }
 
                     res.Name = Name;
@@ -613,7 +613,7 @@ namespace CyveVel
 
             TransactionDone = false;
 
-            string TIME = "";
+            string DataString = "";
             string ID = "";
             string MAC = "";
             string Name = "";
@@ -634,14 +634,14 @@ namespace CyveVel
                 Stream.ReadTimeout = NormalTimeOut;
                 Stream.WriteTimeout = NormalTimeOut;
 
-                TIME = TCPConnectionGetData("UPL\tINF\t\r\n", "\r\nDWL\tINF", "END\tINF\t\r\n");
-                if (TIME == "")
+                DataString = TCPConnectionGetData("UPL\tINF\t\r\n", "\r\nDWL\tINF", "END\tINF\t\r\n");
+                if (DataString == "")
                 {
                     res.Result = 5;
                     return res;
                 }
 
-                if (TIME.IndexOf("INF") > 0)
+                if (DataString.IndexOf("INF") > 0)
                 {
                     SendNotify("اتصال شبکه", 3);
 
@@ -652,44 +652,44 @@ namespace CyveVel
 
                     Connected = new Thread(CheckScaleConnection);
                     Connected.Start();
-                    TIME = TIME.Substring(TIME.IndexOf("INF") + 1, TIME.Length - TIME.IndexOf("INF") - 1);
+                    DataString = DataString.Substring(DataString.IndexOf("INF") + 1, DataString.Length - DataString.IndexOf("INF") - 1);
 
-                    string TA = TIME.Substring(TIME.IndexOf("INM") + 1, TIME.Length - TIME.IndexOf("INM") - 1);
+                    string TA = DataString.Substring(DataString.IndexOf("INM") + 1, DataString.Length - DataString.IndexOf("INM") - 1);
                     TA = TA.Substring(TA.IndexOf("\t") + 1, TA.Length - TA.IndexOf("\t") - 1);
                     MAC = TA.Substring(0, TA.IndexOf("\t"));
 
-                    TIME = TIME.Substring(TIME.IndexOf("INF") + 1, TIME.Length - TIME.IndexOf("INF") - 1);
+                    DataString = DataString.Substring(DataString.IndexOf("INF") + 1, DataString.Length - DataString.IndexOf("INF") - 1);
 
                     for (int i = 0; i < 3; i++)
                     {
-                        int k = TIME.IndexOf("\t");
-                        TIME = TIME.Substring(k + 1, TIME.Length - k - 1);
+                        int k = DataString.IndexOf("\t");
+                        DataString = DataString.Substring(k + 1, DataString.Length - k - 1);
 
                         if (i == 0)
                         {
-                            StoreName = TIME.Substring(0, TIME.IndexOf("\t"));
+                            StoreName = DataString.Substring(0, DataString.IndexOf("\t"));
                         }
 
                         if (i == 1)
                         {
-                            Name = TIME.Substring(0, TIME.IndexOf("\t"));
+                            Name = DataString.Substring(0, DataString.IndexOf("\t"));
                         }
                     }
 
-                    ID = TIME.Substring(0, TIME.IndexOf("\t"));
+                    ID = DataString.Substring(0, DataString.IndexOf("\t"));
 
-                    TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                    DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
                     string Version = "";
 
-                    if (TIME.IndexOf("V") > 0)
+                    if (DataString.IndexOf("V") > 0)
                     {
-                        Version = TIME.Substring(TIME.IndexOf("V"), TIME.IndexOf("\t") - TIME.IndexOf("V"));
+                        Version = DataString.Substring(DataString.IndexOf("V"), DataString.IndexOf("\t") - DataString.IndexOf("V"));
                     }
 
-                    if (TIME.IndexOf("v") > 0)
+                    if (DataString.IndexOf("v") > 0)
                     {
-                        Version = TIME.Substring(TIME.IndexOf("v"), TIME.IndexOf("\t") - TIME.IndexOf("v"));
+                        Version = DataString.Substring(DataString.IndexOf("v"), DataString.IndexOf("\t") - DataString.IndexOf("v"));
                     }
 
                     res.Name = Name;
@@ -828,7 +828,7 @@ namespace CyveVel
             TransactionDone = false;
             GetInvoiceDone = false;
 
-            string TIME = string.Empty;
+            string DataString = string.Empty;
 
             // Polling may follow a watchdog probe that left the short timeouts in place, so the
             // normal ones are restored.
@@ -837,13 +837,13 @@ namespace CyveVel
 
             // The request happens outside the try block, but that method catches its own errors
             // and returns an empty string, which fails the "REE" check below.
-            TIME = TCPConnectionGetData("UPL\tREP\t" + fid.ToString() + "\t\r\n", "\r\nDWL\tREP", "END\tREP\t\r\n");
+            DataString = TCPConnectionGetData("UPL\tREP\t" + fid.ToString() + "\t\r\n", "\r\nDWL\tREP", "END\tREP\t\r\n");
 
             try
             {
                 // No invoice section means nothing new: no event is raised and LastFID stays the
                 // same.
-                if (TIME.IndexOf("REE\t") > 0)
+                if (DataString.IndexOf("REE\t") > 0)
                 {
                     int unit = 0;
                     int InvType = 0;
@@ -875,45 +875,45 @@ namespace CyveVel
 
                     // Drops the first two lines (the leading blank line and the "DWL REP" header),
                     // so parsing starts at the first invoice header.
-                    TIME = TIME.Substring(TIME.IndexOf("\r\n") + 1, TIME.Length - TIME.IndexOf("\r\n") - 1);
+                    DataString = DataString.Substring(DataString.IndexOf("\r\n") + 1, DataString.Length - DataString.IndexOf("\r\n") - 1);
 
-                    TIME = TIME.Substring(TIME.IndexOf("\r\n") + 1, TIME.Length - TIME.IndexOf("\r\n") - 1);
+                    DataString = DataString.Substring(DataString.IndexOf("\r\n") + 1, DataString.Length - DataString.IndexOf("\r\n") - 1);
 
                     // One pass per invoice header ("REE" line). Each header is followed by one or
                     // more detail lines.
-                    while (TIME.IndexOf("REE\t") > 0)
+                    while (DataString.IndexOf("REE\t") > 0)
                     {
                         ii = 0;
 
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                        string TYear = TIME.Substring(0, TIME.IndexOf("\t"));
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                        string TMonth = TIME.Substring(0, TIME.IndexOf("\t"));
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                        string TDay = TIME.Substring(0, TIME.IndexOf("\t"));
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                        string Thour = TIME.Substring(0, TIME.IndexOf("\t"));
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                        string TMin = TIME.Substring(0, TIME.IndexOf("\t"));
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                        string TSec = TIME.Substring(0, TIME.IndexOf("\t"));
+                        string TYear = DataString.Substring(0, DataString.IndexOf("\t"));
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                        string TMonth = DataString.Substring(0, DataString.IndexOf("\t"));
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                        string TDay = DataString.Substring(0, DataString.IndexOf("\t"));
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                        string Thour = DataString.Substring(0, DataString.IndexOf("\t"));
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                        string TMin = DataString.Substring(0, DataString.IndexOf("\t"));
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                        string TSec = DataString.Substring(0, DataString.IndexOf("\t"));
 
                         // The scale sends a two-digit year; "24" becomes "2024". Month, day and
                         // time parts are copied as sent, without zero padding.
                         InvoiceDateTime = "20" + TYear + "-" + TMonth + "-" + TDay + " " + Thour + ":" + TMin + ":" + TSec;
 
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                        FID = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                        FID = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                        SID = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                        SID = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                        Salesman = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                        Salesman = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                         InvoiceHeader header = new InvoiceHeader();
                         header.DeviceNo = ID;
@@ -931,106 +931,106 @@ namespace CyveVel
                         {
                             // Skips to just past the next "S", which is taken as the start of the
                             // detail line tag.
-                            TIME = TIME.Substring(TIME.IndexOf("S") + 1, TIME.Length - TIME.IndexOf("S") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("S") + 1, DataString.Length - DataString.IndexOf("S") - 1);
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            SubID = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            SubID = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
                             // Numbers arrive as "mantissa,decimals" and mean mantissa /
                             // 10^decimals. For example, "12345,3" gives 12.345 and "500,0" gives
                             // 500. Both parts must fit in an int.
-                            A = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf(",")));
-                            TIME = TIME.Substring(TIME.IndexOf(",") + 1, TIME.Length - TIME.IndexOf(",") - 1);
-                            B = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            A = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf(",")));
+                            DataString = DataString.Substring(DataString.IndexOf(",") + 1, DataString.Length - DataString.IndexOf(",") - 1);
+                            B = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                             Amount = Convert.ToDecimal(A / Math.Pow(10, B));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            PLU = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            PLU = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            Class = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            Class = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            Dept = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            Dept = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            A = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf(",")));
-                            TIME = TIME.Substring(TIME.IndexOf(",") + 1, TIME.Length - TIME.IndexOf(",") - 1);
-                            B = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            A = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf(",")));
+                            DataString = DataString.Substring(DataString.IndexOf(",") + 1, DataString.Length - DataString.IndexOf(",") - 1);
+                            B = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                             Cost = Convert.ToDecimal(A / Math.Pow(10, B));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            A = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf(",")));
-                            TIME = TIME.Substring(TIME.IndexOf(",") + 1, TIME.Length - TIME.IndexOf(",") - 1);
-                            B = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            A = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf(",")));
+                            DataString = DataString.Substring(DataString.IndexOf(",") + 1, DataString.Length - DataString.IndexOf(",") - 1);
+                            B = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                             TotalPrice = Convert.ToDecimal(A / Math.Pow(10, B));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            unit = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            unit = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            InvType = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            InvType = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            A = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf(",")));
-                            TIME = TIME.Substring(TIME.IndexOf(",") + 1, TIME.Length - TIME.IndexOf(",") - 1);
-                            B = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            A = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf(",")));
+                            DataString = DataString.Substring(DataString.IndexOf(",") + 1, DataString.Length - DataString.IndexOf(",") - 1);
+                            B = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                             Tax = Convert.ToDecimal(A / Math.Pow(10, B));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            Text1 = TIME.Substring(0, TIME.IndexOf("\t"));
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                            Text2 = TIME.Substring(0, TIME.IndexOf("\t"));
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                            Text3 = TIME.Substring(0, TIME.IndexOf("\t"));
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                            Text4 = TIME.Substring(0, TIME.IndexOf("\t"));
+                            Text1 = DataString.Substring(0, DataString.IndexOf("\t"));
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                            Text2 = DataString.Substring(0, DataString.IndexOf("\t"));
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                            Text3 = DataString.Substring(0, DataString.IndexOf("\t"));
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                            Text4 = DataString.Substring(0, DataString.IndexOf("\t"));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            A = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf(",")));
-                            TIME = TIME.Substring(TIME.IndexOf(",") + 1, TIME.Length - TIME.IndexOf(",") - 1);
-                            B = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            A = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf(",")));
+                            DataString = DataString.Substring(DataString.IndexOf(",") + 1, DataString.Length - DataString.IndexOf(",") - 1);
+                            B = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                             UnitPrice = Convert.ToDecimal(A / Math.Pow(10, B));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            CoFID = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            CoFID = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            PLUName = TIME.Substring(0, TIME.IndexOf("\t"));
+                            PLUName = DataString.Substring(0, DataString.IndexOf("\t"));
 
                             // Moves to the next line. If its tag holds "RES", it is another detail
                             // line of the same invoice. Otherwise that line is skipped and the
                             // invoice ends.
-                            TIME = TIME.Substring(TIME.IndexOf("\r\n") + 1, TIME.Length - TIME.IndexOf("\r\n") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\r\n") + 1, DataString.Length - DataString.IndexOf("\r\n") - 1);
 
-                            Temp1 = TIME.Substring(0, TIME.IndexOf("\t"));
+                            Temp1 = DataString.Substring(0, DataString.IndexOf("\t"));
                             if (Temp1.IndexOf("RES") >= 0)
                             {
                                 ii = 0;
                             }
                             else
                             {
-                                TIME = TIME.Substring(TIME.IndexOf("\r\n") + 1, TIME.Length - TIME.IndexOf("\r\n") - 1);
+                                DataString = DataString.Substring(DataString.IndexOf("\r\n") + 1, DataString.Length - DataString.IndexOf("\r\n") - 1);
                                 ii = 10;
                             }
                             InvoiceDetails details = new InvoiceDetails();
@@ -1135,7 +1135,7 @@ namespace CyveVel
 
             TransactionDone = false;
 
-            string TIME = string.Empty;
+            string DataString = string.Empty;
 
             try
             {
@@ -1143,15 +1143,15 @@ namespace CyveVel
                 TcpClient.SendTimeout = NormalTimeOut;
                 SendNotify("دریافت اطلاعات", 3);
                 // Requests from invoice 1, unlike timed polling, which starts at LastFID + 1.
-                TIME = TCPConnectionGetData("UPL\tREP\t1\t\r\n", "\r\nDWL\tREP", "END\tREP\t\r\n");
-                if (TIME == "")
+                DataString = TCPConnectionGetData("UPL\tREP\t1\t\r\n", "\r\nDWL\tREP", "END\tREP\t\r\n");
+                if (DataString == "")
                 {
                     res.Result = 5;
                     ReceiveHeader.Add(res);
                     return ReceiveHeader;
                 }
 
-                if (TIME.IndexOf("REE\t") > 0)
+                if (DataString.IndexOf("REE\t") > 0)
                 {
                     int unit = 0;
                     int InvType = 0;
@@ -1181,41 +1181,41 @@ namespace CyveVel
                     ReceiveHeader = new List<InvoiceHeader>();
                     int ii;
 
-                    TIME = TIME.Substring(TIME.IndexOf("\r\n") + 1, TIME.Length - TIME.IndexOf("\r\n") - 1);
+                    DataString = DataString.Substring(DataString.IndexOf("\r\n") + 1, DataString.Length - DataString.IndexOf("\r\n") - 1);
 
-                    TIME = TIME.Substring(TIME.IndexOf("\r\n") + 1, TIME.Length - TIME.IndexOf("\r\n") - 1);
+                    DataString = DataString.Substring(DataString.IndexOf("\r\n") + 1, DataString.Length - DataString.IndexOf("\r\n") - 1);
 
-                    while (TIME.IndexOf("REE\t") > 0)
+                    while (DataString.IndexOf("REE\t") > 0)
                     {
                         ii = 0;
 
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                        string TYear = TIME.Substring(0, TIME.IndexOf("\t"));
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                        string TMonth = TIME.Substring(0, TIME.IndexOf("\t"));
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                        string TDay = TIME.Substring(0, TIME.IndexOf("\t"));
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                        string Thour = TIME.Substring(0, TIME.IndexOf("\t"));
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                        string TMin = TIME.Substring(0, TIME.IndexOf("\t"));
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                        string TSec = TIME.Substring(0, TIME.IndexOf("\t"));
+                        string TYear = DataString.Substring(0, DataString.IndexOf("\t"));
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                        string TMonth = DataString.Substring(0, DataString.IndexOf("\t"));
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                        string TDay = DataString.Substring(0, DataString.IndexOf("\t"));
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                        string Thour = DataString.Substring(0, DataString.IndexOf("\t"));
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                        string TMin = DataString.Substring(0, DataString.IndexOf("\t"));
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                        string TSec = DataString.Substring(0, DataString.IndexOf("\t"));
 
                         InvoiceDateTime = "20" + TYear + "-" + TMonth + "-" + TDay + " " + Thour + ":" + TMin + ":" + TSec;
 
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                        FID = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                        FID = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                        SID = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                        SID = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                        TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                        DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                        Salesman = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                        Salesman = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                         res = new InvoiceHeader();
                         res.DeviceNo = ID;
@@ -1229,100 +1229,100 @@ namespace CyveVel
 
                         while (ii == 0)
                         {
-                            TIME = TIME.Substring(TIME.IndexOf("S") + 1, TIME.Length - TIME.IndexOf("S") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("S") + 1, DataString.Length - DataString.IndexOf("S") - 1);
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            SubID = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            SubID = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            A = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf(",")));
-                            TIME = TIME.Substring(TIME.IndexOf(",") + 1, TIME.Length - TIME.IndexOf(",") - 1);
-                            B = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            A = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf(",")));
+                            DataString = DataString.Substring(DataString.IndexOf(",") + 1, DataString.Length - DataString.IndexOf(",") - 1);
+                            B = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                             Amount = Convert.ToDecimal(A / Math.Pow(10, B));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            PLU = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            PLU = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            Class = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            Class = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            Dept = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            Dept = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            A = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf(",")));
-                            TIME = TIME.Substring(TIME.IndexOf(",") + 1, TIME.Length - TIME.IndexOf(",") - 1);
-                            B = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            A = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf(",")));
+                            DataString = DataString.Substring(DataString.IndexOf(",") + 1, DataString.Length - DataString.IndexOf(",") - 1);
+                            B = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                             Cost = Convert.ToDecimal(A / Math.Pow(10, B));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            A = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf(",")));
-                            TIME = TIME.Substring(TIME.IndexOf(",") + 1, TIME.Length - TIME.IndexOf(",") - 1);
-                            B = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            A = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf(",")));
+                            DataString = DataString.Substring(DataString.IndexOf(",") + 1, DataString.Length - DataString.IndexOf(",") - 1);
+                            B = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                             TotalPrice = Convert.ToDecimal(A / Math.Pow(10, B));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            unit = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            unit = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            InvType = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            InvType = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            A = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf(",")));
-                            TIME = TIME.Substring(TIME.IndexOf(",") + 1, TIME.Length - TIME.IndexOf(",") - 1);
-                            B = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            A = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf(",")));
+                            DataString = DataString.Substring(DataString.IndexOf(",") + 1, DataString.Length - DataString.IndexOf(",") - 1);
+                            B = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                             Tax = Convert.ToDecimal(A / Math.Pow(10, B));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            Text1 = TIME.Substring(0, TIME.IndexOf("\t"));
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                            Text2 = TIME.Substring(0, TIME.IndexOf("\t"));
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                            Text3 = TIME.Substring(0, TIME.IndexOf("\t"));
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
-                            Text4 = TIME.Substring(0, TIME.IndexOf("\t"));
+                            Text1 = DataString.Substring(0, DataString.IndexOf("\t"));
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                            Text2 = DataString.Substring(0, DataString.IndexOf("\t"));
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                            Text3 = DataString.Substring(0, DataString.IndexOf("\t"));
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
+                            Text4 = DataString.Substring(0, DataString.IndexOf("\t"));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            A = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf(",")));
-                            TIME = TIME.Substring(TIME.IndexOf(",") + 1, TIME.Length - TIME.IndexOf(",") - 1);
-                            B = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            A = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf(",")));
+                            DataString = DataString.Substring(DataString.IndexOf(",") + 1, DataString.Length - DataString.IndexOf(",") - 1);
+                            B = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
                             UnitPrice = Convert.ToDecimal(A / Math.Pow(10, B));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            CoFID = Convert.ToInt32(TIME.Substring(0, TIME.IndexOf("\t")));
+                            CoFID = Convert.ToInt32(DataString.Substring(0, DataString.IndexOf("\t")));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\t") + 1, TIME.Length - TIME.IndexOf("\t") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\t") + 1, DataString.Length - DataString.IndexOf("\t") - 1);
 
-                            PLUName = TIME.Substring(0, TIME.IndexOf("\t"));
+                            PLUName = DataString.Substring(0, DataString.IndexOf("\t"));
 
-                            TIME = TIME.Substring(TIME.IndexOf("\r\n") + 1, TIME.Length - TIME.IndexOf("\r\n") - 1);
+                            DataString = DataString.Substring(DataString.IndexOf("\r\n") + 1, DataString.Length - DataString.IndexOf("\r\n") - 1);
 
-                            Temp1 = TIME.Substring(0, TIME.IndexOf("\t"));
+                            Temp1 = DataString.Substring(0, DataString.IndexOf("\t"));
                             if (Temp1.IndexOf("RES") >= 0)
                             {
                                 ii = 0;
                             }
                             else
                             {
-                                TIME = TIME.Substring(TIME.IndexOf("\r\n") + 1, TIME.Length - TIME.IndexOf("\r\n") - 1);
+                                DataString = DataString.Substring(DataString.IndexOf("\r\n") + 1, DataString.Length - DataString.IndexOf("\r\n") - 1);
                                 ii = 10;
                             }
                             InvoiceDetails details = new InvoiceDetails();
@@ -1394,9 +1394,9 @@ namespace CyveVel
                 TcpClient.ReceiveTimeout = NormalTimeOut;
                 TcpClient.SendTimeout = NormalTimeOut;
 
-                string h = "CLR\tREP\t" + FID.ToString() + "\t\r\nCLR\tEND\t\r\n";
+                string command = "CLR\tREP\t" + FID.ToString() + "\t\r\nCLR\tEND\t\r\n";
 
-                int result = TCPConnectionSendData(h, 100);
+                int result = TCPConnectionSendData(command, 100);
 
                 return result;
             }
