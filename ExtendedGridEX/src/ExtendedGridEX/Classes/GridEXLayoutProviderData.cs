@@ -171,14 +171,12 @@ namespace ExtendedGridEX.Classes
 
         public GridEXLayoutInfo GetLayoutInfo(string gridEXLayoutString, string subject, string description, Guid gridEXLayoutID)
         {
-            GridEXLayoutInfo gridEXLayoutInfo = new GridEXLayoutInfo(gridEXLayoutString, subject, description, gridEXLayoutID);
-            return gridEXLayoutInfo;
+            return new GridEXLayoutInfo(gridEXLayoutString, subject, description, gridEXLayoutID);
         }
 
         public KeyInfo GetKey(string key, string keyName)
         {
-            KeyInfo keyInfo=new KeyInfo(key, keyName);
-            return keyInfo;
+            return new KeyInfo(key, keyName);
         }
     }
 
