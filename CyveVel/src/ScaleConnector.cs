@@ -486,9 +486,9 @@ namespace CyveVel
                     DataString = DataString.Substring(DataString.IndexOf("INF") + 1, DataString.Length - DataString.IndexOf("INF") - 1);
 
                     // MAC is the first tab-separated field after the "INM" tag.
-                    string TA = DataString.Substring(DataString.IndexOf("INM") + 1, DataString.Length - DataString.IndexOf("INM") - 1);
-                    TA = TA.Substring(TA.IndexOf("\t") + 1, TA.Length - TA.IndexOf("\t") - 1);
-                    MAC = TA.Substring(0, TA.IndexOf("\t"));
+                    string macText = DataString.Substring(DataString.IndexOf("INM") + 1, DataString.Length - DataString.IndexOf("INM") - 1);
+                    macText = macText.Substring(macText.IndexOf("\t") + 1, macText.Length - macText.IndexOf("\t") - 1);
+                    MAC = macText.Substring(0, macText.IndexOf("\t"));
 
                     DataString = DataString.Substring(DataString.IndexOf("INF") + 1, DataString.Length - DataString.IndexOf("INF") - 1);
 
@@ -654,9 +654,9 @@ namespace CyveVel
                     Connected.Start();
                     DataString = DataString.Substring(DataString.IndexOf("INF") + 1, DataString.Length - DataString.IndexOf("INF") - 1);
 
-                    string TA = DataString.Substring(DataString.IndexOf("INM") + 1, DataString.Length - DataString.IndexOf("INM") - 1);
-                    TA = TA.Substring(TA.IndexOf("\t") + 1, TA.Length - TA.IndexOf("\t") - 1);
-                    MAC = TA.Substring(0, TA.IndexOf("\t"));
+                    string macText = DataString.Substring(DataString.IndexOf("INM") + 1, DataString.Length - DataString.IndexOf("INM") - 1);
+                    macText = macText.Substring(macText.IndexOf("\t") + 1, macText.Length - macText.IndexOf("\t") - 1);
+                    MAC = macText.Substring(0, macText.IndexOf("\t"));
 
                     DataString = DataString.Substring(DataString.IndexOf("INF") + 1, DataString.Length - DataString.IndexOf("INF") - 1);
 
@@ -1425,10 +1425,10 @@ namespace CyveVel
 
             string CLR = "";
             string DWL = "";
-            string SCLR = "";
-            string tmpT = "";
+            string sendType = "";
+            string tareText = "";
             string SendPLUS = "";
-            int tmpP = 0;
+            int tareDecimals = 0;
             int SendPluCount = 0;
             int DeletePLUCount = 0;
             string prefix = "0";
@@ -1441,7 +1441,7 @@ namespace CyveVel
                 tmp = Plus;
                 foreach (PluItems p in tmp)
                 {
-                    SCLR = p.SendType.ToString();
+                    sendType = p.SendType.ToString();
 
                     // Tare is sent as "mantissa,decimals", assuming one integer digit. For
                     // example, 0.25 gives "25,2", 1.5 gives "15,1", 5 gives "5,0", and 0 gives
@@ -1450,18 +1450,18 @@ namespace CyveVel
                     {
                         if (p.Tare.ToString().Length > 1)
                         {
-                            tmpP = p.Tare.ToString().Length - 2;
+                            tareDecimals = p.Tare.ToString().Length - 2;
                             if (p.Tare.ToString().Substring(0, 1) != "0")
-                                tmpT = p.Tare.ToString().Substring(0, 1) + p.Tare.ToString().Substring(2, tmpP) + "," + tmpP.ToString();
+                                tareText = p.Tare.ToString().Substring(0, 1) + p.Tare.ToString().Substring(2, tareDecimals) + "," + tareDecimals.ToString();
                             else
-                                tmpT = p.Tare.ToString().Substring(2, tmpP) + "," + tmpP.ToString();
+                                tareText = p.Tare.ToString().Substring(2, tareDecimals) + "," + tareDecimals.ToString();
                         }
                         else
-                            tmpT = p.Tare.ToString() + ",0";
+                            tareText = p.Tare.ToString() + ",0";
                     }
                     else
                     {
-                        tmpT = p.Tare.ToString();
+                        tareText = p.Tare.ToString();
                     }
 
                     // prefix starts at "0" for the whole call and is never reset, so after an item
@@ -1473,7 +1473,7 @@ namespace CyveVel
                     // The tax rate is sent as a percentage. For example, 0.09 becomes 9.
                     taxrate = p.TaxRate * 100;
 
-                    if (SCLR == "CLR")
+                    if (sendType == "CLR")
                     {
                         CLR += "CLR\tPLU\t" + p.PluNo + "\t\r\nCLR\tEND\t\r\n";
                         DeletePLUCount += 1;
@@ -1490,7 +1490,7 @@ namespace CyveVel
                         // the value is not encoded as decimals.
                         SendPLUS += p.UnitPrice + ",0" + "\t";
                         SendPLUS += p.PluCost + ",0" + "\t";
-                        SendPLUS += tmpT + "\t";
+                        SendPLUS += tareText + "\t";
                         SendPLUS += p.PrintFormat + "\t";
                         SendPLUS += p.BarFormat + "\t";
                         SendPLUS += p.BarFlags + "\t0\t0\t0\t9\t";
@@ -1630,10 +1630,10 @@ namespace CyveVel
             string DWL = "";
             string CLR = "";
             string SendKey = "";
-            string SCLR = "";
-            string tmpT = "";
+            string sendType = "";
+            string tareText = "";
             int RadifCount = 0;
-            int tmpP = 0;
+            int tareLength = 0;
             string prefix = "0";
 
             try
@@ -1642,19 +1642,19 @@ namespace CyveVel
                 foreach (KeyItem p in keys)
                 {
                     HotKeyItem hkitem = new HotKeyItem();
-                    SCLR = p.SendType.ToString();
+                    sendType = p.SendType.ToString();
 
                     // Here tare is sent as "value,digit count of its text". For example, 5 gives
                     // "5,1". This is not the encoding SendPLU uses.
-                    tmpP = p.Tare.ToString().Length;
+                    tareLength = p.Tare.ToString().Length;
                     // Same as in SendPLU: once an item has a tax rate, prefix stays "3" for the
                     // rest of the call.
                     if (p.TaxRate != 0)
                         prefix = "3";
 
-                    tmpT = p.Tare.ToString() + "," + tmpP.ToString();
+                    tareText = p.Tare.ToString() + "," + tareLength.ToString();
                     
-                    if (SCLR == "CLR")
+                    if (sendType == "CLR")
                         CLR += "CLR\tPLU\t" + p.PluNo + "\t\r\nCLR\tEND\t\r\n";
                     else
                     {
@@ -1665,7 +1665,7 @@ namespace CyveVel
                         SendKey += p.PluUnit.GetHashCode() + "\t";
                         SendKey += p.UnitPrice + ",0" + "\t";
                         SendKey += p.PluCost + ",0" + "\t";
-                        SendKey += tmpT + "\t";
+                        SendKey += tareText + "\t";
                         SendKey += p.PrintFormat + "\t";
                         SendKey += p.BarFormat + "\t";
                         SendKey += p.BarFlags + "\t0\t0\t0\t0\t";
