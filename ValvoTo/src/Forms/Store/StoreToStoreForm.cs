@@ -214,14 +214,14 @@ public class StoreToStoreForm : BaseInfoForInheritForm
         {
             if (extendedGridEXView1.CurrentRow != null && extendedGridEXView1.CurrentRow.RowType == Janus.Windows.GridEX.RowType.Record && extendedGridEXView1.CurrentRow.Table.Columns["GoodID"] != null && MyMessageBox.Show("از حذف این رکورد اطمینان دارید؟", "حذف", MyMessageBoxButton.YesNo, MyMessageBoxIcon.Question) == DialogResult.Yes)
             {
-                Guid guid = (Guid)extendedGridEXView1.CurrentRow.Cells["GoodID"].Value;
-                Guid guid2 = (Guid)extendedGridEXView1.CurrentRow.Cells["SStore"].Value;
-                Guid guid3 = (Guid)extendedGridEXView1.CurrentRow.Cells["DStore"].Value;
+                Guid goodID = (Guid)extendedGridEXView1.CurrentRow.Cells["GoodID"].Value;
+                Guid sourceStoreID = (Guid)extendedGridEXView1.CurrentRow.Cells["SStore"].Value;
+                Guid destinationStoreID = (Guid)extendedGridEXView1.CurrentRow.Cells["DStore"].Value;
                 // At most one row matches, because btnAdd_Click refuses duplicates of this key.
-                DataRow[] array = _dtTransferGoods.Select("GoodID = '" + guid.ToString() + "' AND SStore = '" + guid2.ToString() + "' AND DStore = '" + guid3.ToString() + "'");
-                if (array.Length != 0)
+                DataRow[] matchingRows = _dtTransferGoods.Select("GoodID = '" + goodID.ToString() + "' AND SStore = '" + sourceStoreID.ToString() + "' AND DStore = '" + destinationStoreID.ToString() + "'");
+                if (matchingRows.Length != 0)
                 {
-                    _dtTransferGoods.Rows.Remove(array[0]);
+                    _dtTransferGoods.Rows.Remove(matchingRows[0]);
                     RefreshGrid();
                 }
             }
@@ -501,41 +501,41 @@ public class StoreToStoreForm : BaseInfoForInheritForm
             }
             // Builds the distinct (source, destination) pairs in the list. Example: rows A→B, A→B
             // and A→C give two pairs, so two transfer documents are written.
-            DataTable dataTable = new DataTable();
-            dataTable.Columns.Add("SSID", typeof(Guid));
-            dataTable.Columns.Add("DSID", typeof(Guid));
+            DataTable storePairs = new DataTable();
+            storePairs.Columns.Add("SSID", typeof(Guid));
+            storePairs.Columns.Add("DSID", typeof(Guid));
             for (int i = 0; i < _dtTransferGoods.Rows.Count; i++)
             {
-                Guid guid = (Guid)_dtTransferGoods.Rows[i]["SStore"];
-                Guid guid2 = (Guid)_dtTransferGoods.Rows[i]["DStore"];
-                if (dataTable.Select("SSID = '" + guid.ToString() + "' AND DSID = '" + guid2.ToString() + "'").Length == 0)
+                Guid sourceStoreID = (Guid)_dtTransferGoods.Rows[i]["SStore"];
+                Guid destinationStoreID = (Guid)_dtTransferGoods.Rows[i]["DStore"];
+                if (storePairs.Select("SSID = '" + sourceStoreID.ToString() + "' AND DSID = '" + destinationStoreID.ToString() + "'").Length == 0)
                 {
-                    DataRow dataRow = dataTable.NewRow();
-                    dataRow["SSID"] = guid;
-                    dataRow["DSID"] = guid2;
-                    dataTable.Rows.Add(dataRow);
+                    DataRow pairRow = storePairs.NewRow();
+                    pairRow["SSID"] = sourceStoreID;
+                    pairRow["DSID"] = destinationStoreID;
+                    storePairs.Rows.Add(pairRow);
                 }
             }
-            bool flag = true;
-            for (int j = 0; j < dataTable.Rows.Count; j++)
+            bool allSaved = true;
+            for (int j = 0; j < storePairs.Rows.Count; j++)
             {
-                Guid guid3 = (Guid)dataTable.Rows[j]["SSID"];
-                Guid guid4 = (Guid)dataTable.Rows[j]["DSID"];
+                Guid sourceStoreID = (Guid)storePairs.Rows[j]["SSID"];
+                Guid destinationStoreID = (Guid)storePairs.Rows[j]["DSID"];
                 // One header is written per pair. The same date, description and full goods table
                 // are passed for every pair.
-                MethodReturn methodReturn = StoreToStoreHeaderDoc.Insert(pccDate.CurrentDate, guid3, guid4, txtDescription.Text, checkPermission: true, _dtTransferGoods);
+                MethodReturn methodReturn = StoreToStoreHeaderDoc.Insert(pccDate.CurrentDate, sourceStoreID, destinationStoreID, txtDescription.Text, checkPermission: true, _dtTransferGoods);
                 // A header that reports success but returns an empty ID is skipped: it gets no
-                // detail lines, is not printed, and does not clear the flag.
+                // detail lines, is not printed, and does not clear allSaved.
                 if (!methodReturn.WorkProperly || !(methodReturn.InsertedRowID != Guid.Empty))
                 {
                     if (methodReturn.WorkProperly)
                     {
                         continue;
                     }
-                    // A failed header clears the flag but the loop goes on with the remaining
+                    // A failed header clears allSaved but the loop goes on with the remaining
                     // pairs. Headers and lines already written are kept, and the list is not
                     // reset, so the staff can see what was entered.
-                    flag = false;
+                    allSaved = false;
                     if (methodReturn.Message != string.Empty)
                     {
                         MyMessageBox.Show(methodReturn.Message, "خطا", MyMessageBoxIcon.Hand);
@@ -549,30 +549,30 @@ public class StoreToStoreForm : BaseInfoForInheritForm
                 _headerIDsForPrint.Add(methodReturn.InsertedRowID);
                 // Detail lines for this header are exactly the rows whose source and destination
                 // match this pair.
-                DataRow[] array = _dtTransferGoods.Select("SStore = '" + guid3.ToString() + "' AND DStore = '" + guid4.ToString() + "'");
-                for (int k = 0; k < array.Length; k++)
+                DataRow[] pairRows = _dtTransferGoods.Select("SStore = '" + sourceStoreID.ToString() + "' AND DStore = '" + destinationStoreID.ToString() + "'");
+                for (int k = 0; k < pairRows.Length; k++)
                 {
                     // If the count text does not parse, the line is inserted with a count of 0.
-                    decimal.TryParse(array[k]["Count"].ToString(), out var result);
-                    Guid guid5 = (Guid)array[k]["GoodID"];
-                    Guid guid6 = (Guid)array[k]["GroupID"];
-                    if (!StoreToStoreDetailDoc.Insert(methodReturn.InsertedRowID, guid6, guid5, result, guid3, guid4).WorkProperly)
+                    decimal.TryParse(pairRows[k]["Count"].ToString(), out var result);
+                    Guid goodID = (Guid)pairRows[k]["GoodID"];
+                    Guid groupID = (Guid)pairRows[k]["GroupID"];
+                    if (!StoreToStoreDetailDoc.Insert(methodReturn.InsertedRowID, groupID, goodID, result, sourceStoreID, destinationStoreID).WorkProperly)
                     {
-                        flag = false;
+                        allSaved = false;
                         if (methodReturn.Message != string.Empty)
                         {
                             MyMessageBox.Show(methodReturn.Message, "خطا", MyMessageBoxIcon.Hand);
                         }
                         else
                         {
-                            MyMessageBox.Show("ثبت سند انبار به انبار با خطا متوقف شد" + Environment.NewLine + array[k]["GoodName"], "خطا", MyMessageBoxIcon.Hand);
+                            MyMessageBox.Show("ثبت سند انبار به انبار با خطا متوقف شد" + Environment.NewLine + pairRows[k]["GoodName"], "خطا", MyMessageBoxIcon.Hand);
                         }
                     }
                 }
             }
             // Printing and resetting for a new document happen only when every header and line
             // succeeded.
-            if (flag)
+            if (allSaved)
             {
                 if (print)
                 {
