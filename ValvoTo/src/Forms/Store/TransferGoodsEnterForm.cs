@@ -158,16 +158,16 @@ namespace ValvoTo.Forms.Store
                             Guid.TryParse(ds.Tables["Goods"].Rows[i]["GoodID"].ToString(), out goodID);
                             if (goodID != Guid.Empty)
                             {
-                                Good o = Good.Load(goodID);
+                                Good good = Good.Load(goodID);
                                 bool goodFromCode = false;
-                                if (o == null)
+                                if (good == null)
                                 {
                                     // The code is read from the column named by the code
                                     // property's ID in lowercase.
-                                    Good.GetGoodsByCode(ds.Tables["Goods"].Rows[i][BaseObjects.GoodCodePropertyID.ToString().ToLower()].ToString(), false, ref o);
+                                    Good.GetGoodsByCode(ds.Tables["Goods"].Rows[i][BaseObjects.GoodCodePropertyID.ToString().ToLower()].ToString(), false, ref good);
                                     goodFromCode = true;
                                 }
-                                if (o != null)
+                                if (good != null)
                                 {
                                     // When the good was matched by code instead of ID, the Detail
                                     // rows are pointed at the local GoodID so the receipt loop can
@@ -179,7 +179,7 @@ namespace ValvoTo.Forms.Store
                                         {
                                             for (int j = 0; j < rs.Length; j++)
                                             {
-                                                rs[j]["GoodID"] = o.GoodID;
+                                                rs[j]["GoodID"] = good.GoodID;
                                             }
                                         }
                                     }
@@ -191,18 +191,18 @@ namespace ValvoTo.Forms.Store
                                         if (ds.Tables["Goods"].Columns[j].ColumnName == "GoodName")
                                         {
                                             string goodName = ds.Tables["Goods"].Rows[i]["GoodName"].ToString();
-                                            o.GoodName = goodName;
+                                            good.GoodName = goodName;
                                         }
                                         else
                                         {
                                             Guid id;
-                                            if (Guid.TryParse(ds.Tables["Goods"].Columns[j].ColumnName, out id) && o.Properties[id] != null)
+                                            if (Guid.TryParse(ds.Tables["Goods"].Columns[j].ColumnName, out id) && good.Properties[id] != null)
                                             {
-                                                o.Properties[id].Value = ds.Tables["Goods"].Rows[i][j];
+                                                good.Properties[id].Value = ds.Tables["Goods"].Rows[i][j];
                                             }
                                         }
                                     }
-                                    o.Save();
+                                    good.Save();
                                 }
                                 else
                                 {
