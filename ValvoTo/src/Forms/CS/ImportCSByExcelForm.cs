@@ -537,11 +537,11 @@ namespace ValvoTo.Forms.CS
                                         var resultMoeinID = new MethodReturn();
                                         if (_dtExcell.Rows[i]["وضعیت - بدهکار0 - بستانکار1"].ToString() == "1")
                                             resultMoeinID = MoeinClass.Insert("مانده حساب اول دوره", tempRemindAccount, 0,
-                                                1,
+                                                (int)DBTables.CS,
                                                 result.InsertedRowID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
                                         if (_dtExcell.Rows[i]["وضعیت - بدهکار0 - بستانکار1"].ToString() == "0")
                                             resultMoeinID = MoeinClass.Insert("مانده حساب اول دوره", 0, tempRemindAccount,
-                                                1, result.InsertedRowID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty,
+                                                (int)DBTables.CS, result.InsertedRowID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty,
                                                 false);
 
                                         // The entry is linked to the customer only when the insert

@@ -283,7 +283,7 @@ namespace ValvoTo.Forms.CS
                                 // as (500000, 0) and as debtor as (0, 500000).
                                 insertMoein = MoeinClass.Insert(
                                     "مانده حساب اول دوره",
-                                    (long)nebFirstAccount.Value, 0, 1,
+                                    (long)nebFirstAccount.Value, 0, (int)DBTables.CS,
                                     Result.InsertedRowID,
                                     0, System.Guid.Empty, 0, System.Guid.Empty,
                                     System.Guid.Empty, false);
@@ -293,7 +293,7 @@ namespace ValvoTo.Forms.CS
                             {
                                 insertMoein = MoeinClass.Insert(
                                     "مانده حساب اول دوره",
-                                    0, (long)nebFirstAccount.Value, 1,
+                                    0, (long)nebFirstAccount.Value, (int)DBTables.CS,
                                     Result.InsertedRowID,
                                     0, System.Guid.Empty, 0, System.Guid.Empty,
                                     System.Guid.Empty, false);

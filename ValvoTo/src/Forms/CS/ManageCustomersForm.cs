@@ -358,11 +358,11 @@ namespace ValvoTo.Forms.CS
                             MethodReturn mr2 = new MethodReturn();
                             if (rdoCreditor.Checked)
                             {
-                                mr2 = MoeinClass.Insert("مانده حساب اول دوره", (long)nebFirstAccount.Value, 0, 1, mr.InsertedRowID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
+                                mr2 = MoeinClass.Insert("مانده حساب اول دوره", (long)nebFirstAccount.Value, 0, (int)DBTables.CS, mr.InsertedRowID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
                             }
                             if (rdoDebtor.Checked)
                             {
-                                mr2 = MoeinClass.Insert("مانده حساب اول دوره", 0, (long)nebFirstAccount.Value, 1, mr.InsertedRowID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
+                                mr2 = MoeinClass.Insert("مانده حساب اول دوره", 0, (long)nebFirstAccount.Value, (int)DBTables.CS, mr.InsertedRowID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
                             }
                             if (mr2.WorkProperly && mr2.InsertedRowID != Guid.Empty)
                             {

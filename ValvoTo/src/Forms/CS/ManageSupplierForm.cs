@@ -323,11 +323,11 @@ namespace ValvoTo.Forms.CS
                         if (nebFirstAccount.Value > 0)
                         {
                             if (rdoCreditor.Checked)
-                                methodReturn2 = MoeinClass.Insert("مانده حساب اول دوره", (long)nebFirstAccount.Value, 0, 1,
+                                methodReturn2 = MoeinClass.Insert("مانده حساب اول دوره", (long)nebFirstAccount.Value, 0, (int)DBTables.CS,
                                     methodReturn.InsertedRowID, 0, Guid.Empty, 0,
                                     Guid.Empty, Guid.Empty, false);
                             if (rdoDebtor.Checked)
-                                methodReturn2 = MoeinClass.Insert("مانده حساب اول دوره", 0, (long)nebFirstAccount.Value, 1,
+                                methodReturn2 = MoeinClass.Insert("مانده حساب اول دوره", 0, (long)nebFirstAccount.Value, (int)DBTables.CS,
                                     methodReturn.InsertedRowID, 0, Guid.Empty, 0,
                                     Guid.Empty, Guid.Empty, false);
 

@@ -1160,12 +1160,12 @@ namespace ValvoTo.Forms.Moein
                             if (amount < 0)
                             {
                                 insertMoeinResult = MoeinClass.Insert(pccEndDate.CurrentDate, "مانده حساب اول دوره", Math.Abs(amount), 0,
-                                    5, branchID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty);
+                                    (int)DBTables.BankBranch, branchID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty);
                             }
                             if (amount > 0)
                             {
                                 insertMoeinResult = MoeinClass.Insert(pccEndDate.CurrentDate, "مانده حساب اول دوره", 0, amount,
-                                    5, branchID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty);
+                                    (int)DBTables.BankBranch, branchID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty);
                             }
                             // Only a successful insert that returned a row id is recorded on the
                             // branch.
