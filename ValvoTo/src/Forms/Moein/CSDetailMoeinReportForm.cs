@@ -346,7 +346,7 @@ namespace ValvoTo.Forms.Moein
                     // When the salesroom-name setting is off, the field is collapsed to zero
                     // height rather than removed.
                     if (!ValvoTo.Classes.Sale.SaleSettingsClass.P8SalesroomName)
-                        ((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).ReportDefinition.ReportObjects["txtSalesroomName"].Height = 0;
+                        myReport.ReportDefinition.ReportObjects["txtSalesroomName"].Height = 0;
 
                     // Clone copies the schema without rows. Column types can only be changed while
                     // a table has no rows, which is why every column is switched to string here
@@ -381,9 +381,9 @@ namespace ValvoTo.Forms.Moein
                     }
 
 
-                    ((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).SetDataSource(myDT);
+                    myReport.SetDataSource(myDT);
 
-                    ((CrystalDecisions.CrystalReports.Engine.TextObject)((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).ReportDefinition.ReportObjects["txtSalesroomAddress"])
+                    ((CrystalDecisions.CrystalReports.Engine.TextObject)myReport.ReportDefinition.ReportObjects["txtSalesroomAddress"])
                         .Text = SalesroomInfoClass.Address;
 
                     
@@ -396,7 +396,7 @@ namespace ValvoTo.Forms.Moein
                     tarikh = tarikh.Replace("  ", " - ");
                     if (tarikh.Length > 18)
                         tarikh = tarikh.Substring(0, 18);
-                    ((CrystalDecisions.CrystalReports.Engine.TextObject)((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).ReportDefinition.ReportObjects["txtDate"])
+                    ((CrystalDecisions.CrystalReports.Engine.TextObject)myReport.ReportDefinition.ReportObjects["txtDate"])
                         .Text = tarikh;
 
 
@@ -407,29 +407,29 @@ namespace ValvoTo.Forms.Moein
                     // name.
                     if (CSClass.IsLegalCustomer(txtCustomers.SelectedID))
                     {
-                        ((CrystalDecisions.CrystalReports.Engine.TextObject)((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).ReportDefinition.ReportObjects["txtLegalCustomerName"])
+                        ((CrystalDecisions.CrystalReports.Engine.TextObject)myReport.ReportDefinition.ReportObjects["txtLegalCustomerName"])
                        .Text = fName;
-                        ((CrystalDecisions.CrystalReports.Engine.TextObject)((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).ReportDefinition.ReportObjects["txtCustomerName"])
+                        ((CrystalDecisions.CrystalReports.Engine.TextObject)myReport.ReportDefinition.ReportObjects["txtCustomerName"])
                            .Text = lName;
                     }
                     else
-                        ((CrystalDecisions.CrystalReports.Engine.TextObject)((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).ReportDefinition.ReportObjects["txtCustomerName"])
+                        ((CrystalDecisions.CrystalReports.Engine.TextObject)myReport.ReportDefinition.ReportObjects["txtCustomerName"])
                         .Text = fName + " " + lName;
-                    ((CrystalDecisions.CrystalReports.Engine.TextObject)((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).ReportDefinition.ReportObjects["txtRemainder"])
+                    ((CrystalDecisions.CrystalReports.Engine.TextObject)myReport.ReportDefinition.ReportObjects["txtRemainder"])
                        .Text = nebReminderCSAccount.RealText;//مانده حساب
 
-                    ((CrystalDecisions.CrystalReports.Engine.TextObject)((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).ReportDefinition.ReportObjects["txtCustomerAddress"])
+                    ((CrystalDecisions.CrystalReports.Engine.TextObject)myReport.ReportDefinition.ReportObjects["txtCustomerAddress"])
                         .Text = CSClass.GetCSAddress(txtCustomers.SelectedID);
-                    ((CrystalDecisions.CrystalReports.Engine.TextObject)((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).ReportDefinition.ReportObjects["txtCustomerCode"])
+                    ((CrystalDecisions.CrystalReports.Engine.TextObject)myReport.ReportDefinition.ReportObjects["txtCustomerCode"])
                         .Text = nebCustomersCode.Text;
 
 
                     // The report keeps its own printer unless a printer is chosen in the global
                     // settings.
                     if (!String.IsNullOrEmpty(GlobalSettingsClass.SelectedPrinter))
-                        ((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).PrintOptions.PrinterName =
+                        myReport.PrintOptions.PrinterName =
                             GlobalSettingsClass.SelectedPrinter;
-                    ((CrystalDecisions.CrystalReports.Engine.ReportDocument)myReport).PrintOptions.ApplyPageMargins(new CrystalDecisions.Shared.PageMargins(0, 0, 0, 0));
+                    myReport.PrintOptions.ApplyPageMargins(new CrystalDecisions.Shared.PageMargins(0, 0, 0, 0));
 
                     Forms.Sale.PrintPreviewForm frm = new Forms.Sale.PrintPreviewForm(myReport)
                     {

@@ -1864,7 +1864,7 @@ namespace ValvoTo.Forms.Moein
             txtDescription.Text = txtDescription.Text.Replace("...", ".");
             txtDescription.AppendText(text + Environment.NewLine);
             txtDescription.ScrollToCaret();
-            ((Form)this).Refresh();
+            Refresh();
         }
         #endregion
 

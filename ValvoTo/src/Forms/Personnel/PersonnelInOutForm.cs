@@ -140,10 +140,10 @@ namespace ValvoTo.Forms.Personnel
             btnOk.Text = "تایید";
             btnOk.VisualStyle = Janus.Windows.UI.VisualStyle.VS2005;
             btnOk.Click += btnOk_Click;
-            AcceptButton = (System.Windows.Forms.IButtonControl)btnOk;
+            AcceptButton = btnOk;
             AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            CancelButton = (System.Windows.Forms.IButtonControl)btnCancel;
+            CancelButton = btnCancel;
             ClientSize = new System.Drawing.Size(525, 150);
             Controls.Add(btnCancel);
             Controls.Add(btnOk);

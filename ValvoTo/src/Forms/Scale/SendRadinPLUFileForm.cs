@@ -567,7 +567,7 @@ namespace ValvoTo.Forms.Scale
             // Clears the single instance so Constructor creates a new form next time.
             if (SendRadinPLUFileForm._createPLUGoodsListFormInstance != null)
                 SendRadinPLUFileForm._createPLUGoodsListFormInstance.Dispose(true);
-            SendRadinPLUFileForm._createPLUGoodsListFormInstance = (SendRadinPLUFileForm)null;
+            SendRadinPLUFileForm._createPLUGoodsListFormInstance = null;
 
             base.OnClosed(e);
         }
