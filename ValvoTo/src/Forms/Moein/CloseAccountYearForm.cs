@@ -878,18 +878,18 @@ namespace ValvoTo.Forms.Moein
                 string tblNames = string.Empty;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    bool cans = true;
+                    bool includeColumn = true;
                     for (int k = 0; k < ignoreField.Length; k++)
                     {
                         // Names are compared with ordinal equality, so an ignored name must match
                         // the column's case exactly.
                         if (dt.Rows[i][0].ToString() == ignoreField[k])
                         {
-                            cans = false;
+                            includeColumn = false;
                             break;
                         }
                     }
-                    if (cans)
+                    if (includeColumn)
                     {
                         arraylist.Add(dt.Rows[i][0]);
                         tblNames += "[" + dt.Rows[i][0] + "], ";
