@@ -791,22 +791,22 @@ namespace ValvoTo.Forms.Moein
                 {
                     dBTables = DBTables.CS;
                 }
-                var txtTitle = "حساب دفتری " + extendedGridEXView1.CurrentRow.Cells["Name"].Value;
+                var title = "حساب دفتری " + extendedGridEXView1.CurrentRow.Cells["Name"].Value;
                 if (dBTables == DBTables.CSEntezami)
                 {
-                    txtTitle = "حساب انتظامی " + extendedGridEXView1.CurrentRow.Cells["Name"].Value;
+                    title = "حساب انتظامی " + extendedGridEXView1.CurrentRow.Cells["Name"].Value;
                 }
                 if (dBTables == DBTables.CSPreGet)
                 {
-                    txtTitle = "حساب پیش دریافت(بیعانه) " + extendedGridEXView1.CurrentRow.Cells["Name"].Value;
+                    title = "حساب پیش دریافت(بیعانه) " + extendedGridEXView1.CurrentRow.Cells["Name"].Value;
                 }
                 if (dBTables == DBTables.CSDiscount)
                 {
-                    txtTitle = "حساب تخفیفات " + extendedGridEXView1.CurrentRow.Cells["Name"].Value;
+                    title = "حساب تخفیفات " + extendedGridEXView1.CurrentRow.Cells["Name"].Value;
                 }
                 if (dBTables == DBTables.CSPrePay)
                 {
-                    txtTitle = "حساب پیش پرداخت ها " + extendedGridEXView1.CurrentRow.Cells["Name"].Value;
+                    title = "حساب پیش پرداخت ها " + extendedGridEXView1.CurrentRow.Cells["Name"].Value;
                 }
 
                 var dtMoein = Classes.Moein.MoeinClass.GetAllMoein(dBTables, csID, name, chkDate.Checked,
@@ -820,7 +820,7 @@ namespace ValvoTo.Forms.Moein
                 // it.
                 if (showForm)
                 {
-                    var formMoeinShowDetails = new MoeinShowDetailsForm(txtTitle, dtMoein);
+                    var formMoeinShowDetails = new MoeinShowDetailsForm(title, dtMoein);
                     formMoeinShowDetails.ShowDialog();
                     formMoeinShowDetails.Dispose();
                 }
