@@ -201,8 +201,7 @@ namespace ValvoTo.Forms.CS
                         MyMessageBoxIcon.Error);
                     return;
                 }
-                var delCsResult = CSClass.Delete(id, true);
-                if (delCsResult.WorkProperly)
+                if (CSClass.Delete(id, true).WorkProperly)
                 {
                     btnShow.PerformClick();
                     MyMessageBox.Show("عملیات حذف با موفقیت انجام شد", "حذف",
@@ -233,8 +232,7 @@ namespace ValvoTo.Forms.CS
                         bool.TryParse((grdRow.Cells["Select"].Value).ToString(), out selected);
                     if (selected)
                     {
-                        var id = (Guid)grdRow.Cells[CSClass.Fields.CSID.ToString()].Value;
-                        deleteCstIDs.Add(id);
+                        deleteCstIDs.Add((Guid)grdRow.Cells[CSClass.Fields.CSID.ToString()].Value);
                     }
                 }
 

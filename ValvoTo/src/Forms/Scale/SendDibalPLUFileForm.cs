@@ -189,9 +189,8 @@ namespace ValvoTo.Forms.Scale
             // are set. The flag makes that handler ignore those calls, and it then runs once by
             // hand with the final binding.
             _bRaiseEvent = false;
-            DataTable dtIPs = DibalClass.ScaleInfo;
 
-            cmbIPs.DataSource = dtIPs;
+            cmbIPs.DataSource = DibalClass.ScaleInfo;
             cmbIPs.ValueMember = "ID";
             cmbIPs.DisplayMember = "ScaleIP";
 

@@ -114,8 +114,7 @@ namespace ValvoTo.Forms.Scale
             // Binding the combo selects its first item and can raise selection events. The flag is
             // cleared only for the length of the rebinding.
             this._bRaiseEvent = false;
-            DataTable dataTable = RadinClass.ScaleInfo;
-            cmbIPs.DataSource = dataTable;
+            cmbIPs.DataSource = RadinClass.ScaleInfo;
             cmbIPs.ValueMember = "ID";
             cmbIPs.DisplayMember = "ScaleIP";
             this._bRaiseEvent = true;

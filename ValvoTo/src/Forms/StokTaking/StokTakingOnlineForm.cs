@@ -165,8 +165,7 @@ namespace ValvoTo.Forms.StokTaking
                 {
                     filename = filename + ".bak";
                 }
-                bool res0 = DataBaseClass.GetBackup(filename);
-                if (res0)
+                if (DataBaseClass.GetBackup(filename))
                 {
                     MyMessageBox.Show("نسخه پشتیبان با موفقیت ذخیره شد", "تهیه نسخه پشتیبان", MyMessageBoxIcon.Information);
                     backupFlag = true;
@@ -301,8 +300,7 @@ namespace ValvoTo.Forms.StokTaking
             {
                 // The register combo gets a copy of the data. If both combos were bound to one
                 // source, they would share a currency position and always show the same user.
-                var clonedData = source.Copy();
-                cmbRegisterUser.DataSource = clonedData;
+                cmbRegisterUser.DataSource = source.Copy();
                 cmbRegisterUser.DisplayMember = UsersClass.Fields.UserName.ToString();
                 cmbRegisterUser.ValueMember = UsersClass.Fields.UserID.ToString();
             }

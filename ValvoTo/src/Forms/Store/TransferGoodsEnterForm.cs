@@ -190,8 +190,7 @@ namespace ValvoTo.Forms.Store
                                     {
                                         if (ds.Tables["Goods"].Columns[j].ColumnName == "GoodName")
                                         {
-                                            string goodName = ds.Tables["Goods"].Rows[i]["GoodName"].ToString();
-                                            good.GoodName = goodName;
+                                            good.GoodName = ds.Tables["Goods"].Rows[i]["GoodName"].ToString();
                                         }
                                         else
                                         {
@@ -235,8 +234,7 @@ namespace ValvoTo.Forms.Store
                                                 {
                                                     if (ds.Tables["Goods"].Columns[j].ColumnName == "GoodName")
                                                     {
-                                                        string goodName = ds.Tables["Goods"].Rows[i]["GoodName"].ToString();
-                                                        newGood.GoodName = goodName;
+                                                        newGood.GoodName = ds.Tables["Goods"].Rows[i]["GoodName"].ToString();
                                                     }
                                                     else
                                                     {

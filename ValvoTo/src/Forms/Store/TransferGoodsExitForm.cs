@@ -416,8 +416,7 @@ namespace ValvoTo.Forms.Store
                             // A GoodID that does not parse leaves goodId as Guid.Empty, and the
                             // average is then looked up for that value.
                             Guid.TryParse(detailDt.Rows[i]["GoodID"].ToString(), out goodId);
-                            long avgBuy= EnterGoodClass.GetAvrageBuyPriceOfGood(goodId, false, DateTime.Now);
-                            detailDt.Rows[i]["AVGBuy"] = avgBuy;
+                            detailDt.Rows[i]["AVGBuy"] = EnterGoodClass.GetAvrageBuyPriceOfGood(goodId, false, DateTime.Now);
                         }
                         // Closed before the save dialog opens so that the progress form does not
                         // sit over it.
