@@ -291,17 +291,17 @@ namespace ValvoTo.Forms.Store
         }
         private void btnSelectStoreToStore_Click(object sender, EventArgs e)
         {
-            StoreToStoreReportForm showSaleForm = new StoreToStoreReportForm(true);
-            showSaleForm.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            showSaleForm.ShowDialog();
+            StoreToStoreReportForm storeToStoreReportForm = new StoreToStoreReportForm(true);
+            storeToStoreReportForm.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            storeToStoreReportForm.ShowDialog();
 
-            if (showSaleForm.SelectedIDs != null && showSaleForm.SelectedIDs.Count > 0)
+            if (storeToStoreReportForm.SelectedIDs != null && storeToStoreReportForm.SelectedIDs.Count > 0)
             {
-                for (int i = 0; i < showSaleForm.SelectedIDs.Count; i++)
+                for (int i = 0; i < storeToStoreReportForm.SelectedIDs.Count; i++)
                 {
-                    if (_list.IndexOf(showSaleForm.SelectedIDs[i]) == -1)
+                    if (_list.IndexOf(storeToStoreReportForm.SelectedIDs[i]) == -1)
                     {
-                        _list.Add(showSaleForm.SelectedIDs[i]);
+                        _list.Add(storeToStoreReportForm.SelectedIDs[i]);
                     }
                 }
                 string s = string.Empty;
