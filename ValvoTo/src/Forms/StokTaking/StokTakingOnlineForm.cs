@@ -91,7 +91,7 @@ namespace ValvoTo.Forms.StokTaking
                 var connection = new SqlConnection(DataBaseClass.ConnectionString);
                 // Both combos must hold a Guid before anything else runs. StartStockTaking casts
                 // these same SelectedValue properties to Guid and relies on this check.
-                if (!(cmbCounterUser.SelectedValue is Guid cu) || !(cmbRegisterUser.SelectedValue is Guid ru))
+                if (!(cmbCounterUser.SelectedValue is Guid counterUserID) || !(cmbRegisterUser.SelectedValue is Guid registerUserID))
                 {
                     MyMessageBox.Show("لطفا کاربر شمارنده و ثبت کننده را مشخص نمایید", "خطا", MyMessageBoxIcon.Warning);
                     return;
@@ -204,12 +204,12 @@ namespace ValvoTo.Forms.StokTaking
                 // 500000.0.
                 for (int i = 0; i < dt1.Rows.Count; i++)
                 {
-                    Guid guid = Guid.Parse(dt1.Rows[i]["GoodID"].ToString());
-                    long buyAvrage = EnterGoodClass.GetAvrageBuyPriceOfGood(guid, false, DateTime.Now);
-                    long saleAvrage = EnterGoodClass.GetAvrageSalePriceOfGood(guid);
-                    decimal inStore = Good.GetStoreCount(guid, storeID);
+                    Guid goodID = Guid.Parse(dt1.Rows[i]["GoodID"].ToString());
+                    long buyAvrage = EnterGoodClass.GetAvrageBuyPriceOfGood(goodID, false, DateTime.Now);
+                    long saleAvrage = EnterGoodClass.GetAvrageSalePriceOfGood(goodID);
+                    decimal inStore = Good.GetStoreCount(goodID, storeID);
                     DataRow row = dt2.NewRow();
-                    row[StokTakingLevelClass.Fields.GoodID.ToString()] = guid;
+                    row[StokTakingLevelClass.Fields.GoodID.ToString()] = goodID;
                     row[StokTakingLevelClass.Fields.Price.ToString()] = inStore * buyAvrage;
                     row[StokTakingLevelClass.Fields.BuyAvrage.ToString()] = buyAvrage;
                     row[StokTakingLevelClass.Fields.SaleAvrage.ToString()] = saleAvrage;
@@ -232,16 +232,16 @@ namespace ValvoTo.Forms.StokTaking
                     {
                         foreach (Good g in gc[i].Goods)
                         {
-                            Guid guid = g.GoodID;
+                            Guid goodID = g.GoodID;
                             // A good already listed, whether from the device or from an earlier
                             // group, is never added twice.
-                            if (dt2.Select($"GoodID = '{guid}'").Length == 0)
+                            if (dt2.Select($"GoodID = '{goodID}'").Length == 0)
                             {
-                                long buyAvrage = EnterGoodClass.GetAvrageBuyPriceOfGood(guid, false, DateTime.Now);
-                                long saleAvrage = EnterGoodClass.GetAvrageSalePriceOfGood(guid);
-                                decimal inStore = Good.GetStoreCount(guid, storeID);
+                                long buyAvrage = EnterGoodClass.GetAvrageBuyPriceOfGood(goodID, false, DateTime.Now);
+                                long saleAvrage = EnterGoodClass.GetAvrageSalePriceOfGood(goodID);
+                                decimal inStore = Good.GetStoreCount(goodID, storeID);
                                 DataRow row = dt2.NewRow();
-                                row[StokTakingLevelClass.Fields.GoodID.ToString()] = guid;
+                                row[StokTakingLevelClass.Fields.GoodID.ToString()] = goodID;
                                 row[StokTakingLevelClass.Fields.Price.ToString()] = inStore * buyAvrage;
                                 row[StokTakingLevelClass.Fields.BuyAvrage.ToString()] = buyAvrage;
                                 row[StokTakingLevelClass.Fields.SaleAvrage.ToString()] = saleAvrage;
