@@ -851,20 +851,20 @@ namespace ValvoTo.Forms.StokTaking
 					// Row numbers are 1-based and follow the current table order.
 					_dtCounter.Rows[i][StokTakingLevelClass.Fields.Row.ToString()] = (i + 1);
 
-					decimal countLevel1 = 0;
+					decimal currentLevelCount = 0;
 					// Only the current round's column is compared with book stock. An empty or
 					// non-numeric count reads as 0, so the whole book stock shows as a shortage.
 					switch (_currentLevel)
 					{
 						case StokTakingLevelClass.Level.Level0:
 						case StokTakingLevelClass.Level.Level1:
-							decimal.TryParse(_dtCounter.Rows[i][StokTakingLevelClass.Fields.Level1.ToString()].ToString(), out countLevel1);
+							decimal.TryParse(_dtCounter.Rows[i][StokTakingLevelClass.Fields.Level1.ToString()].ToString(), out currentLevelCount);
 							break;
 						case StokTakingLevelClass.Level.Level2:
-							decimal.TryParse(_dtCounter.Rows[i][StokTakingLevelClass.Fields.Level2.ToString()].ToString(), out countLevel1);
+							decimal.TryParse(_dtCounter.Rows[i][StokTakingLevelClass.Fields.Level2.ToString()].ToString(), out currentLevelCount);
 							break;
 						case StokTakingLevelClass.Level.Level3:
-							decimal.TryParse(_dtCounter.Rows[i][StokTakingLevelClass.Fields.Level3.ToString()].ToString(), out countLevel1);
+							decimal.TryParse(_dtCounter.Rows[i][StokTakingLevelClass.Fields.Level3.ToString()].ToString(), out currentLevelCount);
 							break;
 					}
 
@@ -874,7 +874,7 @@ namespace ValvoTo.Forms.StokTaking
 					if (countGood < 0)
 						countGood = 0;
 
-					decimal sub = countGood - countLevel1;
+					decimal sub = countGood - currentLevelCount;
 
                     _dtCounter.Rows[i][StokTakingLevelClass.Fields.More.ToString()] = 0;
                     _dtCounter.Rows[i][StokTakingLevelClass.Fields.Less.ToString()] = 0;
