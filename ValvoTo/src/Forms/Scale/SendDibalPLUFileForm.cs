@@ -395,13 +395,13 @@ namespace ValvoTo.Forms.Scale
             if (!_bRaiseEvent)
                 return;
 
-            DataRowView drGolds = cmbIPs.SelectedItem as DataRowView;
-            if (drGolds != null)
+            DataRowView drScale = cmbIPs.SelectedItem as DataRowView;
+            if (drScale != null)
             {
 
-                if (drGolds.Row.Table.Columns["PCIP"] != null)
+                if (drScale.Row.Table.Columns["PCIP"] != null)
                 {
-                    object objPCIP = drGolds.Row["PCIP"];
+                    object objPCIP = drScale.Row["PCIP"];
 
                     if (objPCIP != null)
                     {
@@ -409,9 +409,9 @@ namespace ValvoTo.Forms.Scale
                     }
                 }
 
-                if (drGolds.Row.Table.Columns["RXPOrt"] != null)
+                if (drScale.Row.Table.Columns["RXPOrt"] != null)
                 {
-                    object objRXPOrt = drGolds.Row["RXPOrt"];
+                    object objRXPOrt = drScale.Row["RXPOrt"];
 
                     if (objRXPOrt != null)
                     {
@@ -419,9 +419,9 @@ namespace ValvoTo.Forms.Scale
                     }
                 }
 
-                if (drGolds.Row.Table.Columns["TXPort"] != null)
+                if (drScale.Row.Table.Columns["TXPort"] != null)
                 {
-                    object objTXPort = drGolds.Row["TXPort"];
+                    object objTXPort = drScale.Row["TXPort"];
 
                     if (objTXPort != null)
                     {
@@ -610,9 +610,9 @@ namespace ValvoTo.Forms.Scale
                 if (gridEXSelectedGoods.MainGridEX.RootTable != null)
                 {
                     // All columns are hidden first, so only the four listed below show.
-                    foreach (GridEXColumn dr in gridEXSelectedGoods.MainGridEX.RootTable.Columns)
+                    foreach (GridEXColumn column in gridEXSelectedGoods.MainGridEX.RootTable.Columns)
                     {
-                        dr.Visible = false;
+                        column.Visible = false;
                     }
 
                     if (gridEXSelectedGoods.MainGridEX.RootTable.Columns[Group.Fields.GroupName.ToString()] != null)

@@ -432,9 +432,9 @@ namespace ValvoTo.Forms.Scale
             // hidden first, and only the four below are shown.
             if (!this.gridEXSelectedGoods.LayoutIsSet && this.gridEXSelectedGoods.MainGridEX.RootTable != null)
             {
-                foreach (GridEXColumn dr in this.gridEXSelectedGoods.MainGridEX.RootTable.Columns)
+                foreach (GridEXColumn column in this.gridEXSelectedGoods.MainGridEX.RootTable.Columns)
                 {
-                    dr.Visible = false;
+                    column.Visible = false;
                 }
 
                 if (this.gridEXSelectedGoods.MainGridEX.RootTable.Columns[Group.Fields.GroupName.ToString()] != null)
