@@ -239,8 +239,8 @@ namespace ValvoTo.Forms.Scale
 
         private void btnRadinShortcuts_Click(object sender, EventArgs e)
         {
-            SendRadinPLUFileForm sendSendPluFileForm = new SendRadinPLUFileForm();
-            sendSendPluFileForm.ShowDialog();
+            SendRadinPLUFileForm sendRadinPluFileForm = new SendRadinPLUFileForm();
+            sendRadinPluFileForm.ShowDialog();
         }
 
         #endregion
@@ -310,8 +310,8 @@ namespace ValvoTo.Forms.Scale
                 _posScale?.DisconnectFromScale();
                 _posScale = new PosScaleDevice(cmbPosScalePort.Text, 9600);
                 _posScale.ConnectToScale();
-                _posScale.DeviceConnected += MainForm_DeviceConnected;
-                _posScale.DeviceDisconnected += MainForm_DeviceDisconnect;
+                _posScale.DeviceConnected += PosScale_DeviceConnected;
+                _posScale.DeviceDisconnected += PosScale_DeviceDisconnected;
                 _posScale.WeightEvent += PosScale_WeightEvent;
             }
             catch (Exception exception)
@@ -320,13 +320,13 @@ namespace ValvoTo.Forms.Scale
             }
         }
 
-        private void MainForm_DeviceConnected(object sender, EventArgs e)
+        private void PosScale_DeviceConnected(object sender, EventArgs e)
         {
             //Device connected
             MyMessageBoxNamespace.MyMessageBox.Show("ارتباط با ترازو برقرار شد", caption: "Pos Scale", myMessageBoxIcon: MyMessageBoxNamespace.MyMessageBoxIcon.Success);
         }
 
-        private void MainForm_DeviceDisconnect(object sender, EventArgs e)
+        private void PosScale_DeviceDisconnected(object sender, EventArgs e)
         {
             //Device disconnected
             MyMessageBoxNamespace.MyMessageBox.Show("ارتباط با ترازو برقرار نشد", caption: "Pos Scale", myMessageBoxIcon: MyMessageBoxNamespace.MyMessageBoxIcon.Warning);
