@@ -133,7 +133,7 @@ namespace ValvoTo.Classes.Moein
                                 // The mirror entry swaps debtor and creditor, so the cash or
                                 // branch side gets the opposite of this entry. It passes
                                 // innerInsert false and an empty branch so it cannot mirror again.
-                                Insert(date, description, debtor, creditor, 5, branchID, doc1Type, doc1ID, doc2Type, doc2ID, Guid.Empty, false);
+                                Insert(date, description, debtor, creditor, (int)DBTables.BankBranch, branchID, doc1Type, doc1ID, doc2Type, doc2ID, Guid.Empty, false);
                                 // The branch balance is adjusted whatever the mirror Insert
                                 // returned. A failed mirror still moves the balance. Debtor lowers
                                 // it and creditor raises it, and each side counts only when above
@@ -147,7 +147,7 @@ namespace ValvoTo.Classes.Moein
                             {
                                 // With no branch the mirror goes to the currently selected cash.
                                 // Only one of branch or cash is ever touched per insert.
-                                Insert(date, description, debtor, creditor, 4, CashClass.SelectedCash, doc1Type, doc1ID, doc2Type, doc2ID, Guid.Empty, false);
+                                Insert(date, description, debtor, creditor, (int)DBTables.Cash, CashClass.SelectedCash, doc1Type, doc1ID, doc2Type, doc2ID, Guid.Empty, false);
                                 if (debtor > 0)
                                     CashDocClass.DecreaseAmount(debtor);
                                 if (creditor > 0)
@@ -158,19 +158,19 @@ namespace ValvoTo.Classes.Moein
                         // _csDiscountMoein must be set before the next Insert runs, because
                         // InsertCenterServerData reads it as the customer side ID. Nested inserts
                         // do not overwrite it, since they never pass 16.
-                        if (dbTable == 16 && result.InsertedRowID != Guid.Empty)
+                        if (dbTable == (int)DBTables.CSDiscount && result.InsertedRowID != Guid.Empty)
                         {
                             _csDiscountMoein = result.InsertedRowID;
                             // result is replaced here, so the caller gets the ID and status of
                             // this second entry, not of the first. The date is the server's
                             // current time, not the date argument. Debtor and creditor are swapped
                             // again.
-                            result = Insert(ValvoToUtilityClass.GetServerDateTime(), description, debtor, creditor, 22, GlobalSettingsClass.StoreID, doc1Type, doc1ID, doc2Type, doc2ID, branchID, false);
+                            result = Insert(ValvoToUtilityClass.GetServerDateTime(), description, debtor, creditor, (int)DBTables.StoreDiscount, GlobalSettingsClass.StoreID, doc1Type, doc1ID, doc2Type, doc2ID, branchID, false);
                             // This runs even when the second Insert failed. In that case
                             // insertedRowId is whatever that result holds.
                             InsertCenterServerData(result.InsertedRowID, debtor, creditor, description, tableID, doc1ID, doc1Type);
                         }
-                        if (dbTable == 1 && result.InsertedRowID != Guid.Empty)
+                        if (dbTable == (int)DBTables.CS && result.InsertedRowID != Guid.Empty)
                         {
                             if (tableID != BaseObjects.RegularCustomerID && tableID != BaseObjects.KioskCustomerID && tableID != BaseObjects.UnKnownSupplierID)
                             {
@@ -190,7 +190,7 @@ namespace ValvoTo.Classes.Moein
                     con.Close();
 
                 // The event fires for these tables even when the insert reported failure.
-                if (dbTable == 1 || dbTable == 6 || dbTable == 7 || dbTable == 10 || dbTable == 11)
+                if (dbTable == (int)DBTables.CS || dbTable == (int)DBTables.Outlay || dbTable == (int)DBTables.Courier || dbTable == (int)DBTables.GetDoc || dbTable == (int)DBTables.PayDoc)
                         OnMoeinInserted();
 
                     return result;
@@ -228,7 +228,7 @@ namespace ValvoTo.Classes.Moein
                 // For type 14 the store and customer accounts are only sent after the return
                 // document has been accepted by the central server. Types 23 and 2 are sent
                 // unconditionally.
-                if (docType == 14)
+                if (docType == (int)ValvoTo.DocTypes.SaleReturnDocID)
                 {
                     if (CenterServerClass.InsertSaleReturnDoc(doc1Id).WorkProperly)
                     {
@@ -237,7 +237,7 @@ namespace ValvoTo.Classes.Moein
                     }
                 }
 
-                if (inserted || docType == 23 || docType == 2)
+                if (inserted || docType == (int)ValvoTo.DocTypes.SaleDeletedDoc || docType == (int)ValvoTo.DocTypes.SaleDocID)
                 {
                     // Creditor and debtor are passed in the reverse order from the customer
                     // account call below. Keep that order if the signatures change.
@@ -762,9 +762,9 @@ namespace ValvoTo.Classes.Moein
                     long _def = _csTotalCreditor - _csTotalDebtor - (_storeTotalDebtor - _storeTotalCreditor);
 
                     if (_def > 0)
-                        Insert(ValvoToUtilityClass.GetServerDateTime(), "تنظیم حساب فروشگاه", 0, _def, 22, GlobalSettingsClass.StoreID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
+                        Insert(ValvoToUtilityClass.GetServerDateTime(), "تنظیم حساب فروشگاه", 0, _def, (int)DBTables.StoreDiscount, GlobalSettingsClass.StoreID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
                     if (_def < 0)
-                        Insert(ValvoToUtilityClass.GetServerDateTime(), "تنظیم حساب فروشگاه", -_def, 0, 22, GlobalSettingsClass.StoreID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
+                        Insert(ValvoToUtilityClass.GetServerDateTime(), "تنظیم حساب فروشگاه", -_def, 0, (int)DBTables.StoreDiscount, GlobalSettingsClass.StoreID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
                 }
             }
             catch
