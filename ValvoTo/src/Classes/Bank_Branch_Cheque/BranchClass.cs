@@ -152,7 +152,7 @@ namespace ValvoTo.Classes.Bank_Branch_Cheque
                             {
                                 // Books the opening balance of the new branch as a ledger entry
                                 // tied to its ID; the other arguments are passed as fixed values.
-                                var moeinResult = MoeinClass.Insert("موجودی ابتدای دوره", 0, account, 5,
+                                var moeinResult = MoeinClass.Insert("موجودی ابتدای دوره", 0, account, (int)DBTables.BankBranch,
                                    result.InsertedRowID, 0,
                                    Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
                                 // The branch row already exists at this point, so a failed ledger

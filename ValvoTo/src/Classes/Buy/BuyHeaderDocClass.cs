@@ -583,7 +583,7 @@ namespace ValvoTo.Classes.Buy
                 // entries below are still posted.
                 if (payble > 0)
                 {
-                    ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, descriptionMoein, payble, 0, 1, supplierID, 1, buyHeaderDoc, 0, Guid.Empty, Guid.Empty, false);
+                    ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, descriptionMoein, payble, 0, (int)DBTables.CS, supplierID, (int)DocTypes.BuyDocID, buyHeaderDoc, 0, Guid.Empty, Guid.Empty, false);
                 }
 
                 // Cheques are not posted against the unknown supplier placeholder. Cash, transfer
@@ -644,13 +644,13 @@ namespace ValvoTo.Classes.Buy
 
                                 Guid stateOfOperation = ChequeUtilityClass.GetStateOfOperation(ChequeUtilityClass.ChequeOperation.PardakhteCheckeMoshtari);
 
-                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, description, 0, chequeAmount, 1, supplierID, 5, getChequeID, 1, buyHeaderDoc, Guid.Empty, false);
+                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, description, 0, chequeAmount, (int)DBTables.CS, supplierID, (int)DocTypes.GetChequeDocID, getChequeID, (int)DocTypes.BuyDocID, buyHeaderDoc, Guid.Empty, false);
                                 // The counter account comes from bestankarPayOrGetDoc. Each cheque
                                 // in chequeIDs must have a matching ChequeID row there. If no row
                                 // matches, the [0] index throws, and the exception propagates out
                                 // of this method to the caller's catch, after the header has
                                 // already been saved.
-                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, descriptionMoein, chequeAmount, 0, 10, (Guid)bestankarPayOrGetDoc.Select("ChequeID = '" + getChequeID + "'")[0]["BestankarDoc"], 5, getChequeID, 1, buyHeaderDoc, Guid.Empty, false);
+                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, descriptionMoein, chequeAmount, 0, (int)DBTables.GetDoc, (Guid)bestankarPayOrGetDoc.Select("ChequeID = '" + getChequeID + "'")[0]["BestankarDoc"], (int)DocTypes.GetChequeDocID, getChequeID, (int)DocTypes.BuyDocID, buyHeaderDoc, Guid.Empty, false);
 
                                 string chequeHistoryDescription = "پرداخت چک به طرف حساب (" + CSClass.GetCSName(supplierID) + ")";
 
@@ -673,8 +673,8 @@ namespace ValvoTo.Classes.Buy
                                 PayChequeClass.Update(payChequeID, PayChequeClass.Fields.CSID, supplierID);
                                 PayChequeClass.Update(payChequeID, PayChequeClass.Fields.CourierID, null);
 
-                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, description, 0, chequeAmount, 1, supplierID, 4, payChequeID, 1, buyHeaderDoc, Guid.Empty, false);
-                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, description, chequeAmount, 0, 11, (Guid)bestankarPayOrGetDoc.Select("ChequeID = '" + payChequeID + "'")[0]["BestankarDoc"], 4, payChequeID, 1, buyHeaderDoc, Guid.Empty, false);
+                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, description, 0, chequeAmount, (int)DBTables.CS, supplierID, (int)DocTypes.PayChequeDocID, payChequeID, (int)DocTypes.BuyDocID, buyHeaderDoc, Guid.Empty, false);
+                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, description, chequeAmount, 0, (int)DBTables.PayDoc, (Guid)bestankarPayOrGetDoc.Select("ChequeID = '" + payChequeID + "'")[0]["BestankarDoc"], (int)DocTypes.PayChequeDocID, payChequeID, (int)DocTypes.BuyDocID, buyHeaderDoc, Guid.Empty, false);
 
                                 string chequeHistoryDescription = "پرداخت دوباره چک پس از استرداد به طرف حساب (" + CSClass.GetCSName(supplierID) + ")";
 
@@ -707,10 +707,10 @@ namespace ValvoTo.Classes.Buy
 
                                 string description = " پرداخت چک به شماره چک " + chequeNumber + "، شماره ثبت " + chequeDocNumber + "، " + descriptionMoein;
 
-                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, description, 0, chequeAmount, 1, supplierID, 4, method.InsertedRowID, 1, buyHeaderDoc, Guid.Empty, false);
+                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, description, 0, chequeAmount, (int)DBTables.CS, supplierID, (int)DocTypes.PayChequeDocID, method.InsertedRowID, (int)DocTypes.BuyDocID, buyHeaderDoc, Guid.Empty, false);
                                 // New cheques are offset against the fixed PayDocCheque account,
                                 // not against a per-cheque account from bestankarPayOrGetDoc.
-                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, description, chequeAmount, 0, 11, ValvoTo.Classes.Global.BaseObjects.PayDocCheque, 4, method.InsertedRowID, 1, buyHeaderDoc, Guid.Empty, false);
+                                ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, description, chequeAmount, 0, (int)DBTables.PayDoc, ValvoTo.Classes.Global.BaseObjects.PayDocCheque, (int)DocTypes.PayChequeDocID, method.InsertedRowID, (int)DocTypes.BuyDocID, buyHeaderDoc, Guid.Empty, false);
 
                                 InsertConChequeAndBuyDoc(buyHeaderDoc, method.InsertedRowID, Guid.Empty);
                             }
@@ -731,7 +731,7 @@ namespace ValvoTo.Classes.Buy
 
                     if (mr.WorkProperly)
                     {
-                        ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, "پرداخت نقدی " + descriptionMoein, 0, PayByCash, 1, supplierID, 1, buyHeaderDoc, 8, mr.InsertedRowID, Guid.Empty, true);
+                        ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, "پرداخت نقدی " + descriptionMoein, 0, PayByCash, (int)DBTables.CS, supplierID, (int)DocTypes.BuyDocID, buyHeaderDoc, (int)DocTypes.PayMoneyDocID, mr.InsertedRowID, Guid.Empty, true);
                     }
                     else
                     {
@@ -748,7 +748,7 @@ namespace ValvoTo.Classes.Buy
 
                     if (mr.WorkProperly)
                     {
-                        ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, "پرداخت حواله " + descriptionMoein, 0, PayByBranch, 1, supplierID, 1, buyHeaderDoc, 6, mr.InsertedRowID, fromBranch, true);
+                        ValvoTo.Classes.Moein.MoeinClass.Insert(autoDate, "پرداخت حواله " + descriptionMoein, 0, PayByBranch, (int)DBTables.CS, supplierID, (int)DocTypes.BuyDocID, buyHeaderDoc, (int)DocTypes.PayOrderDocID, mr.InsertedRowID, fromBranch, true);
                     }
                     else
                     {

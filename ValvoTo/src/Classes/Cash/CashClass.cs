@@ -141,7 +141,7 @@ namespace ValvoTo.Classes.Cash
                                 // The ledger entry is tied to the new register through
                                 // InsertedRowID. It must therefore run after the register row
                                 // exists.
-                                var insertMoeinResult = Moein.MoeinClass.Insert("موجودی ابتدای دوره", 0, account, 4, methodReturn.InsertedRowID, 0, Guid.Empty,
+                                var insertMoeinResult = Moein.MoeinClass.Insert("موجودی ابتدای دوره", 0, account, (int)DBTables.Cash, methodReturn.InsertedRowID, 0, Guid.Empty,
                                     0, Guid.Empty, Guid.Empty, false);
                                 // A failed ledger insert does not change WorkProperly. The
                                 // register insert still reports success.

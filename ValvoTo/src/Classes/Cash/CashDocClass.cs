@@ -400,7 +400,7 @@ namespace ValvoTo.Classes.Cash
                         {
                             string today = "";
                             ConvertDate.ConvertDominiDateToPersianDate(ref today, DateTime.Now);
-                            Moein.MoeinClass.Insert("بابت تحویل صندوق در تاریخ " + today, deliverAmount, 0, 4, CashClass.SelectedCash, 11, CurrentCashDocID);
+                            Moein.MoeinClass.Insert("بابت تحویل صندوق در تاریخ " + today, deliverAmount, 0, (int)DBTables.Cash, CashClass.SelectedCash, (int)DocTypes.CloseCashDocID, CurrentCashDocID);
                         }
 
                         // The id switches to the new document only after the procedure has

@@ -321,12 +321,12 @@ namespace ValvoTo.Classes.Chattels
 
                             //بستانکار
                             MoeinClass.Insert(moeinDes, 0, amount, (int)MoeinEnums.HesabMoeinEnum.HesabhayeShakhsi, csID,
-                                5, getChequeID, (int)MoeinEnums.HesabSanadTafsiliEnum.TafsiliKalaMostaqer, chattelDocID,
+                                (int)DocTypes.GetChequeDocID, getChequeID, (int)MoeinEnums.HesabSanadTafsiliEnum.TafsiliKalaMostaqer, chattelDocID,
                                 Guid.Empty, false);
 
                             //بدهکار
                             MoeinClass.Insert(moeinDes, amount, 0, (int)MoeinEnums.HesabMoeinEnum.Bankhaye_Melli, (Guid)bestankarPayOrGetDoc.Select("ChequeID = '" + getChequeID + "'")[0]["BestankarDoc"],
-                                5, getChequeID, (int)MoeinEnums.HesabSanadTafsiliEnum.TafsiliKalaMostaqer, chattelDocID,
+                                (int)DocTypes.GetChequeDocID, getChequeID, (int)MoeinEnums.HesabSanadTafsiliEnum.TafsiliKalaMostaqer, chattelDocID,
                                 Guid.Empty, false);
 
                             String description = "پرداخت چک به طرف حساب (" + CSClass.GetCSName(csID) + ")";

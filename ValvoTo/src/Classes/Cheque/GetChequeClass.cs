@@ -396,8 +396,8 @@ namespace ValvoTo.Classes.Cheque
                                     if (babate.Trim() != string.Empty)
                                         comment += " بابت (" + babate + ")";
 
-                                    MoeinClass.Insert(comment, amount, 0, 1, csID, 5, result.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
-                                    MoeinClass.Insert(comment, 0, amount, 10, BaseObjects.GetDocCheque, 5, result.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
+                                    MoeinClass.Insert(comment, amount, 0, (int)DBTables.CS, csID, (int)DocTypes.GetChequeDocID, result.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
+                                    MoeinClass.Insert(comment, 0, amount, (int)DBTables.GetDoc, BaseObjects.GetDocCheque, (int)DocTypes.GetChequeDocID, result.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
                                 }
                             }
                             else if (lastOperation == ChequeUtilityClass.ChequeOperation.DaryafteChekeZemanati)
@@ -408,8 +408,8 @@ namespace ValvoTo.Classes.Cheque
                                 if (babate.Trim() != string.Empty)
                                     comment += " بابت (" + babate + ")";
 
-                                MoeinClass.Insert(comment, amount, 0, 12, csID, 5, result.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
-                                MoeinClass.Insert(comment, 0, amount, 10, BaseObjects.GetDocZemanati, 5, result.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
+                                MoeinClass.Insert(comment, amount, 0, (int)DBTables.CSEntezami, csID, (int)DocTypes.GetChequeDocID, result.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
+                                MoeinClass.Insert(comment, 0, amount, (int)DBTables.GetDoc, BaseObjects.GetDocZemanati, (int)DocTypes.GetChequeDocID, result.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
                             }
                         }
                         else

@@ -198,14 +198,14 @@ namespace ValvoTo.Classes.Courier
                                 // On this branch the ledger insert's MethodReturn replaces the
                                 // local one, so its WorkProperly and Message become the result of
                                 // the whole delivery.
-                                methodReturn = MoeinClass.Insert("بابت تحویل فاکتور فروش به شماره سند " + docNumber, docSalary, 0,7,courierID, 2, saleHeaderDocID,0, Guid.Empty, Guid.Empty, false);
+                                methodReturn = MoeinClass.Insert("بابت تحویل فاکتور فروش به شماره سند " + docNumber, docSalary, 0,(int)DBTables.Courier,courierID, (int)DocTypes.SaleDocID, saleHeaderDocID,0, Guid.Empty, Guid.Empty, false);
                             }
                         }
                         else if (rial > 0)
                         {
                             // The fixed amount is booked once per delivered invoice, whatever the
                             // invoice total.
-                            methodReturn = MoeinClass.Insert("بابت تحویل فاکتور فروش به شماره سند " + docNumber, rial, 0, 7, courierID, 2, saleHeaderDocID,0, Guid.Empty, Guid.Empty, false);
+                            methodReturn = MoeinClass.Insert("بابت تحویل فاکتور فروش به شماره سند " + docNumber, rial, 0, (int)DBTables.Courier, courierID, (int)DocTypes.SaleDocID, saleHeaderDocID,0, Guid.Empty, Guid.Empty, false);
                         }
 
 

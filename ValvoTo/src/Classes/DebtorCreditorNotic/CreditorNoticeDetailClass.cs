@@ -127,21 +127,21 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                     {
                         long amountRow = (long) dtDetails.Rows[i][UserControls.DebtorCreditorNotic.DebtorCreditorNoticUserControl.TableColumns.Amount.ToString()];
                         Guid ReventOutlayID = (Guid) dtDetails.Rows[i][UserControls.DebtorCreditorNotic.DebtorCreditorNoticUserControl.TableColumns.ReventOutlayID.ToString()];
-                        Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", 0, amountRow, 14, ReventOutlayID, 16, headerID, 0, Guid.Empty, Guid.Empty, false);
+                        Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", 0, amountRow, (int)DBTables.Outlays, ReventOutlayID, (int)DocTypes.CreditorNotice, headerID, 0, Guid.Empty, Guid.Empty, false);
                     }
                     // Each non-empty party gets a debit for the whole amount. If more than one is
                     // set, the total is debited more than once.
                     if (csID != Guid.Empty)
                     {
-                        Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", amount, 0, 1, csID, 16, headerID, 0, Guid.Empty, Guid.Empty, false);
+                        Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", amount, 0, (int)DBTables.CS, csID, (int)DocTypes.CreditorNotice, headerID, 0, Guid.Empty, Guid.Empty, false);
                     }
                     if (personnelID != Guid.Empty)
                     {
-                        Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", amount, 0, 19, personnelID, 16, headerID, 0, Guid.Empty, Guid.Empty, false);
+                        Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", amount, 0, (int)DBTables.Personnel, personnelID, (int)DocTypes.CreditorNotice, headerID, 0, Guid.Empty, Guid.Empty, false);
                     }
                     if (courierID != Guid.Empty)
                     {
-                        Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", amount, 0, 7, courierID, 16, headerID, 0, Guid.Empty, Guid.Empty, false);
+                        Moein.MoeinClass.Insert(date, "آگهی بستانکار به شماره سند (" + docNumber + ")", amount, 0, (int)DBTables.Courier, courierID, (int)DocTypes.CreditorNotice, headerID, 0, Guid.Empty, Guid.Empty, false);
                     }
                 }
                 return methodReturn;

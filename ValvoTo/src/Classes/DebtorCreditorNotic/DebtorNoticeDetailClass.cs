@@ -100,19 +100,19 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                     {
                         long amount = (long)dtDetails.Rows[i][DebtorCreditorNoticUserControl.TableColumns.Amount.ToString()];
                         Guid revenueID = (Guid)dtDetails.Rows[i][DebtorCreditorNoticUserControl.TableColumns.ReventOutlayID.ToString()];
-                        Moein.MoeinClass.Insert(date, "آگهی بدهکار به شماره سند (" + docNumber.ToString() + ")", amount, 0, 15, revenueID, 15, headerID, 0, Guid.Empty, Guid.Empty, false);
+                        Moein.MoeinClass.Insert(date, "آگهی بدهکار به شماره سند (" + docNumber.ToString() + ")", amount, 0, (int)DBTables.Revenue, revenueID, (int)DocTypes.DebtorNotice, headerID, 0, Guid.Empty, Guid.Empty, false);
                     }
                     if (csID != System.Guid.Empty)
                     {
-                        Moein.MoeinClass.Insert(date, "آگهی بدهکار به شماره سند (" + docNumber.ToString() + ")", 0, totalAmount, 1, csID, 15, headerID, 0, Guid.Empty, Guid.Empty, false);
+                        Moein.MoeinClass.Insert(date, "آگهی بدهکار به شماره سند (" + docNumber.ToString() + ")", 0, totalAmount, (int)DBTables.CS, csID, (int)DocTypes.DebtorNotice, headerID, 0, Guid.Empty, Guid.Empty, false);
                     }
                     if (personnelID != System.Guid.Empty)
                     {
-                        Moein.MoeinClass.Insert(date, "آگهی بدهکار به شماره سند (" + docNumber.ToString() + ")", 0, totalAmount, 19, personnelID, 15, headerID, 0, Guid.Empty, Guid.Empty, false);
+                        Moein.MoeinClass.Insert(date, "آگهی بدهکار به شماره سند (" + docNumber.ToString() + ")", 0, totalAmount, (int)DBTables.Personnel, personnelID, (int)DocTypes.DebtorNotice, headerID, 0, Guid.Empty, Guid.Empty, false);
                     }
                     if (courierID != System.Guid.Empty)
                     {
-                        Moein.MoeinClass.Insert(date, "آگهی بدهکار به شماره سند (" + docNumber.ToString() + ")", 0, totalAmount, 7, courierID, 15, headerID, 0, Guid.Empty, Guid.Empty, false);
+                        Moein.MoeinClass.Insert(date, "آگهی بدهکار به شماره سند (" + docNumber.ToString() + ")", 0, totalAmount, (int)DBTables.Courier, courierID, (int)DocTypes.DebtorNotice, headerID, 0, Guid.Empty, Guid.Empty, false);
                     }
                 }
 

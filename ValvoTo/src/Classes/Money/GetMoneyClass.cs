@@ -307,7 +307,7 @@ namespace ValvoTo.Classes.Money
         private static void InsertMoein(DBTables dbTable, Guid tableID, Guid moneyDocID, long moneyDocNumber, long amount)
         {
             Moein.MoeinClass.Insert("بابت (دریافت نقدی) به شماره ثبت " + moneyDocNumber.ToString(), amount, 0, (int)dbTable,
-                tableID, 9, moneyDocID, 0, Guid.Empty, Guid.Empty, true);
+                tableID, (int)DocTypes.GetMoneyDocID, moneyDocID, 0, Guid.Empty, Guid.Empty, true);
         }
 
         public static DataTable GetAllGetMoney()

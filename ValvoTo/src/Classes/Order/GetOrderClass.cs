@@ -324,7 +324,7 @@ namespace ValvoTo.Classes.Order
 
         static void InsertMoein(DBTables dbTable, Guid tableID, Guid orderDocID, long orderDocNumber, long amount, Guid destinationBranch)
         {
-            MoeinClass.Insert("بابت (دریافت حواله) به شماره ثبت " + orderDocNumber.ToString(), amount, 0, (int)dbTable, tableID, 7, orderDocID, 0, Guid.Empty, destinationBranch, true);
+            MoeinClass.Insert("بابت (دریافت حواله) به شماره ثبت " + orderDocNumber.ToString(), amount, 0, (int)dbTable, tableID, (int)DocTypes.GetOrderDocID, orderDocID, 0, Guid.Empty, destinationBranch, true);
         }
         public static long GetAllOrderCount()
         {

@@ -142,12 +142,12 @@ namespace ValvoTo.Classes.TransferAccount
                             // second, with the document's ID as the reference. This keeps the two
                             // rows balanced: an amount of 500 gives one row with 500 first and 0
                             // second, and one with 0 first and 500 second.
-                            Moein.MoeinClass.Insert(s, amount, 0, (int)destinationDBTable, destinationID, 17, methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
+                            Moein.MoeinClass.Insert(s, amount, 0, (int)destinationDBTable, destinationID, (int)DocTypes.TransferAccountDocID, methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
 
                             // This row is not written if the first ledger insert throws. The catch
                             // then reports failure, although the transfer document is already
                             // stored.
-                            Moein.MoeinClass.Insert("انتقال حساب از (" + sourceName + ") به (" + destinationName + ")", 0, amount, (int)sourceDBTable, sourceID, 17, methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
+                            Moein.MoeinClass.Insert("انتقال حساب از (" + sourceName + ") به (" + destinationName + ")", 0, amount, (int)sourceDBTable, sourceID, (int)DocTypes.TransferAccountDocID, methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
 
                         }
                     }
