@@ -120,8 +120,8 @@ namespace ValvoTo.Classes.Cash
                     int.TryParse(prm.Value.ToString(), out var spReturnValue);
                     if (spReturnValue == -1)
                     {
-                        if (((SqlParameter) cmd.Parameters[GlobalEnum.Error.ToString()]).Value != null)
-                            methodReturn.Message = ((SqlParameter) cmd.Parameters[GlobalEnum.Error.ToString()]).Value
+                        if (cmd.Parameters[GlobalEnum.Error.ToString()].Value != null)
+                            methodReturn.Message = cmd.Parameters[GlobalEnum.Error.ToString()].Value
                                 .ToString();
                         methodReturn.WorkProperly = false;
                     }
@@ -129,9 +129,9 @@ namespace ValvoTo.Classes.Cash
                     {
                         // The output CashID is read as a Guid only. A DBNull or any other type
                         // marks the insert as failed, even though the procedure did not return -1.
-                        if (((SqlParameter) cmd.Parameters[Fields.CashID.ToString()]).Value is Guid)
+                        if (cmd.Parameters[Fields.CashID.ToString()].Value is Guid)
                         {
-                            methodReturn.InsertedRowID = (Guid) ((SqlParameter) cmd.Parameters[Fields.CashID.ToString()]).Value;
+                            methodReturn.InsertedRowID = (Guid) cmd.Parameters[Fields.CashID.ToString()].Value;
                             methodReturn.WorkProperly = true;
 
                             // The opening balance goes to the ledger only for a positive amount.
@@ -227,8 +227,8 @@ namespace ValvoTo.Classes.Cash
                     int.TryParse(prm.Value.ToString(), out var spReturnValue);
                     if (spReturnValue == -1)
                     {
-                        if (((SqlParameter) cmd.Parameters[GlobalEnum.Error.ToString()]).Value != null)
-                            methodReturn.Message = ((SqlParameter) cmd.Parameters[GlobalEnum.Error.ToString()]).Value
+                        if (cmd.Parameters[GlobalEnum.Error.ToString()].Value != null)
+                            methodReturn.Message = cmd.Parameters[GlobalEnum.Error.ToString()].Value
                                 .ToString();
                         methodReturn.WorkProperly = false;
                     }

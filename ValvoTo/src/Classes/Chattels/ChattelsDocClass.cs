@@ -201,7 +201,7 @@ namespace ValvoTo.Classes.Chattels
                 }
 
                 methodReturn.WorkProperly = true;
-                methodReturn.InsertedRowID = ((Guid)id);
+                methodReturn.InsertedRowID = id;
 
                 return methodReturn;
             }

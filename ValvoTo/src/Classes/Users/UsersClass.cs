@@ -46,7 +46,7 @@ namespace ValvoTo.Classes.Users
         {
             get
             {
-                return (Guid)Properties.Settings.Default.SelectedUser;
+                return Properties.Settings.Default.SelectedUser;
             }
             set
             {
