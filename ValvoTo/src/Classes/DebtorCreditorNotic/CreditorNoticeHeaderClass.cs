@@ -86,7 +86,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                         }
                     }
                 }
-                if ((int)con.State != 0) con.Close();
+                if (con.State != ConnectionState.Closed) con.Close();
                 return MReturn;
             }
             catch (Exception ex)
@@ -132,11 +132,11 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                         if (Para2.Value != null)
                             MReturn.Message = Para2.Value.ToString();
                         MReturn.WorkProperly = false;
-                        if ((int)con.State != 0) con.Close();
+                        if (con.State != ConnectionState.Closed) con.Close();
                         return MReturn;
                     }
                 }
-                if ((int)con.State != 0) con.Close();
+                if (con.State != ConnectionState.Closed) con.Close();
                 MReturn.WorkProperly = true;
                 return MReturn;
             }

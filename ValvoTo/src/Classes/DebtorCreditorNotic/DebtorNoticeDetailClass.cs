@@ -92,7 +92,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                     }
                 }
                 tran.Commit();
-                if ((int)con.State != 0) con.Close();
+                if (con.State != ConnectionState.Closed) con.Close();
 
                 if (MReturn.WorkProperly)
                 {
@@ -142,7 +142,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
                 cmd.Parameters.Add(new SqlParameter("@HeaderID", headerID));
                 if (con.State != ConnectionState.Open) con.Open();
                 cmd.ExecuteScalar();
-                if ((int)con.State != 0) con.Close();
+                if (con.State != ConnectionState.Closed) con.Close();
                 MReturn.WorkProperly = true;
                 return MReturn;
             }
