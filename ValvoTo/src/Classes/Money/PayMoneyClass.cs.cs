@@ -330,13 +330,13 @@ namespace ValvoTo.Classes.Money
 
         private static void InsertMoein(DBTables dbTable, Guid tableID, Guid moneyDocID, long moneyDocNumber, long amount, Guid cashID)
         {
-            const int yearID = 8;
-            const int cashTable = 4;
+            const int payMoneyDocType = (int)DocTypes.PayMoneyDocID;
+            const int cashTable = (int)DBTables.Cash;
             
             string desc = "بابت (پرداخت نقدی) به شماره ثبت " + moneyDocNumber.ToString();
 
-            Moein.MoeinClass.Insert(desc, 0, amount, (int)dbTable, tableID, yearID, moneyDocID, 0, Guid.Empty, Guid.Empty, false);
-            Moein.MoeinClass.Insert(desc, amount , 0, cashTable, cashID, yearID, moneyDocID, 0, Guid.Empty, Guid.Empty, false);
+            Moein.MoeinClass.Insert(desc, 0, amount, (int)dbTable, tableID, payMoneyDocType, moneyDocID, 0, Guid.Empty, Guid.Empty, false);
+            Moein.MoeinClass.Insert(desc, amount , 0, cashTable, cashID, payMoneyDocType, moneyDocID, 0, Guid.Empty, Guid.Empty, false);
         }
 
         public static DataTable GetAllPayMoney()
