@@ -362,40 +362,40 @@ namespace ValvoTo.Classes.Labeling
         /// </summary>
         public static float ConvertMMToPixel(int p, LabelDesignClass.Side side)
         {
-            float num2, num3;
+            float dpiX, dpiY;
             // Graphics.FromHwnd with IntPtr.Zero gives a context for the whole screen. Its DPI is
             // read and the context is disposed before the conversion. The result therefore depends
             // on the display's DPI, not the printer's.
             var graphics= Graphics.FromHwnd(IntPtr.Zero);
             try
             {
-                num2 = graphics.DpiX;
-                num3 = graphics.DpiY;
+                dpiX = graphics.DpiX;
+                dpiY = graphics.DpiY;
             }
             finally
             {
                 graphics.Dispose();
             }
             if (side == Side.X)
-                return (float)(p * num2 / 25.4);
-            return (float)(p * num3 / 25.4);
+                return (float)(p * dpiX / 25.4);
+            return (float)(p * dpiY / 25.4);
         }
         public static int ConvertPixelToMM(int p, LabelDesignClass.Side side)
         {
-            float num2, num3;
+            float dpiX, dpiY;
             var graphics= Graphics.FromHwnd(IntPtr.Zero);
             try
             {
-                num2 = graphics.DpiX;
-                num3 = graphics.DpiY;
+                dpiX = graphics.DpiX;
+                dpiY = graphics.DpiY;
             }
             finally
             {
                 graphics.Dispose();
             }
             if (side == Side.X)
-                return (int)(p * 25.4 / num2);
-            return (int)(p * 25.4 / num3);
+                return (int)(p * 25.4 / dpiX);
+            return (int)(p * 25.4 / dpiY);
         }
     }
 
