@@ -753,18 +753,18 @@ namespace ValvoTo.Classes.Moein
 
                 // The rule kept here is that net customer discount credit (creditor minus debtor)
                 // equals net store discount debit (debtor minus creditor). For example, customer
-                // 500 credit and 100 debit gives 400. Store 300 debit and 0 credit gives 300. _def
+                // 500 credit and 100 debit gives 400. Store 300 debit and 0 credit gives 300. _difference
                 // is then 100, and a debtor entry of 100 is added to the store account.
                 if (_csTotalCreditor - _csTotalDebtor != _storeTotalDebtor - _storeTotalCreditor)
                 {
-                    // _def is the customer net minus the store net. Its sign decides which side of
+                    // _difference is the customer net minus the store net. Its sign decides which side of
                     // the store entry is written.
-                    long _def = _csTotalCreditor - _csTotalDebtor - (_storeTotalDebtor - _storeTotalCreditor);
+                    long _difference = _csTotalCreditor - _csTotalDebtor - (_storeTotalDebtor - _storeTotalCreditor);
 
-                    if (_def > 0)
-                        Insert(ValvoToUtilityClass.GetServerDateTime(), "تنظیم حساب فروشگاه", 0, _def, (int)DBTables.StoreDiscount, GlobalSettingsClass.StoreID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
-                    if (_def < 0)
-                        Insert(ValvoToUtilityClass.GetServerDateTime(), "تنظیم حساب فروشگاه", -_def, 0, (int)DBTables.StoreDiscount, GlobalSettingsClass.StoreID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
+                    if (_difference > 0)
+                        Insert(ValvoToUtilityClass.GetServerDateTime(), "تنظیم حساب فروشگاه", 0, _difference, (int)DBTables.StoreDiscount, GlobalSettingsClass.StoreID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
+                    if (_difference < 0)
+                        Insert(ValvoToUtilityClass.GetServerDateTime(), "تنظیم حساب فروشگاه", -_difference, 0, (int)DBTables.StoreDiscount, GlobalSettingsClass.StoreID, 0, Guid.Empty, 0, Guid.Empty, Guid.Empty, false);
                 }
             }
             catch
