@@ -729,38 +729,38 @@ namespace ValvoTo.Classes.Labeling
                 }
                 string printerName = dtDesign.Rows[0][LabelDesignClass.Fields.PrinterName.ToString()].ToString();
                 Crystalls.LabelCR2921A4 LabelCR2921A4 = new Crystalls.LabelCR2921A4();
-                bool Count = true;
-                int z = 0;
-                int countt = 1;
-                foreach (Goods.Good o in gc)
+                bool sheetHasLabels = true;
+                int cellIndex = 0;
+                int copyCount = 1;
+                foreach (Goods.Good good in gc)
                 {
                     // The per-good copy count comes from the _PrintCount column. A good with no
                     // row keeps the previous good's count, and counts of 0 or less become 1.
-                    DataRow[] rr = dt.Select("GoodID = '" + o.GoodID.ToString() + "'");
-                    if (rr.Length > 0)
+                    DataRow[] goodRows = dt.Select("GoodID = '" + good.GoodID.ToString() + "'");
+                    if (goodRows.Length > 0)
                     {
-                        int.TryParse(rr[0]["_PrintCount"].ToString(), out countt);
+                        int.TryParse(goodRows[0]["_PrintCount"].ToString(), out copyCount);
                     }
-                    if (countt <= 0)
-                        countt = 1;
+                    if (copyCount <= 0)
+                        copyCount = 1;
 
-                    for (int i = 0; i < countt; i++)
+                    for (int i = 0; i < copyCount; i++)
                     {
                         
 
                         // While the sheet still has free cells, the next cell is filled through
                         // PrintLabel with the cell as the target report.
-                        if (LabelCR2921A4.Subreports.Count > z)
+                        if (LabelCR2921A4.Subreports.Count > cellIndex)
                         {
 
-                            ReportDocument r2921a4 = LabelCR2921A4.OpenSubreport(LabelCR2921A4.Subreports[z].Name);
+                            ReportDocument cellReport = LabelCR2921A4.OpenSubreport(LabelCR2921A4.Subreports[cellIndex].Name);
 
-                            if (r2921a4 != null)
+                            if (cellReport != null)
                             {
-                                PrintLabel(o, false, graphic, false, false, 1, string.Empty, string.Empty, r2921a4);
-                                z++;
+                                PrintLabel(good, false, graphic, false, false, 1, string.Empty, string.Empty, cellReport);
+                                cellIndex++;
                             }
-                            Count = true;
+                            sheetHasLabels = true;
                         }
                         else
                         {
@@ -775,25 +775,25 @@ namespace ValvoTo.Classes.Labeling
                             LabelCR2921A4.Dispose();
                             LabelCR2921A4 = new Crystalls.LabelCR2921A4();
                             i = i - 1;
-                            z = 0;
-                            Count = false;
+                            cellIndex = 0;
+                            sheetHasLabels = false;
                         }
 
                     }
                 }
-                // Count is false only when the final copy exactly filled a sheet that was just
+                // sheetHasLabels is false only when the final copy exactly filled a sheet that was just
                 // printed. Otherwise the remaining cells are bound to an empty row so they print
                 // blank, and the last sheet is printed with zero margins.
-                if (Count)
+                if (sheetHasLabels)
                 {
 
-                    for (int i = z; i < LabelCR2921A4.Subreports.Count; i++)
+                    for (int i = cellIndex; i < LabelCR2921A4.Subreports.Count; i++)
                     {
-                        ReportDocument r2921a4 = LabelCR2921A4.OpenSubreport(LabelCR2921A4.Subreports[i].Name);
+                        ReportDocument cellReport = LabelCR2921A4.OpenSubreport(LabelCR2921A4.Subreports[i].Name);
                         LabelImageDataSet lds1 = new LabelImageDataSet();
                         DataRow newRow = lds1.Tables["dtLabelImage"].NewRow();
                         lds1.Tables["dtLabelImage"].Rows.Add(newRow);
-                        r2921a4.SetDataSource(lds1);
+                        cellReport.SetDataSource(lds1);
                     }
                     LabelCR2921A4.PrintOptions.PrinterName = printerName;
                     LabelCR2921A4.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Manual;
