@@ -155,12 +155,12 @@ namespace ValvoTo.Classes.Buy
                         invoiceDatarow["Row"] = i + 1;
 
                         string gName = _dtDetails.Rows[i][BuyForm.GridColumnsName.GoodName.ToString()].ToString();
-                        Good gh = Good.Load((Guid)_dtDetails.Rows[i][BuyForm.GridColumnsName.GoodID.ToString()]);
+                        Good good = Good.Load((Guid)_dtDetails.Rows[i][BuyForm.GridColumnsName.GoodID.ToString()]);
                         // With a group level above zero, the good's group path up to that level
                         // goes in front of the name.
                         if (SaleSettingsClass.A4GroupLevel > 0)
                         {
-                            gName = Group.GetTreeWithLevel(gh, SaleSettingsClass.A4GroupLevel) + gName;
+                            gName = Group.GetTreeWithLevel(good, SaleSettingsClass.A4GroupLevel) + gName;
                         }
                         if (SaleSettingsClass.A4Props != null && SaleSettingsClass.A4Props.Count > 0)
                         {
@@ -168,17 +168,17 @@ namespace ValvoTo.Classes.Buy
                             {
                                 // Properties missing on the good are skipped; a group reference
                                 // adds the referenced good's name instead of a value.
-                                if (gh.Properties[p.PropertyID] != null)
+                                if (good.Properties[p.PropertyID] != null)
                                 {
-                                    if (gh.Properties[p.PropertyID].PropertyType != PropertyTypeEnum.RefrenceToGroup)
+                                    if (good.Properties[p.PropertyID].PropertyType != PropertyTypeEnum.RefrenceToGroup)
                                     {
-                                        if (gh.Properties[p.PropertyID].Value != null && gh.Properties[p.PropertyID].Value.ToString() != String.Empty)
-                                            gName = gName + " - " + gh.Properties[p.PropertyID].Value?.ToString();
+                                        if (good.Properties[p.PropertyID].Value != null && good.Properties[p.PropertyID].Value.ToString() != String.Empty)
+                                            gName = gName + " - " + good.Properties[p.PropertyID].Value?.ToString();
                                     }
                                     else
                                     {
-                                        if (gh.Properties[p.PropertyID].ObjectValue != null)
-                                            gName = gName + " - " + gh.Properties[p.PropertyID].ObjectValue.GoodName;
+                                        if (good.Properties[p.PropertyID].ObjectValue != null)
+                                            gName = gName + " - " + good.Properties[p.PropertyID].ObjectValue.GoodName;
                                     }
                                 }
                             }
@@ -186,19 +186,19 @@ namespace ValvoTo.Classes.Buy
                         invoiceDatarow["GoodName"] = gName;
 
                         String gCode = String.Empty;
-                        if (gh.Properties[BaseObjects.GoodCodePropertyID].Value != null)
-                            gCode = gh.Properties[BaseObjects.GoodCodePropertyID].Value.ToString();
+                        if (good.Properties[BaseObjects.GoodCodePropertyID].Value != null)
+                            gCode = good.Properties[BaseObjects.GoodCodePropertyID].Value.ToString();
                         // Only the last five characters of the good code are printed.
                         if (gCode.Length > 5)
                             invoiceDatarow["GoodCode"] = gCode.Substring(gCode.Length - 5, 5);
                         else
                             invoiceDatarow["GoodCode"] = gCode;
 
-                        decimal crr;
+                        decimal lineCount;
                         // A count that does not parse adds zero to the total, but the raw value is
                         // still shown in the row.
-                        decimal.TryParse(_dtDetails.Rows[i][BuyForm.GridColumnsName.Count.ToString()].ToString(), out crr);
-                        gCount += crr;
+                        decimal.TryParse(_dtDetails.Rows[i][BuyForm.GridColumnsName.Count.ToString()].ToString(), out lineCount);
+                        gCount += lineCount;
 
                         invoiceDatarow["Count"] = _dtDetails.Rows[i][BuyForm.GridColumnsName.Count.ToString()];
                         Int64 unitPrice = 0;
@@ -303,14 +303,14 @@ namespace ValvoTo.Classes.Buy
                         rptDocument.PrintOptions.PrinterName = GlobalSettingsClass.SelectedPrinter;
                     // Every text object whose name starts with lblPriceType gets the current
                     // currency name.
-                    foreach (ReportObject ooo in rptDocument.ReportDefinition.ReportObjects)
+                    foreach (ReportObject reportObject in rptDocument.ReportDefinition.ReportObjects)
                     {
-                        if (ooo is TextObject && ooo.Name.StartsWith("lblPriceType"))
+                        if (reportObject is TextObject && reportObject.Name.StartsWith("lblPriceType"))
                         {
                             if (SaleSettingsClass.PriceType == SaleSettingsClass.PriceTypeEnum.Toman)
-                                ((TextObject)ooo).Text = "تومان";
+                                ((TextObject)reportObject).Text = "تومان";
                             else
-                                ((TextObject)ooo).Text = "ریال";
+                                ((TextObject)reportObject).Text = "ریال";
                         }
                     }
                     rptDocument.PrintOptions.ApplyPageMargins(new PageMargins(0, 0, 0, 0));
