@@ -215,8 +215,7 @@ namespace ValvoTo.Classes.SMS
                 var send = new Send();
                 ServicePointManager.Expect100Continue = false;
                 // The provider's value is cast to long, which drops any fractional part.
-                var credit = (long)send.GetCredit(username, password);
-                return credit;
+                return (long)send.GetCredit(username, password);
             }
             catch (Exception e)
             {
