@@ -268,8 +268,8 @@ namespace EShopApp.Services
                     MyMessageBox.Show($"عملیات به روز رسانی آغاز شد لطفا تا دریافت پیام اتمام عملیات از برنامه خارج نشوید", "به روز رسانی", MyMessageBoxIcon.Information);
                     ValvoTo.Classes.Goods.Good good;
                     // Settings are always read with forKiosk true, whatever this instance targets.
-                    GlobalSettings globalSettingss = new GlobalSettings(true);
-                    var globalSettings = await globalSettingss.GetAsync();
+                    GlobalSettings globalSettingsService = new GlobalSettings(true);
+                    var globalSettings = await globalSettingsService.GetAsync();
                     foreach (var item in advertises)
                     {
                         // The advertise id is used to look up the local good, and a missing good
@@ -338,8 +338,8 @@ namespace EShopApp.Services
                 {
                     return false;
                 }
-                GlobalSettings globalSettingss = new GlobalSettings(true);
-                var globalSettings = await globalSettingss.GetAsync();
+                GlobalSettings globalSettingsService = new GlobalSettings(true);
+                var globalSettings = await globalSettingsService.GetAsync();
                 long unitprice1;
                 advertise.AdvertiseTitle = good.GoodName;
                 advertise.SelvabexGoodId = good.GoodID;
