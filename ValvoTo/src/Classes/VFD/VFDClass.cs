@@ -449,10 +449,8 @@ namespace ValvoTo.Classes.VFD
                 {
                     // Each line goes with its own escape prefix and ends with a carriage return,
                     // instead of being padded.
-                    var str0 = "\x1B" + "Q@" + _line1 + "\r" ;
-                    serialPort.Write(str0);
-                    var str1 = "\x1B" + "QA" + _line2 + "\r";
-                    serialPort.Write(str1);
+                    serialPort.Write("\x1B" + "Q@" + _line1 + "\r");
+                    serialPort.Write("\x1B" + "QA" + _line2 + "\r");
                     
                 }
 
