@@ -75,7 +75,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
 
                 if (paramReturnValue.Value != null)
                 {
-                    var returnValue = int.TryParse(paramReturnValue.Value.ToString(), out var retVal);
+                    int.TryParse(paramReturnValue.Value.ToString(), out var retVal);
 
                     if (retVal == -1)
                     {
@@ -136,7 +136,7 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
 
                 if (paramReturnValue.Value != null)
                 {
-                    var returnValue = int.TryParse(paramReturnValue.Value.ToString(), out var retVal);
+                    int.TryParse(paramReturnValue.Value.ToString(), out var retVal);
 
                     if (retVal == -1)
                     {
@@ -181,8 +181,8 @@ namespace ValvoTo.Classes.DebtorCreditorNotic
 
                 if (data.Rows.Count > 0)
                 {
-                    var b = long.TryParse(data.Rows[0][0].ToString(), out var lastInvoice);
-                    return lastInvoice;
+                    long.TryParse(data.Rows[0][0].ToString(), out var lastDocNumber);
+                    return lastDocNumber;
                 }
 
                 return 0;
