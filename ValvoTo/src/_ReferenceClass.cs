@@ -11,8 +11,8 @@ namespace ValvoTo
     public enum MoeinState { None, Debtor, Creditor }
 
     /// <summary>
-    /// Gaps are deliberate: GetDoc follows GoodCount and takes 10, counting up to Customers at 21
-    /// and StoreDiscount at 23, and Chattels is pinned to 24.
+    /// Gaps are deliberate: GetDoc follows GoodCount and takes 10, counting up to Customers at 20
+    /// and StoreDiscount at 22, and Chattels is pinned to 24.
     /// </summary>
     public enum DBTables { None, CS = 1, Cash = 4, BankBranch = 5, Outlay = 6, Courier = 7, GoodCount = 9, GetDoc, PayDoc, CSEntezami, BranchVosol, Outlays, Revenue, CSDiscount, CSPrePay, CSPreGet, Personnel, Customers, Suppliers, StoreDiscount, Chattels = 24, All, Discount, POS, Cheque, CSInSale };
 
