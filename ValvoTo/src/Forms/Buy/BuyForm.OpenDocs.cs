@@ -513,9 +513,9 @@ namespace ValvoTo.Forms.Buy
                 DataTable dtGridColumn = Settings.Default.BuyGridColumns.Tables[0];
                 if (dtGridColumn != null && dtGridColumn.Rows.Count > 0)
                 {
-                    // visible carries over between columns. When a saved setting is missing or
-                    // cannot be parsed, the column takes the visibility of the one before it, or
-                    // true for the first.
+                    // visible carries over between columns. When a saved setting is missing, the
+                    // column takes the visibility of the one before it, or true for the first; a
+                    // setting that cannot be parsed hides the column.
                     bool visible = true;
                     //****************************
                     if (dtGridColumn.Columns[GridColumnsName.Row.ToString()] != null)
