@@ -330,13 +330,10 @@ namespace ValvoTo.Classes.Money
 
         private static void InsertMoein(DBTables dbTable, Guid tableID, Guid moneyDocID, long moneyDocNumber, long amount, Guid cashID)
         {
-            const int payMoneyDocType = (int)DocTypes.PayMoneyDocID;
-            const int cashTable = (int)DBTables.Cash;
-            
             string desc = "بابت (پرداخت نقدی) به شماره ثبت " + moneyDocNumber.ToString();
 
-            Moein.MoeinClass.Insert(desc, 0, amount, (int)dbTable, tableID, payMoneyDocType, moneyDocID, 0, Guid.Empty, Guid.Empty, false);
-            Moein.MoeinClass.Insert(desc, amount , 0, cashTable, cashID, payMoneyDocType, moneyDocID, 0, Guid.Empty, Guid.Empty, false);
+            Moein.MoeinClass.Insert(desc, 0, amount, (int)dbTable, tableID, (int)DocTypes.PayMoneyDocID, moneyDocID, 0, Guid.Empty, Guid.Empty, false);
+            Moein.MoeinClass.Insert(desc, amount , 0, (int)DBTables.Cash, cashID, (int)DocTypes.PayMoneyDocID, moneyDocID, 0, Guid.Empty, Guid.Empty, false);
         }
 
         public static DataTable GetAllPayMoney()
