@@ -420,7 +420,8 @@ namespace ValvoTo.Forms.Sale {
 
                     // Ledger entries, cheque changes and printing happen only after both the
                     // header and the details are stored.
-                    if (SaleReturnDetailClass.Insert(mr.InsertedRowID, _dtDocDetails, customerID).WorkProperly) {
+                    MethodReturn detailReturn = SaleReturnDetailClass.Insert(mr.InsertedRowID, _dtDocDetails, customerID);
+                    if (detailReturn.WorkProperly) {
                         InsertMoein(customerID, (long) nebTotalAmount.Value, payByCash, payByBranch, payByCredit, payByDiscount, branchID, mr.InsertedRowID,
                                     docNumber, chequeIDs, bestankarGetOrPayDoc, payCheques);
                         if (print) {
@@ -448,8 +449,8 @@ namespace ValvoTo.Forms.Sale {
                         RefetchGrid(0);
                         OnReturnSaleDoc();
                     } else {
-                        if (mr.Message != string.Empty) {
-                            MyMessageBox.Show(mr.Message, "خطا", MyMessageBoxIcon.Error);
+                        if (detailReturn.Message != string.Empty) {
+                            MyMessageBox.Show(detailReturn.Message, "خطا", MyMessageBoxIcon.Error);
                         } else {
                             MyMessageBox.Show(Properties.MyStrings.Default.SaveStopUnknownReason, "خطا", MyMessageBoxIcon.Error);
                         }
