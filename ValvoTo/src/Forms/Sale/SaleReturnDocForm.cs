@@ -634,7 +634,8 @@ namespace ValvoTo.Forms.Sale
                 // Ledger entries are posted only after both the header and the detail rows are
                 // stored. A failure in either shows the returned message, or a generic one if it
                 // is empty.
-                if (SaleReturnDetailClass.Insert(save_return.InsertedRowID, this._dtReturnGoods, this._customerID).WorkProperly)
+                MethodReturn detailReturn = SaleReturnDetailClass.Insert(save_return.InsertedRowID, this._dtReturnGoods, this._customerID);
+                if (detailReturn.WorkProperly)
                 {
                     //we should return discount to customer account
                     if (this._customerID != BaseObjects.RegularCustomerID && this._customerID != BaseObjects.KioskCustomerID)
@@ -690,9 +691,9 @@ namespace ValvoTo.Forms.Sale
                 }
                 else
                 {
-                    if (save_return.Message != string.Empty)
+                    if (detailReturn.Message != string.Empty)
                     {
-                        MyMessageBox.Show(save_return.Message, "خطا", MyMessageBoxIcon.Error);
+                        MyMessageBox.Show(detailReturn.Message, "خطا", MyMessageBoxIcon.Error);
                     }
                     else
                     {
