@@ -1,6 +1,7 @@
 using GALLENEX;
 using System;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 
@@ -32,7 +33,7 @@ namespace ValvoTo.Classes.Global
                     }
                     else
                     {
-                        BinaryFormatter bf = new BinaryFormatter();
+                        BinaryFormatter bf = new BinaryFormatter { Binder = new SelvabexPassBinder() };
                         stream = File.Open(_filePath, FileMode.Open);
                         _selvabexPass = (SelvabexPass)bf.Deserialize(stream);
                         stream.Close();
@@ -52,6 +53,21 @@ namespace ValvoTo.Classes.Global
                         stream.Close();
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// The file holds one SelvabexPass; any other type is refused before it is made.
+        /// </summary>
+        sealed class SelvabexPassBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(SelvabexPass).FullName)
+                {
+                    return typeof(SelvabexPass);
+                }
+                throw new SerializationException("Type is not allowed: " + typeName);
             }
         }
     }
