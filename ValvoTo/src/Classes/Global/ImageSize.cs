@@ -58,10 +58,10 @@ namespace ValvoTo.Classes.Global
                     maxW = MaxWidth;
                     maxH = MaxHeight;
                 }
-                // Width is tested first. If the image is too wide, it is scaled to maxW alone and
-                // keeps its ratio; the height is bounded only when the width already fits. With
-                // size -1, 1000×600 becomes 500×300.
-                if (img.Size.Width > maxW)
+                // The side furthest over its bound is scaled to that bound and the other keeps the
+                // ratio, so both fit. With size -1, 1000×600 becomes 500×300 and 600×2000 becomes
+                // 150×500.
+                if (img.Size.Width > maxW && img.Size.Width * maxH >= img.Size.Height * maxW)
                 {
                     //do change width
                     //پخن کردن عکس در صورت نیاز
