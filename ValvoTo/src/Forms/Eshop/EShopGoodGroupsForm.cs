@@ -571,10 +571,9 @@ namespace ValvoTo.Forms.EShop
                             return;
                         }
 
-                        img.Save(FileLocation);
                         if (!string.IsNullOrEmpty(this.pcbGoodImage.ImageLocation))
                         {
-                            System.IO.File.Copy(this.pcbGoodImage.ImageLocation, FileLocation, true);
+                            img.Save(FileLocation);
                         }
                         else
                         {
