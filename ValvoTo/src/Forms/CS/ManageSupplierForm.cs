@@ -664,6 +664,9 @@ namespace ValvoTo.Forms.CS
                 txtAddress.Text = selectedRow.Cells[CSClass.Fields.Address.ToString()].Value.ToString();
                 txtDescription.Text = selectedRow.Cells[CSClass.Fields.Description.ToString()].Value.ToString();
                 txtMelliCode.Text = selectedRow.Cells[CSClass.Fields.MelliCode.ToString()].Value.ToString();
+                txtRegNumber.Text = selectedRow.Cells[CSClass.Fields.RegNumber.ToString()].Value.ToString();
+                txtPostalCode.Text = selectedRow.Cells[CSClass.Fields.PostalCode.ToString()].Value.ToString();
+                txtEconomyCode.Text = selectedRow.Cells[CSClass.Fields.EconomyCode.ToString()].Value.ToString();
                 nebOurCredit.Text = selectedRow.Cells[CSClass.Fields.OurCredit.ToString()].Value.ToString();
                 nebUsageCredit.Text = selectedRow.Cells[CSClass.Fields.OurUsageCredit.ToString()].Value.ToString();
                 bool activeStatus;

@@ -1,0 +1,57 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ExtendedGridEX;
+using ValvoTo.Forms.CS;
+using Xunit;
+
+namespace ValvoTo.Tests.Classes
+{
+    /// <summary>Forms' own handlers, run with no database server.</summary>
+    public class FormFindsTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void EditingASupplierLoadsItsRegistrationPostalAndEconomyCodes()
+        {
+            // The supplier grid's data as GetAllSupplierWithMarketer gives it: suppliers with their marketers under dr1.
+            DataSet ds = new DataSet();
+            DataTable suppliers = ds.Tables.Add("Supplier");
+            suppliers.Columns.Add("CSID", typeof(Guid));
+            foreach (string column in new[] { "CSCode", "IsCustomer", "Type", "Name", "LName", "Sex", "Phone1", "Phone2", "CellPhone", "Fax",
+                "EMail", "Address", "Description", "MelliCode", "OurCredit", "OurUsageCredit", "Active", "RegNumber", "PostalCode", "EconomyCode" })
+            {
+                suppliers.Columns.Add(column);
+            }
+            DataRow supplier = suppliers.Rows.Add(Guid.NewGuid());
+            supplier["CSCode"] = "1042";
+            supplier["Name"] = "Pars";
+            supplier["RegNumber"] = "12345";
+            supplier["PostalCode"] = "1234567890";
+            supplier["EconomyCode"] = "411111111111";
+            DataTable marketers = ds.Tables.Add("Marketer");
+            marketers.Columns.Add("MarketerID", typeof(Guid));
+            marketers.Columns.Add("SupplierID", typeof(Guid));
+            ds.Relations.Add("dr1", suppliers.Columns["CSID"], marketers.Columns["SupplierID"]);
+
+            using (new ProgramWindows())
+            using (new NoServer())
+            using (ManageSupplierForm form = new ManageSupplierForm())
+            {
+                Field<ExtendedGridEXView>(form, "extendedGridEXView1").SetDataSource(ds, "Supplier", "dr1", true);
+
+                typeof(ManageSupplierForm).GetMethod("DoEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { false });
+
+                Assert.Equal("Pars", Field<Control>(form, "txtName").Text);
+                Assert.Equal(new[] { "12345", "1234567890", "411111111111" },
+                    new[] { "txtRegNumber", "txtPostalCode", "txtEconomyCode" }.Select(name => Field<TextBox>(form, name).Text).ToArray());
+            }
+        }
+    }
+}
