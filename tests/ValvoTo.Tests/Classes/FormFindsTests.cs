@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using ExtendedGridEX;
 using ValvoTo.Forms.CS;
+using ValvoTo.Forms.Help;
+using ValvoTo.Forms.Sale;
 using Xunit;
 
 namespace ValvoTo.Tests.Classes
@@ -51,6 +53,25 @@ namespace ValvoTo.Tests.Classes
                 Assert.Equal("Pars", Field<Control>(form, "txtName").Text);
                 Assert.Equal(new[] { "12345", "1234567890", "411111111111" },
                     new[] { "txtRegNumber", "txtPostalCode", "txtEconomyCode" }.Select(name => Field<TextBox>(form, name).Text).ToArray());
+            }
+        }
+
+        [Fact]
+        public void TheSaleSettingsHelpButtonShowsHelpAndKeepsTheSettingsOpen()
+        {
+            using (new ProgramWindows())
+            using (new NoServer())
+            {
+                SaleSettingsForm settings = new SaleSettingsForm();
+                settings.Show();
+                ProgramWindows.Pump(200);
+
+                Field<Janus.Windows.EditControls.UIButton>(settings, "btnHelp").PerformClick();
+                ProgramWindows.Pump(200);
+
+                Assert.False(settings.IsDisposed);
+                Assert.True(settings.Visible);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is SaleHelpForm && f.Visible);
             }
         }
     }

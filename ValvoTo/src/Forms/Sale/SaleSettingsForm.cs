@@ -388,6 +388,11 @@ namespace ValvoTo.Forms.Sale
             Close();
         }
 
+        private void btnHelp_Click(object sender, EventArgs e)
+        {
+            Help.SaleHelpForm.Constructor().Show();
+        }
+
         #endregion
 
         /// <summary>
@@ -1546,7 +1551,7 @@ namespace ValvoTo.Forms.Sale
             this.btnHelp.TabIndex = 3;
             this.btnHelp.Text = "راهنما";
             this.btnHelp.VisualStyle = Janus.Windows.UI.VisualStyle.Office2010;
-            this.btnHelp.Click += new System.EventHandler(this.btnCancel_Click);
+            this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
             // 
             // SaleSettingsForm
             // 
