@@ -107,10 +107,10 @@ namespace ValvoTo.Forms.Zensato
 
                 if (Classes.Goods.GoodSerialClass.Delete(serial))
                 {
-                    // The grid is refreshed before SetMode, which clears the entry fields and
-                    // focuses the serial box.
-                    RefreshGrid();
+                    // SetMode comes first, so the toolbar leaves Edit mode before the refresh;
+                    // RefreshGrid does nothing in Edit mode.
                     SetMode(ToolbarMode.Delete);
+                    RefreshGrid();
                 }
             }
             else
