@@ -79,5 +79,41 @@ namespace ValvoTo.Tests.Sale
                 ValvoToUtilityClass.CurrentUserID = user;
             }
         }
+
+        [Fact]
+        public void DeleteWithTextOrANegativeNumberRemovesNoRow()
+        {
+            Guid user = ValvoToUtilityClass.CurrentUserID;
+            ValvoToUtilityClass.CurrentUserID = BaseObjects.CustomerAdminUserID;
+            using (var w = new ProgramWindows { Answer = DialogResult.Yes })
+            using (new NoServer())
+            using (var quickSale = new QuickSaleUserControl())
+            try
+            {
+                typeof(QuickSaleUserControl).GetMethod("btnNew_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(quickSale, new object[] { null, EventArgs.Empty });
+                DataTable lines = Field<DataTable>(quickSale, "_dtDocDetails");
+                foreach (string name in new[] { "Tea", "Cake" })
+                {
+                    lines.Rows.Add(Guid.NewGuid(), Guid.NewGuid(), lines.Rows.Count + 1, name);
+                }
+                // A good on the screen, as after a scan: -1 is DeleteRow's number for the grid's current row.
+                typeof(QuickSaleUserControl).GetField("_selectedGood", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(quickSale, new ValvoTo.Classes.Goods.Good(true));
+                Control goodBox = Field<Control>(Field<Control>(quickSale, "goodTextBox"), "txtGoodCode");
+
+                foreach (string text in new[] { "Milk", "-1" })
+                {
+                    goodBox.Text = text;
+                    ProgramWindows.Press(goodBox, Keys.Delete);
+                }
+                ProgramWindows.Pump(200);
+
+                Assert.DoesNotContain(w.Messages, m => m.StartsWith("حذف:"));
+                Assert.Equal(new object[] { "Tea|1", "Cake|2" }, lines.Rows.Cast<DataRow>().Select(r => r["GoodName"] + "|" + r["Row"]).ToArray());
+            }
+            finally
+            {
+                ValvoToUtilityClass.CurrentUserID = user;
+            }
+        }
     }
 }

@@ -108,18 +108,17 @@ namespace ValvoTo.UserControls.Sale
                             #region DeleteBarcode
                             if (goodTextBox.Text.Trim() == string.Empty)
                             {
-                                // With an empty box, -1 is passed to DeleteRow. With a number in
-                                // the box, that number is passed as the row.
+                                // With an empty box, -1 is passed to DeleteRow. With a row number
+                                // in the box, that number is passed as the row.
                                 DeleteRow(-1);
                             }
                             else
                             {
                                 int deleteRow;
-                                // Text that does not parse gives 0. Only the upper bound is
-                                // checked, so a negative number typed in the box still reaches
-                                // DeleteRow.
+                                // Text that does not parse gives 0, so it and a number below 1
+                                // reach no DeleteRow (whose -1 is the current row).
                                 int.TryParse(goodTextBox.Text, out deleteRow);
-                                if (_dtDocDetails != null && deleteRow <= _dtDocDetails.Rows.Count)
+                                if (_dtDocDetails != null && deleteRow > 0 && deleteRow <= _dtDocDetails.Rows.Count)
                                 {
                                     DeleteRow(deleteRow);
                                 }

@@ -327,9 +327,9 @@ namespace ValvoTo.UserControls.Sale
                             {
                                 int index;
                                 int.TryParse(this.goodTextBox.Text, out index);
-                                // Text that doesn't parse gives index 0, which removes no row.
-                                // Negative numbers are not rejected here.
-                                if (this._dtDocDetails != null && index <= this._dtDocDetails.Rows.Count)
+                                // Text that doesn't parse gives index 0; it and a number below 1
+                                // reach no DeleteRow (whose -1 is the current row).
+                                if (this._dtDocDetails != null && index > 0 && index <= this._dtDocDetails.Rows.Count)
                                     this.DeleteRow(index, true);
                             }
                             break;
