@@ -106,11 +106,11 @@ namespace ValvoTo.UserControls.Global
         {
             InitializeComponent();            
             // Order matters: the mode and SetByBuyPrice must be set before Good, because assigning
-            // Good builds the rows from them.
+            // Good builds the rows from them, and BuyPrice after it, as it prices only built rows.
             SetByBuyPrice = setByBuyPrice;
-            BuyPrice = buyPrice;
             GoodPricesUIMode = goodPricesUserControlMode;
             Good = good;
+            BuyPrice = buyPrice;
         }
 
         private void GoodPricesUserControl_Load(object sender, EventArgs e)
