@@ -387,6 +387,27 @@ namespace ValvoTo.Tests.ExtendedGridEX
             }
         }
 
+        [Fact]
+        public void ExportKeepsTheDataOfAGridBoundToAListOrABindingSource()
+        {
+            foreach (object source in new object[] { new BindingSource { DataSource = Sales() }, Sales().Rows.Cast<DataRow>().Select(r => new { Customer = (string)r["Customer"] }).ToList() })
+            {
+                using (Form form = new Form())
+                {
+                    GridEX grid = new GridEX { Dock = DockStyle.Fill };
+                    form.Controls.Add(grid);
+                    grid.SetDataBinding(source, "");
+                    grid.RetrieveStructure();
+                    form.Show();
+
+                    ModalDialog.PressWhenShown(DialogResult.Cancel);
+                    Global.export2xls("Sales", grid);
+                    Assert.Same(source, grid.DataSource);
+                    Assert.Equal(3, grid.RecordCount);
+                }
+            }
+        }
+
         /// <summary>A picker list of key and value pairs.</summary>
         private static MyList<string, object> List(params string[] pairs)
         {

@@ -41,9 +41,8 @@ namespace ExtendedGridEX.Classes
         public static void export2xls(String filename, GridEX gridEXMain)
         {
             // Holds a copy of a DataTable or DataView's table so the grid can be rebound after
-            // export. It stays null for any other source type, and the grid is then rebound to
-            // null.
-            object dataSource = null;
+            // export. Any other source type is kept as it is, and the grid is rebound to it.
+            object dataSource = gridEXMain.DataSource;
             // if data is loading, do not try to export
             if (gridEXMain.DataSource == null || gridEXMain.RecordCount == 0)
                 return;
