@@ -117,10 +117,11 @@ namespace CyveVel
 
         #region Internal Functions
         /// <summary>
-        /// Sends one command and reads a single chunk of the reply. If BeginData and EndData are
-        /// both found, it returns only the framed section (markers included) and acknowledges with
-        /// "UPL END". Otherwise it returns whatever text arrived, unacknowledged. Returns empty
-        /// when the socket is busy, disconnected, or the exchange throws.
+        /// Sends one command and, once BeginData has arrived, reads until EndData follows it; it
+        /// then returns only the framed section (markers included) and acknowledges with "UPL
+        /// END". A reply without BeginData, or one cut off by the scale, is returned as it
+        /// arrived, unacknowledged. Returns empty when the socket is busy, disconnected, or the
+        /// exchange throws (a section that never completes ends in the read timeout).
         /// </summary>
         internal string TCPConnectionGetData(string Command, string BeginData, string EndData)
         {
@@ -149,9 +150,8 @@ namespace CyveVel
                 Stream.Write(data, 0, data.Length);
                 Byte[] bytes = new Byte[TcpClient.ReceiveBufferSize];
 
-                // The loop always breaks after the first Read. A reply longer than one read, or
-                // split by the network, is left unframed and then fails the callers' section
-                // checks.
+                // Once the begin marker is in, the loop reads until the section is complete, so a
+                // reply longer than one read, or split by the network, is read whole.
                 while (true)
                 {
                     i = Stream.Read(bytes, 0, bytes.Length);
@@ -168,7 +168,8 @@ namespace CyveVel
                         Stream.Write(data, 0, data.Length);
                     }
 
-                    break;
+                    if (tmp != null || i == 0 || !received.Contains(BeginData))
+                        break;
                 }
 
                 return received;
@@ -194,8 +195,8 @@ namespace CyveVel
 
         /// <summary>
         /// Same exchange as TCPConnectionGetData, but it returns the whole buffered text, and only
-        /// when EndData appears in the first read chunk. Otherwise it returns an empty string,
-        /// which callers report as code 5.
+        /// once EndData has arrived. Otherwise it returns an empty string, which callers report
+        /// as code 5.
         /// </summary>
         internal string TCPConnectionGetScaleData(string Command, string EndData)
         {
@@ -234,7 +235,8 @@ namespace CyveVel
                         data = System.Text.Encoding.UTF8.GetBytes("UPL\tEND\t\r\n");
                         Stream.Write(data, 0, data.Length);
                     }
-                    break;
+                    if (res != string.Empty || i == 0)
+                        break;
                 }
 
                 return res;
@@ -2433,8 +2435,7 @@ namespace CyveVel
                 TcpClient.ReceiveTimeout = NormalTimeOut;
                 TcpClient.SendTimeout = NormalTimeOut;
                 SendNotify("دریافت کالا", 3);
-                // The whole list must arrive within one read chunk. Otherwise the text is empty
-                // and the result is 5.
+                // A list whose end marker does not arrive gives empty text, and the result is 5.
                 PLUDATA = TCPConnectionGetScaleData("UPL\tPLU\t\r\n", "END\tPLU\t\r\n");
 
                 if (PLUDATA == "")

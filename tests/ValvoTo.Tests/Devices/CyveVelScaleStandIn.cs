@@ -20,6 +20,8 @@ namespace ValvoTo.Tests.Devices
         private TcpClient client;
         public Mode Behaviour = Mode.Normal;
         public string Version = "LSG v3.2";
+        /// <summary>Sends each reply in two writes, the second a fifth of a second after the first.</summary>
+        public bool SplitReplies;
 
         /// <summary>Every line received, and what the scale holds.</summary>
         public readonly List<string> Lines = new List<string>();
@@ -89,7 +91,12 @@ namespace ValvoTo.Tests.Devices
                         if (reply != null && Behaviour != Mode.Silent)
                         {
                             byte[] b = Encoding.UTF8.GetBytes(Behaviour == Mode.Garbled ? "\r\nDWL\tPLU\t\r\nPLU\tx\t\r\nEND\tPLU\t\r\n" : reply);
-                            stream.Write(b, 0, b.Length);
+                            if (SplitReplies)
+                            {
+                                stream.Write(b, 0, b.Length / 2);
+                                Thread.Sleep(200);
+                            }
+                            stream.Write(b, SplitReplies ? b.Length / 2 : 0, SplitReplies ? b.Length - b.Length / 2 : b.Length);
                         }
                     }
                 }

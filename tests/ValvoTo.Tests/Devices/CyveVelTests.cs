@@ -132,6 +132,23 @@ namespace ValvoTo.Tests.Devices
         }
 
         [Fact]
+        public void RepliesThatArriveInMoreThanOneRead_AreReadWhole()
+        {
+            using (var scale = new CyveVelScaleStandIn { SplitReplies = true })
+            {
+                scale.AddInvoice(5, 101, 1250, 80000);
+                scale.AddInvoice(6, 102, 500, 20000);
+                var sc = Connect(scale);
+                Assert.Equal(0, sc.SendPLU(new List<PluItems> { new PluItems { PluNo = 101, ItemCode = "1", PluName = "سیب" }, new PluItems { PluNo = 102, ItemCode = "2", PluName = "نان" } }));
+                Assert.True(scale.WaitFor(() => scale.Plus.Count == 2));
+
+                Assert.Equal(new[] { 5, 6 }, sc.GetScaleInvoice().Select(i => i.FID));
+                Assert.Equal(new[] { "سیب", "نان" }, sc.GetPLU().Select(p => p.PluName));
+                Disconnect(scale, sc);
+            }
+        }
+
+        [Fact]
         public void ScaleThatDoesNotAnswer_IsNotConnected()
         {
             using (var scale = new CyveVelScaleStandIn { Behaviour = CyveVelScaleStandIn.Mode.Silent })
