@@ -20,7 +20,7 @@ namespace ValvoTo.Tests.Classes
         }
 
         [Fact]
-        public void EditingASupplierLoadsItsRegistrationPostalAndEconomyCodes()
+        public void EditingASupplierLoadsItsRegistrationPostalAndEconomyCodesAndNewClearsThem()
         {
             // The supplier grid's data as GetAllSupplierWithMarketer gives it: suppliers with their marketers under dr1.
             DataSet ds = new DataSet();
@@ -52,6 +52,21 @@ namespace ValvoTo.Tests.Classes
 
                 Assert.Equal("Pars", Field<Control>(form, "txtName").Text);
                 Assert.Equal(new[] { "12345", "1234567890", "411111111111" },
+                    new[] { "txtRegNumber", "txtPostalCode", "txtEconomyCode" }.Select(name => Field<TextBox>(form, name).Text).ToArray());
+
+                // Cancel, then New: the codes are not carried into the next supplier.
+                MethodInfo setMode = typeof(ManageSupplierForm).GetMethod("SetMode", BindingFlags.Instance | BindingFlags.NonPublic);
+                ValvoTo.Classes.Global.ValvoToUtilityClass.DesighnMode = false;
+                try
+                {
+                    setMode.Invoke(form, new object[] { ToolbarMode.Cancel });
+                    setMode.Invoke(form, new object[] { ToolbarMode.New });
+                }
+                finally
+                {
+                    ValvoTo.Classes.Global.ValvoToUtilityClass.DesighnMode = true;
+                }
+                Assert.Equal(new[] { "", "", "" },
                     new[] { "txtRegNumber", "txtPostalCode", "txtEconomyCode" }.Select(name => Field<TextBox>(form, name).Text).ToArray());
             }
         }

@@ -786,14 +786,16 @@ namespace ValvoTo.Forms.CS
 
             if (clearText)
             {
-                // Only direct children of pnlControls are cleared. txtLName, inside pnlPerson,
-                // needs its own reset. New records default to male and active.
+                // Only direct children of pnlControls are cleared, the three plain code boxes by
+                // name. txtLName, inside pnlPerson, needs its own reset. New records default to
+                // male and active.
                 foreach (var myTextBox in pnlControls.Controls.OfType<MyTextBoxUserControl>())
                     myTextBox.Text = string.Empty;
                 foreach (var myNumber in pnlControls.Controls.OfType<MyNumberEditBoxUserControl>())
                     myNumber.Text = string.Empty;
 
                 txtLName.Text = string.Empty;
+                txtRegNumber.Text = txtPostalCode.Text = txtEconomyCode.Text = string.Empty;
                 rdoMale.Checked = true;
                 chkIsBoth.Checked = false;
                 chkActive.Checked = true;
