@@ -6,7 +6,7 @@ using Xunit;
 namespace ValvoTo.Tests.Classes
 {
     /// <summary>Images shrunk to a bound, as the e-shop and the good images use them.</summary>
-    public class ImagesAndSettingsTests
+    public class ImageSizeTests
     {
         [Theory]
         [InlineData(600, 2000, 150, 500)]
