@@ -119,7 +119,7 @@ namespace WelteNix
                 else if (prev2 < 20 & !(thischar == 0x7F))
                     returned = Pcharacter[prev - 25];
                 else if (prev2 < 23 & thischar == 0x7F)
-                    returned = Lcharacters[prev - 25];
+                    returned = Lcharacterc[prev - 25];
                 else if (prev2 < 23 & !(thischar == 0x7F))
                     returned = Mcharacter[prev - 25];
                 else if (prev2 > 23 & !(prev2 == 0x7F) & thischar == 0x7F & !(prev2 == 45))
