@@ -337,10 +337,10 @@ namespace ValvoTo.Classes.VFD
                     ShowText(line1, line2,false);
                     int time;
                     // Each row's Time is its display duration in seconds, so a Time of 5 gives a
-                    // 5000 ms interval. An unparsable Time gives 0, which makes the Interval
-                    // setter throw; the catch then leaves the timer running on its old interval.
+                    // 5000 ms interval. A blank, unparsable or zero Time counts as 1 second,
+                    // the settings form's minimum, so the rotation still moves on.
                     int.TryParse(_standbyTable.Rows[_row][Fields.Time.ToString()].ToString(),out time);
-                    _timer2.Interval = time * 1000;
+                    _timer2.Interval = Math.Max(time, 1) * 1000;
                     // Stop then Start restarts the countdown with the new interval.
                     _timer2.Stop();
                     _timer2.Start();
