@@ -463,9 +463,9 @@ namespace ValvoTo.Classes.VFD
                 serialPort.Dispose();
                 try
                 {
-                    if (_t.ThreadState != ThreadState.Aborted)
+                    if (Thread.CurrentThread.ThreadState != ThreadState.Aborted)
                     {
-                        _t.Abort();
+                        Thread.CurrentThread.Abort();
                     }
                 }
                 catch
