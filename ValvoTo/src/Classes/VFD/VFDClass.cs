@@ -41,6 +41,7 @@ namespace ValvoTo.Classes.VFD
         private static Thread _t = new Thread(ShowText2);
         private static string _line1 = string.Empty;
         private static string _line2 = string.Empty;
+        private static readonly object _portLock = new object();
         private static bool _braiseEvent = true;
         private static bool _onStandby;
         #endregion
@@ -400,6 +401,9 @@ namespace ValvoTo.Classes.VFD
             // A new port is opened and closed for every message, so no handle is held between
             // writes.
             var serialPort = new SerialPort();
+            // One worker at a time opens the port; a worker that waits here then sends the
+            // latest lines.
+            Monitor.Enter(_portLock);
             try
             {
                 if (!IsActive)
@@ -440,10 +444,10 @@ namespace ValvoTo.Classes.VFD
                 {
                     // Padding each line to 20 characters fills a full row, so shorter text
                     // overwrites any leftover characters.
-                    _line1 = _line1.PadRight(20, ' ');
-                    _line2 = _line2.PadRight(20, ' ');
-                    serialPort.Write(_line1);
-                    serialPort.Write(_line2);
+                    var line1 = _line1.PadRight(20, ' ');
+                    var line2 = _line2.PadRight(20, ' ');
+                    serialPort.Write(line1);
+                    serialPort.Write(line2);
                 }
                 else
                 {
@@ -461,6 +465,7 @@ namespace ValvoTo.Classes.VFD
             {
                 serialPort.Close();
                 serialPort.Dispose();
+                Monitor.Exit(_portLock);
                 try
                 {
                     if (Thread.CurrentThread.ThreadState != ThreadState.Aborted)
