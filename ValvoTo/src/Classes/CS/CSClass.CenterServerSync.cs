@@ -321,10 +321,19 @@ namespace ValvoTo.Classes.CS
                         DateTime.TryParse(serverData.Rows[i][Fields.MemberDate.ToString()].ToString(), out var memberDate);
                         long.TryParse(serverData.Rows[i][Fields.CSCode.ToString()].ToString(), out var csCode);
                         bool.TryParse(serverData.Rows[i][Fields.AllowClubEdit.ToString()].ToString(), out var allowClubEdit);
-                        // Besides the server's values, fixed literal values are passed for the
-                        // remaining parameters, so those local columns are set to the same
-                        // constants on every update. RegNumber, PostalCode and EconomyCode come
-                        // from the server here, although they are not part of the change check.
+                        // The credits, the supplier, active and credit flags and the cart discount
+                        // are not the server's: they are read from the local row (rowOnServer holds
+                        // it in this loop) and passed back as they are. RegNumber, PostalCode and
+                        // EconomyCode come from the server here, although they are not part of the
+                        // change check.
+                        long.TryParse(rowOnServer[0][Fields.TotalCredit.ToString()].ToString(), out var totalCredit);
+                        long.TryParse(rowOnServer[0][Fields.UsageCredit.ToString()].ToString(), out var usageCredit);
+                        bool.TryParse(rowOnServer[0][Fields.IsSupplier.ToString()].ToString(), out var isSupplier);
+                        bool.TryParse(rowOnServer[0][Fields.Active.ToString()].ToString(), out var active);
+                        long.TryParse(rowOnServer[0][Fields.OurCredit.ToString()].ToString(), out var ourCredit);
+                        long.TryParse(rowOnServer[0][Fields.OurUsageCredit.ToString()].ToString(), out var ourUsageCredit);
+                        bool.TryParse(rowOnServer[0][Fields.CanCredit.ToString()].ToString(), out var canCredit);
+                        decimal.TryParse(rowOnServer[0][Fields.CartDiscount.ToString()].ToString(), out var cartDiscount);
                         var result = Update((Guid)serverData.Rows[i][Fields.CSID.ToString()],
                             csCode,
                             serverData.Rows[i][Fields.Type.ToString()].ToString(),
@@ -340,16 +349,16 @@ namespace ValvoTo.Classes.CS
                             serverData.Rows[i][Fields.MelliCode.ToString()].ToString(),
                             serverData.Rows[i][Fields.Address.ToString()].ToString(),
                             memberDate,
-                            serverData.Rows[i][Fields.Description.ToString()].ToString(), 0,
-                            0,
-                            true, false, false, true, 0, 0,
+                            serverData.Rows[i][Fields.Description.ToString()].ToString(), totalCredit,
+                            usageCredit,
+                            true, isSupplier, false, active, ourCredit, ourUsageCredit,
                             serverData.Rows[i][Fields.CP1.ToString()].ToString(),
                             serverData.Rows[i][Fields.CP2.ToString()].ToString(),
                             serverData.Rows[i][Fields.CP3.ToString()].ToString(),
                             serverData.Rows[i][Fields.CPLN1.ToString()].ToString(),
                             serverData.Rows[i][Fields.CPLN2.ToString()].ToString(),
                             serverData.Rows[i][Fields.CPLN3.ToString()].ToString(),
-                            false, allowClubEdit, true, true, 0,
+                            false, allowClubEdit, true, canCredit, cartDiscount,
                             serverData.Rows[i][Fields.RegNumber.ToString()].ToString(),
                             serverData.Rows[i][Fields.PostalCode.ToString()].ToString(),
                             serverData.Rows[i][Fields.EconomyCode.ToString()].ToString());
