@@ -339,8 +339,8 @@ namespace ValvoTo.Classes.CS
         }
 
         /// <summary>
-        /// Builds one of three customer queries. nameAndPhone takes priority over searchPersonel,
-        /// since its query is assigned last and replaces the others.
+        /// Builds one of three customer queries. The nameAndPhone query is assigned last and
+        /// replaces the others; it applies searchPersonel as they do.
         /// </summary>
         public static DataTable SearchCustomers(string namephone, bool checkActivity, bool searchPersonel, bool nameAndPhone)
         {
@@ -397,8 +397,8 @@ namespace ValvoTo.Classes.CS
 
                 if (nameAndPhone)
                 {
-                    // Adds the cell phone to the displayed full name. Here the IsPersonel test is
-                    // joined with OR instead of AND.
+                    // Adds the cell phone to the displayed full name. As above, personnel are left
+                    // out unless searchPersonel is set.
                     selectString =
                     "SELECT [" + Fields.CSID + "], [" + Fields.Name + "] + ' ' + [" + Fields.LName + "] + ' - ' + [" + Fields.CellPhone + "] AS [" + Fields.FullName + "], ISNULL(CP1, '')+' ' +ISNULL(CPLN1, '') AS CL1, ISNULL(CP2, '')+' '+ISNULL(CPLN2, '') AS CL2, ISNULL(CP3, '')+' '+ISNULL(CPLN3, '') AS CL3, CP1, CP2, CP3, CPLN1, CPLN2, CPLN3 FROM tblCS WHERE (" + customerCodeString + " [" + Fields.Name +
                     "] + ' ' + [" + Fields.LName + "] LIKE N'%' + @NamePhone + N'%' OR [" + Fields.Name + "] LIKE N'%' + @NamePhone +" +
@@ -407,7 +407,7 @@ namespace ValvoTo.Classes.CS
                     " N'%') AND ([" + Fields.IsCustomer + "] = 'True' AND " + Fields.CSID + " <> '" +
                     BaseObjects.RegularCustomerID + "' AND CSID <> '" +
                     BaseObjects.KioskCustomerID + "' AND " +
-                    Fields.CSID + " <> '" + BaseObjects.UnKnownSupplierID + "' OR [" + Fields.IsPersonel + "] = '" + searchPersonel + "'" + activeString + ")";
+                    Fields.CSID + " <> '" + BaseObjects.UnKnownSupplierID + "'" + (searchPersonel ? string.Empty : " AND [" + Fields.IsPersonel + "] = 'False'") + activeString + ")";
                 }
 
                 var sqlConnection = new SqlConnection(DataBaseClass.ConnectionString);
