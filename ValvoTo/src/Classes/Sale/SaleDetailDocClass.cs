@@ -59,6 +59,23 @@ namespace ValvoTo.Classes.Sale
                     // default for it together with the message.
                     return result;
                 }
+                // Every row's group and good are checked before anything is saved, so a row
+                // without them leaves no transfer or sale line of this sale in the database.
+                for (var i = 0; i < dtDetails.Rows.Count; i++)
+                {
+                    if ((Guid)dtDetails.Rows[i][Fields.GoodGroupID.ToString()] == Guid.Empty)
+                    {
+                        result.Message = "گروه کالا نامشخص است";
+                        result.WorkProperly = false;
+                        return result;
+                    }
+                    if ((Guid)dtDetails.Rows[i][Fields.GoodID.ToString()] == Guid.Empty)
+                    {
+                        result.Message = "کالا نامشخص است";
+                        result.WorkProperly = false;
+                        return result;
+                    }
+                }
                 var conn = new SqlConnection(DataBaseClass.ConnectionString);
                 if (conn.State != ConnectionState.Open)
                 {
@@ -209,21 +226,6 @@ namespace ValvoTo.Classes.Sale
                     
                     #endregion
                   
-                    // These checks run after the transfer for this row may already be saved. A
-                    // failure here therefore leaves earlier transfers and sale lines in the
-                    // database.
-                    if (goodGroupID == Guid.Empty)
-                    {
-                        result.Message = "گروه کالا نامشخص است";
-                        result.WorkProperly = false;
-                        return result;
-                    }
-                    if (goodID == Guid.Empty)
-                    {
-                        result.Message = "کالا نامشخص است";
-                        result.WorkProperly = false;
-                        return result;
-                    }
                     var cmd = new SqlCommand();
                     cmd.Connection = conn;
                     // The timeout is in seconds, so this effectively lets the procedure run
