@@ -34,8 +34,8 @@ namespace ValvoTo.Classes.Sale
         #region Methods
         /// <summary>
         /// Inserts one return detail per grid row that has a Guid GoodID and returns the outcome of
-        /// the last processed row. An earlier failure can be overwritten by a later success, and a
-        /// grid with no Guid rows returns a default MethodReturn.
+        /// the last processed row. The first failed row stops the loop, so a later row cannot
+        /// overwrite its failure; a grid with no Guid rows returns a default MethodReturn.
         /// </summary>
         public static MethodReturn Insert(Guid headerID, DataTable dtDetails, Guid csID)
         {
@@ -114,6 +114,7 @@ namespace ValvoTo.Classes.Sale
                                     result.Message = paramError.Value.ToString();
                                 }
                                 result.WorkProperly = false;
+                                break;
                             }
                             else
                             {
@@ -176,6 +177,7 @@ namespace ValvoTo.Classes.Sale
                                 else
                                 {
                                     result.WorkProperly = false;
+                                    break;
                                 }
                             }
                         }
