@@ -142,12 +142,20 @@ namespace ValvoTo.Classes.TransferAccount
                             // second, with the document's ID as the reference. This keeps the two
                             // rows balanced: an amount of 500 gives one row with 500 first and 0
                             // second, and one with 0 first and 500 second.
-                            Moein.MoeinClass.Insert(s, amount, 0, (int)destinationDBTable, destinationID, (int)DocTypes.TransferAccountDocID, methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
+                            Global.MethodReturn destinationMoein = Moein.MoeinClass.Insert(s, amount, 0, (int)destinationDBTable, destinationID, (int)DocTypes.TransferAccountDocID, methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
 
-                            // This row is not written if the first ledger insert throws. The catch
-                            // then reports failure, although the transfer document is already
-                            // stored.
-                            Moein.MoeinClass.Insert("انتقال حساب از (" + sourceName + ") به (" + destinationName + ")", 0, amount, (int)sourceDBTable, sourceID, (int)DocTypes.TransferAccountDocID, methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty, false);
+                            // MoeinClass.Insert reports a failure in its result and does not throw.
+                            // The source row is written only when the destination row was, and a
+                            // failed source row takes the destination row back out, so the ledger
+                            // never keeps one side alone; the failure is returned, although the
+                            // transfer document is already stored.
+                            Global.MethodReturn sourceMoein = destinationMoein.WorkProperly ? Moein.MoeinClass.Insert("انتقال حساب از (" + sourceName + ") به (" + destinationName + ")", 0, amount, (int)sourceDBTable, sourceID, (int)DocTypes.TransferAccountDocID, methodReturn.InsertedRowID, 0, Guid.Empty, Guid.Empty, false) : destinationMoein;
+                            if (!sourceMoein.WorkProperly)
+                            {
+                                Moein.MoeinClass.DeleteDoc(destinationMoein.InsertedRowID);
+                                methodReturn.Message = sourceMoein.Message;
+                                methodReturn.WorkProperly = false;
+                            }
 
                         }
                     }
