@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ExtendedGridEX;
 using ValvoTo.Forms.CS;
@@ -68,6 +69,55 @@ namespace ValvoTo.Tests.Classes
                 }
                 Assert.Equal(new[] { "", "", "" },
                     new[] { "txtRegNumber", "txtPostalCode", "txtEconomyCode" }.Select(name => Field<TextBox>(form, name).Text).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ClickingLabelPrintAgainLetsTheEarlierLabelPrintFinish()
+        {
+            using (var w = new ProgramWindows())
+            using (new NoServer())
+            using (ShowSaleForm form = new ShowSaleForm(false, false, false, Guid.Empty, false))
+            {
+                // An invoice of ten lines, as the first click leaves it for the label print thread.
+                DataTable lines = new DataTable();
+                lines.Columns.Add("GoodID");
+                lines.Columns.Add("Count");
+                for (int i = 0; i < 10; i++)
+                {
+                    lines.Rows.Add(Guid.NewGuid().ToString(), "1");
+                }
+                typeof(ShowSaleForm).GetField("_dtDocDetailsForLabelPrint", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, lines);
+                typeof(ShowSaleForm).GetField("_customerIDForLabelPrint", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, ValvoTo.Classes.Global.BaseObjects.RegularCustomerID);
+                // The print thread draws on the form's window, which is made here on the form's own thread.
+                IntPtr handle = form.Handle;
+                Exception failed = null;
+                Thread print = new Thread(() =>
+                {
+                    try
+                    {
+                        typeof(ShowSaleForm).GetMethod("DoLabelPrint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        failed = e.InnerException;
+                    }
+                });
+                print.Start();
+                // Each line's good is not found here, so each line tells "the good is empty" on the print thread.
+                for (int i = 0; i < 150 && w.Messages.Count == 0; i++)
+                {
+                    ProgramWindows.Pump(20);
+                }
+
+                typeof(ShowSaleForm).GetMethod("btnPrintGoodsLabel_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                for (int i = 0; i < 500 && print.IsAlive; i++)
+                {
+                    ProgramWindows.Pump(20);
+                }
+
+                Assert.Null(failed);
+                Assert.Equal(10, w.Messages.Count(m => m.EndsWith("مقدار کالا خالی است")));
             }
         }
 

@@ -1040,21 +1040,25 @@ namespace ValvoTo.Forms.Sale
 
 		/// <summary>
 		/// No customer name is printed for the regular or kiosk customer. Rows whose GoodID does
-		/// not parse are skipped.
+		/// not parse are skipped. The invoice is read from the fields once, at the start, because
+		/// another click clears and refills them while this thread is still printing.
 		/// </summary>
 		private void DoLabelPrint()
 		{
+			DataTable dtDocDetails = this._dtDocDetailsForLabelPrint;
+			Guid customerID = this._customerIDForLabelPrint;
+			string savedDocNumber = this._savedDocNumberForLabelPrint;
 			string cSName = string.Empty;
-			if (this._customerIDForLabelPrint != BaseObjects.RegularCustomerID && this._customerIDForLabelPrint != BaseObjects.KioskCustomerID)
+			if (customerID != BaseObjects.RegularCustomerID && customerID != BaseObjects.KioskCustomerID)
 			{
-				cSName = CSClass.GetCSName(this._customerIDForLabelPrint);
+				cSName = CSClass.GetCSName(customerID);
 			}
-			for (int i = 0; i < this._dtDocDetailsForLabelPrint.Rows.Count; i++)
+			for (int i = 0; i < dtDocDetails.Rows.Count; i++)
 			{
 				PrintLabelClass printLabelClass = new PrintLabelClass();
-				if (Guid.TryParse(this._dtDocDetailsForLabelPrint.Rows[i]["GoodID"].ToString(), out var result))
+				if (Guid.TryParse(dtDocDetails.Rows[i]["GoodID"].ToString(), out var result))
 				{
-					decimal.TryParse(this._dtDocDetailsForLabelPrint.Rows[i]["Count"].ToString(), out var count);
+					decimal.TryParse(dtDocDetails.Rows[i]["Count"].ToString(), out var count);
 					// The count is truncated to an int, and zero becomes one, so every line prints
 					// at least one label. For example, 2.7 gives 2 and 0.5 gives 1.
 					int labelCount = (int)count;
@@ -1063,7 +1067,7 @@ namespace ValvoTo.Forms.Sale
 						labelCount = 1;
 					}
 					Good good = Good.Load(result);
-					printLabelClass.PrintLabel(good, base.CreateGraphics(), false, true, labelCount, cSName, this._savedDocNumberForLabelPrint);
+					printLabelClass.PrintLabel(good, base.CreateGraphics(), false, true, labelCount, cSName, savedDocNumber);
 				}
 			}
 		}
