@@ -40,10 +40,9 @@ namespace ValvoTo.UserControls.Sale
                             if (goodTextBox.Text != string.Empty)
                             {
                                 long price;
-                                // If the text does not parse, price stays 0 and 0 is written as
-                                // the unit price.
-                                long.TryParse(goodTextBox.Text, out price);
-                                if (gridEX1.CurrentRow != null && gridEX1.CurrentRow.RowType == RowType.Record)
+                                // Text that does not parse as a number sets no price, so the row
+                                // keeps its own.
+                                if (long.TryParse(goodTextBox.Text, out price) && gridEX1.CurrentRow != null && gridEX1.CurrentRow.RowType == RowType.Record)
                                 {
                                     Guid priceGoodID = (Guid)gridEX1.CurrentRow.Cells[GridColumnsName.GoodID.ToString()].Value;
                                     if (priceGoodID != Guid.Empty)

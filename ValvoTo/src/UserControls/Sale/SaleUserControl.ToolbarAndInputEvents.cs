@@ -242,13 +242,12 @@ namespace ValvoTo.UserControls.Sale
                     switch (e.KeyData)
                     {
                         // Insert sets the typed number as the current row's unit price. Text that
-                        // doesn't parse sets the price to 0.
+                        // doesn't parse sets no price, so the row keeps its own.
                         case Keys.Insert:
                             if (goodTextBox.Text != string.Empty)
                             {
                                 long newPrice;
-                                long.TryParse(this.goodTextBox.Text, out newPrice);
-                                if (this.gridEX1.CurrentRow != null && this.gridEX1.CurrentRow.RowType == Janus.Windows.GridEX.RowType.Record)
+                                if (long.TryParse(this.goodTextBox.Text, out newPrice) && this.gridEX1.CurrentRow != null && this.gridEX1.CurrentRow.RowType == Janus.Windows.GridEX.RowType.Record)
                                 {
                                     Guid goodID = (Guid)this.gridEX1.CurrentRow.Cells[GridColumnsName.GoodID.ToString()].Value;
                                     if (goodID != Guid.Empty)
