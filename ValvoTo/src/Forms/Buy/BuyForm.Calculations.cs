@@ -467,10 +467,11 @@ namespace ValvoTo.Forms.Buy
                     nebBuyPrice.Text = datagridView.CurrentRow.Cells[GridColumnsName.UnitPrice.ToString()].Value.ToString();
                     nudDiscountRial.Text = datagridView.CurrentRow.Cells[GridColumnsName.RowDiscount.ToString()].Value.ToString();
 
-                    // In edit mode, the invoice-wide percent discount is added to the row's rial
+                    // A row's stored rial discount already holds the invoice-wide percent, so, as
+                    // in CalculateRowDiscount, the percent is added only to a row with no rial
                     // discount, capped at the control's maximum. Example: 1000 × 10 at 2% adds
                     // 200.
-                    if (nudInvoicePercentDiscount.Value > 0 && nebBuyPrice.Value > 0)
+                    if (nudInvoicePercentDiscount.Value > 0 && nebBuyPrice.Value > 0 && nudDiscountRial.Value == 0)
                     {
                         long discount = (long)(nebBuyPrice.Value * nebCount.Value * nudInvoicePercentDiscount.Value / 100);
                         if (nudDiscountRial.Value + discount > nudDiscountRial.Maximum)
