@@ -224,19 +224,24 @@ namespace ValvoTo.UserControls.Engin
                         }
                     }
 
-                    // When the target lies inside the moved group's own subtree, the moved group's
-                    // first child is re-parented to the moved group's former parent and saved
-                    // before the move. Only Childs[0] is re-parented. Any other children stay
+                    // When the target lies inside the moved group's own subtree, the walk has stopped
+                    // on the moved group's child that holds the target. That child is re-parented to
+                    // the moved group's former parent (under a root group it becomes a root itself)
+                    // and saved before the move, so no parent cycle is made. Any other children stay
                     // under the moved group.
                     if (dragedGroupIsChildOfSelectedGroup)
                     {
                         if (_currentSelectedGroup.Childs != null && _currentSelectedGroup.Childs.Count > 0)
                         {
-                            if (_currentSelectedGroup.Parent != null)
+                            if (_currentSelectedGroup.Parent != null && _currentSelectedGroup.ParentGroupID != _currentSelectedGroup.GroupID)
                             {
-                                _currentSelectedGroup.Childs[0].ParentGroupID = _currentSelectedGroup.ParentGroupID;
-                                _currentSelectedGroup.Childs[0].Save();
+                                dragedGroupParent.ParentGroupID = _currentSelectedGroup.ParentGroupID;
                             }
+                            else
+                            {
+                                dragedGroupParent.ParentGroupID = dragedGroupParent.GroupID;
+                            }
+                            dragedGroupParent.Save();
                         }
                     }
 
