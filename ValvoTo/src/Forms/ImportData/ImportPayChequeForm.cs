@@ -27,8 +27,9 @@ namespace ValvoTo.Forms.ImportData
 
         private void btnImport_Click(object sender, EventArgs e)
         {
-            // The whole copy runs inside one try. The first exception stops the loop and shows its
-            // message. Cheques inserted before it stay, because no transaction wraps the inserts.
+            // The whole copy runs inside one try. The first exception or failed insert stops the
+            // loop and shows its message. Cheques inserted before it stay, because no transaction
+            // wraps the inserts.
             try
             {
                 SqlConnectionStringBuilder oConnBuilder = new SqlConnectionStringBuilder("Data Source=" + DataBaseClass.ServerIP + ";Persist Security Info=True;User ID=sa;Password=" + DataBaseClass.SQLPass + ";Connection Timeout= 1000000");
@@ -82,6 +83,11 @@ namespace ValvoTo.Forms.ImportData
                     // or the cast throws and ends the import. Every cheque is stored as
                     // PardakhteCheck with that operation's state, whatever the source row held.
                     MethodReturn _mr = PayChequeClass.Insert(_csID, _courierID, _personnelID, _dt.Rows[i][PayChequeClass.Fields.ChequeNumber.ToString()].ToString(), (long)_dt.Rows[i][PayChequeClass.Fields.Amount.ToString()], (Guid)_dt.Rows[i][PayChequeClass.Fields.BankID.ToString()], (Guid)_dt.Rows[i][PayChequeClass.Fields.BranchID.ToString()], _dt.Rows[i][PayChequeClass.Fields.City.ToString()].ToString(), _dt.Rows[i][PayChequeClass.Fields.DarVajh.ToString()].ToString(), _dt.Rows[i][PayChequeClass.Fields.Babate.ToString()].ToString(), _dt.Rows[i][PayChequeClass.Fields.Getter.ToString()].ToString(), _dateSodor, _dateSarresid, ChequeUtilityClass.GetStateOfOperation(ChequeUtilityClass.ChequeOperation.PardakhteCheck), _dt.Rows[i][PayChequeClass.Fields.Description.ToString()].ToString(), ChequeUtilityClass.ChequeOperation.PardakhteCheck, false, true, _dt.Rows[i][PayChequeClass.Fields.ChequeManualNumber.ToString()].ToString(), ref _strChequeID);
+                    if (!_mr.WorkProperly)
+                    {
+                        MyMessageBox.Show(_mr.Message != string.Empty ? _mr.Message : Properties.MyStrings.Default.SaveStopUnknownReason, "", MyMessageBoxIcon.Error);
+                        return;
+                    }
                 }
 
                 // Also shown when zero rows were copied.
