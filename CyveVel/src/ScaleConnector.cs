@@ -1556,15 +1556,20 @@ namespace CyveVel
                 Double Timeout = (SendPluCount * 52) / 1000 + (DeletePLUCount * 52) / 1000;
                 SendNotify("بروزرسانی کالا", (int)Timeout);
 
+                int res = 0;
                 if (SendPluCount != 0)
-                    TCPConnectionSendData(DWL, SendPluCount * 50);
+                    res = TCPConnectionSendData(DWL, SendPluCount * 50);
 
                 Thread.Sleep(200);
 
                 if (DeletePLUCount != 0)
-                    TCPConnectionSendData(CLR, DeletePLUCount * 50);
+                {
+                    int clr = TCPConnectionSendData(CLR, DeletePLUCount * 50);
+                    if (res == 0)
+                        res = clr;
+                }
 
-                return 0;
+                return res;
             }
             catch (Exception ex)
             {

@@ -193,6 +193,17 @@ namespace ValvoTo.Tests.Devices
         }
 
         [Fact]
+        public void SendPlu_ToAScaleThatHasGoneAway_ReportsTheFailedSend()
+        {
+            var scale = new CyveVelScaleStandIn();
+            var sc = Connect(scale);
+            Assert.True(scale.NoticesCleared());
+            scale.Dispose();
+
+            Assert.Contains(sc.SendPLU(new List<PluItems> { new PluItems { PluNo = 101, ItemCode = "1", PluName = "سیب" } }), new[] { 4, 5 });
+        }
+
+        [Fact]
         public void ScaleThatGoesAway_IsDisconnectedByTheWatchdog()
         {
             var scale = new CyveVelScaleStandIn();
