@@ -663,7 +663,10 @@ namespace ValvoTo.Forms.Scale
                 var items = GetItems(cashDibalID);
                 var scales = GetScales();
 
-                Marshal.PtrToStringAnsi(ItemsSend2(scales, scales.Length, items, items.Length, 0, 100));
+                // As in DibalS500's Actions, only "OK" from the native send means the items were sent.
+                string status = Marshal.PtrToStringAnsi(ItemsSend2(scales, scales.Length, items, items.Length, 0, 100));
+                if (status != "OK")
+                    throw new Exception(status);
 
                 _saved = true;
 
