@@ -3023,8 +3023,8 @@ namespace CyveVel
         }
 
         /// <summary>
-        /// Runs on its own thread. If another transaction holds the gate at that moment, the reset
-        /// is refused with 4 and is not retried.
+        /// Runs on its own thread. While another transaction holds the gate, the reset is refused
+        /// with 4 and retried every second.
         /// </summary>
         internal void unlock(int duration)
         {
@@ -3039,10 +3039,8 @@ namespace CyveVel
                 s1.SpecValue = 0;
                 sList.Add(s1);
 
-                // The gate is forced open even if another transaction is running.
-                TransactionDone = true;
-
-                SendSpec(sList);
+                while (SendSpec(sList) == 4)
+                    Thread.Sleep(1000);
             }
             catch (Exception ex)
             {

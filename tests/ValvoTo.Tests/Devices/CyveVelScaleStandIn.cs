@@ -22,6 +22,8 @@ namespace ValvoTo.Tests.Devices
         public string Version = "LSG v3.2";
         /// <summary>Sends each reply in two writes, the second a fifth of a second after the first.</summary>
         public bool SplitReplies;
+        /// <summary>Milliseconds the scale takes before it answers a request.</summary>
+        public int ReplyDelay;
 
         /// <summary>Every line received, and what the scale holds.</summary>
         public readonly List<string> Lines = new List<string>();
@@ -90,6 +92,7 @@ namespace ValvoTo.Tests.Devices
                             Lines.Add(line);
                         if (reply != null && Behaviour != Mode.Silent)
                         {
+                            Thread.Sleep(ReplyDelay);
                             byte[] b = Encoding.UTF8.GetBytes(Behaviour == Mode.Garbled ? "\r\nDWL\tPLU\t\r\nPLU\tx\t\r\nEND\tPLU\t\r\n" : reply);
                             if (SplitReplies)
                             {

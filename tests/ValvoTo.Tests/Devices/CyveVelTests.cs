@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using CyveVel;
 using Xunit;
 
@@ -201,6 +203,28 @@ namespace ValvoTo.Tests.Devices
             scale.Dispose();
 
             Assert.Contains(sc.SendPLU(new List<PluItems> { new PluItems { PluNo = 101, ItemCode = "1", PluName = "سیب" } }), new[] { 4, 5 });
+        }
+
+        [Fact]
+        public void MessageThatEndsWhileProductsAreRead_IsClearedAfterTheReadAndDoesNotOpenTheGate()
+        {
+            using (var scale = new CyveVelScaleStandIn())
+            {
+                var sc = Connect(scale);
+                Assert.True(scale.NoticesCleared());
+                Assert.Equal(0, sc.SendMessage("پیام", 1));
+                Assert.Equal("8", scale.Specs[281]);
+
+                scale.ReplyDelay = 3000;
+                Task<List<PluItems>> read = Task.Run(() => sc.GetPLU());
+                Thread.Sleep(2000);
+                Assert.Equal(4, sc.CheckStatus());
+                read.Wait();
+                scale.ReplyDelay = 0;
+
+                Assert.True(scale.WaitFor(() => scale.Specs[281] == "0"));
+                Disconnect(scale, sc);
+            }
         }
 
         [Fact]
