@@ -302,7 +302,7 @@ namespace CyveVel
         /// <summary>
         /// Watchdog probe. Returns 0 when the scale is treated as alive and 1 when it is not. When
         /// the socket is busy it returns 0, because another exchange in progress counts as alive.
-        /// If the probe throws, it also returns 0, since res is still 0 at that point.
+        /// If the probe throws (e.g. the read times out), it returns 1.
         /// </summary>
         internal int TCPConnectionCheckStatus(string Command)
         {
@@ -347,7 +347,7 @@ namespace CyveVel
             catch (Exception ex)
             {
                 CreateErrorLog.InsertErrorLog("TCPConnectionCheckStatus", IP.ToString(), ex.Message);
-                return res;
+                return 1;
             }
             finally
             {

@@ -227,18 +227,24 @@ namespace ValvoTo.Tests.Devices
             }
         }
 
-        [Fact]
-        public void ScaleThatGoesAway_IsDisconnectedByTheWatchdog()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ScaleThatGoesAwayOrStopsAnswering_IsDisconnectedByTheWatchdog(bool stopsAnswering)
         {
             var scale = new CyveVelScaleStandIn();
             var sc = Connect(scale);
             bool gone = false;
             sc.DeviceDisconected += (s, e) => gone = true;
             Assert.True(scale.NoticesCleared());
-            scale.Dispose();
+            if (stopsAnswering)
+                scale.Behaviour = CyveVelScaleStandIn.Mode.Silent;
+            else
+                scale.Dispose();
 
             Assert.True(scale.WaitFor(() => gone, 25000));
             Assert.Equal(1, sc.SendPLU(new List<PluItems>()));
+            scale.Dispose();
         }
     }
 }
