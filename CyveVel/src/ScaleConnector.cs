@@ -1604,9 +1604,9 @@ namespace CyveVel
             {
                 TcpClient.ReceiveTimeout = NormalTimeOut;
                 TcpClient.SendTimeout = NormalTimeOut;
-                TCPConnectionSendData(CLR, 200);
+                int res = TCPConnectionSendData(CLR, 200);
                 Thread.Sleep(10000);
-                return 0;
+                return res;
             }
             catch (Exception ex)
             {
@@ -1847,8 +1847,8 @@ namespace CyveVel
                 SendNotify("بروزرسانی کلید", 3);
                 TcpClient.ReceiveTimeout = NormalTimeOut;
                 TcpClient.SendTimeout = NormalTimeOut;
-                TCPConnectionSendData(Temp, 200);
-                return 0;
+                int res = TCPConnectionSendData(Temp, 200);
+                return res;
             }
             catch (Exception ex)
             {
@@ -2888,8 +2888,8 @@ namespace CyveVel
         #region Other Function
 
         /// <summary>
-        /// Spec 281 value 1 locks the scale and value 0 unlocks it. This returns 0 even if the spec
-        /// send itself fails.
+        /// Spec 281 value 1 locks the scale and value 0 unlocks it. The spec send's result is
+        /// returned.
         /// </summary>
         public int LockScale(Boolean Lock)
         {
@@ -2926,9 +2926,9 @@ namespace CyveVel
                 // Opened so the nested SendSpec passes its transaction guard.
                 TransactionDone = true;
 
-                SendSpec(sList);
+                int res = SendSpec(sList);
 
-                return 0;
+                return res;
             }
             catch (Exception ex)
             {
@@ -2973,11 +2973,11 @@ namespace CyveVel
                 // The text is sent before the spec change, so the scale already has the message
                 // when spec 281 is set.
                 SetMessage(message);
-                SendSpec(sList);
+                int res = SendSpec(sList);
 
                 Thread th = new Thread(() => unlock(duration));
                 th.Start();
-                return 0;
+                return res;
             }
             catch (Exception ex)
             {
@@ -3126,7 +3126,7 @@ namespace CyveVel
 
         /// <summary>
         /// Label paper sets spec 21 to 1 and spec 246 to 0; any other paper type does the reverse.
-        /// This returns 0 even if the spec send fails.
+        /// The spec send's result is returned.
         /// </summary>
         public int SetPaperType(PaperType Paper)
         {
@@ -3163,9 +3163,9 @@ namespace CyveVel
 
                 TransactionDone = true;
 
-                SendSpec(sList);
+                int res = SendSpec(sList);
 
-                return 0;
+                return res;
             }
             catch (Exception ex)
             {

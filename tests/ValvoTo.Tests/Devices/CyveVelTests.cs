@@ -194,15 +194,28 @@ namespace ValvoTo.Tests.Devices
             }
         }
 
-        [Fact]
-        public void SendPlu_ToAScaleThatHasGoneAway_ReportsTheFailedSend()
+        [Theory]
+        [InlineData("SendPLU")]
+        [InlineData("SendHotKey")]
+        [InlineData("LockScale")]
+        [InlineData("SendMessage")]
+        [InlineData("SetPaperType")]
+        public void Send_ToAScaleThatHasGoneAway_ReportsTheFailedSend(string send)
         {
             var scale = new CyveVelScaleStandIn();
             var sc = Connect(scale);
             Assert.True(scale.NoticesCleared());
             scale.Dispose();
+            var sends = new Dictionary<string, Func<int>>
+            {
+                { "SendPLU", () => sc.SendPLU(new List<PluItems> { new PluItems { PluNo = 101, ItemCode = "1", PluName = "سیب" } }) },
+                { "SendHotKey", () => sc.SendHotKey(new List<HotKeyItem> { new HotKeyItem { PageNo = 0, KeyNo = 1, PluNo = 101 } }) },
+                { "LockScale", () => sc.LockScale(true) },
+                { "SendMessage", () => sc.SendMessage("پیام", 1) },
+                { "SetPaperType", () => sc.SetPaperType(PaperType.Label) }
+            };
 
-            Assert.Contains(sc.SendPLU(new List<PluItems> { new PluItems { PluNo = 101, ItemCode = "1", PluName = "سیب" } }), new[] { 4, 5 });
+            Assert.Contains(sends[send](), new[] { 4, 5 });
         }
 
         [Fact]
