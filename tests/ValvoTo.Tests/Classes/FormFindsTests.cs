@@ -9,17 +9,13 @@ using ValvoTo.Forms.CS;
 using ValvoTo.Forms.Help;
 using ValvoTo.Forms.Sale;
 using Xunit;
+using static ValvoTo.Tests.Sale.QuickSaleTests;
 
 namespace ValvoTo.Tests.Classes
 {
     /// <summary>Forms' own handlers, run with no database server.</summary>
     public class FormFindsTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void EditingASupplierLoadsItsRegistrationPostalAndEconomyCodesAndNewClearsThem()
         {

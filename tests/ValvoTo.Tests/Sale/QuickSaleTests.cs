@@ -14,7 +14,8 @@ namespace ValvoTo.Tests.Sale
     /// <summary>The quick sale screen's keys, on the screen as its designer builds it, with no database server.</summary>
     public class QuickSaleTests
     {
-        private static T Field<T>(object owner, string name)
+        /// <summary>A control's or form's private field, as its own handlers read it.</summary>
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
