@@ -1466,10 +1466,11 @@ namespace CyveVel
                         tareText = p.Tare.ToString();
                     }
 
-                    // prefix starts at "0" for the whole call and is never reset, so after an item
-                    // with a non-zero tax rate, every later item in this call is sent with "1".
+                    // prefix is "1" for an item with a non-zero tax rate and "0" otherwise.
                     if (p.TaxRate != 0)
                         prefix = "1";
+                    else
+                        prefix = "0";
 
 
                     // The tax rate is sent as a percentage. For example, 0.09 becomes 9.
@@ -1654,10 +1655,11 @@ namespace CyveVel
                     // Here tare is sent as "value,digit count of its text". For example, 5 gives
                     // "5,1". This is not the encoding SendPLU uses.
                     tareLength = p.Tare.ToString().Length;
-                    // Same as in SendPLU: once an item has a tax rate, prefix stays "3" for the
-                    // rest of the call.
+                    // prefix is "3" for an item with a tax rate and "0" otherwise.
                     if (p.TaxRate != 0)
                         prefix = "3";
+                    else
+                        prefix = "0";
 
                     tareText = p.Tare.ToString() + "," + tareLength.ToString();
                     

@@ -49,6 +49,8 @@ namespace ValvoTo.Tests.Devices
                 Assert.Equal(0, sc.SendPLU(plus));
                 Assert.True(scale.WaitFor(() => scale.Plus.Count == 2));
                 Assert.StartsWith("PLU\t101\t9101\t2101\t0\t80000,0\t0,0\t25,2\t", scale.Plus[101]);
+                // The taxed flag: set for the taxed item only, not for the untaxed one after it.
+                Assert.Equal(new[] { "1", "0" }, scale.Plus.Values.Select(p => p.Split('\t')[57]));
 
                 List<PluItems> back = sc.GetPLU();
                 Assert.Equal(new[] { 101, 102 }, back.Select(p => p.PluNo));
@@ -78,12 +80,13 @@ namespace ValvoTo.Tests.Devices
 
                 var keys = new List<KeyItem>
                 {
-                    new KeyItem { SendType = SendType.Write, PluNo = 5, ItemCode = "5", PluName = "پنیر", UnitPrice = 90000, HotKey = 45 },
+                    new KeyItem { SendType = SendType.Write, PluNo = 5, ItemCode = "5", PluName = "پنیر", UnitPrice = 90000, TaxRate = 0.09, HotKey = 45 },
                     new KeyItem { SendType = SendType.Write, PluNo = 6, ItemCode = "6", PluName = "ماست", UnitPrice = 30000, HotKey = 3 }
                 };
                 Assert.Equal(0, sc.SendKeys(keys, HotKeyType.WithoutPole));
                 Assert.True(scale.WaitFor(() => scale.Lines.Contains("END\tSCP\t")));
                 Assert.Equal(new[] { 5, 6 }, scale.Plus.Keys);
+                Assert.Equal(new[] { "3", "0" }, scale.Plus.Values.Select(p => p.Split('\t')[57]));
                 // 40 keys a page without a pole display: key 45 is page 1, key 5.
                 Assert.Contains("SCP\t1\t5\t5\t", scale.Lines);
                 Assert.Contains("SCP\t0\t3\t6\t", scale.Lines);
