@@ -1351,14 +1351,13 @@ namespace CyveVel
                         }
 
                         ReceiveHeader.Add(res);
+
+                        if (AutoDeleteInvoice)
+                            DeleteInvoice(FID);
                     }
 
-                    // Only the last invoice number is recorded and deleted here. Invoices listed
-                    // before it are not cleared one by one.
+                    // Only the last invoice number is recorded here.
                     LastFID = FID;
-
-                    if (AutoDeleteInvoice)
-                        DeleteInvoice(LastFID);
 
                     return ReceiveHeader;
                 }

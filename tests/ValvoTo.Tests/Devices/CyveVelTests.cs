@@ -97,7 +97,7 @@ namespace ValvoTo.Tests.Devices
         }
 
         [Fact]
-        public void GetScaleInvoice_ReadsTheSaleRecordsAndDeletesTheLastWhenAsked()
+        public void GetScaleInvoice_ReadsTheSaleRecordsAndDeletesThemWhenAsked()
         {
             using (var scale = new CyveVelScaleStandIn())
             {
@@ -111,8 +111,7 @@ namespace ValvoTo.Tests.Devices
                 Assert.Equal(new object[] { 12, "127.0.0.1", "2024-5-1 10:20:30", 1, 2 }, new object[] { first.DeviceNo, first.DeviceIP, first.DateTime, first.SID, first.Salesman });
                 InvoiceDetails line = first.Details.Single();
                 Assert.Equal(new object[] { 101, "سیب", 1.25m, 80000m, 100000m }, new object[] { line.PLU, line.PLUName, line.Amount, line.UnitPrice, line.TotalPrice });
-                Assert.True(scale.WaitFor(() => !scale.Invoices.ContainsKey(6)));
-                Assert.True(scale.Invoices.ContainsKey(5));
+                Assert.True(scale.WaitFor(() => scale.Invoices.Count == 0));
                 Disconnect(scale, sc);
             }
         }
